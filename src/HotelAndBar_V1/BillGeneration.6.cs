@@ -1,0 +1,454 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Management;
+using System.Management.Instrumentation;
+using System.Security.Policy;
+using System.Windows.Forms;
+
+namespace HotelAndBar_V1
+{
+    public partial class BillGeneration : Form
+    {
+        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            try
+            {
+                 // dt2 and dt3 come from the same text, so both query bounds are the same value.
+                 // Remove(11) keeps the first 11 characters of the current time as the culture
+                 // formats it, so the result depends on the machine's date format.
+                 string dt2 = System.Convert.ToString(DateTime.Now).Remove(11);
+                 string dt3 = System.Convert.ToString(DateTime.Now).Remove(11);
+
+
+                 DateTime dt4 = System.Convert.ToDateTime(dt2);
+                 DateTime dt5 = System.Convert.ToDateTime(dt3);
+
+                 // The inner query zeroes qty, total and volume unless Flag is 'A'. The outer
+                 // query groups per item. Bottles sold is total volume divided by UnitName read as
+                 // a number; for example, 180 ml sold of a 750 unit gives 0.24.
+                 string k = "select itemname AS [ITEM NAME], SUM(qty) AS QTY, SUM(Tot) AS [TOTAL AMOUNT],sum(convert(float,uo)) as [SOLD IN ML/PLATE],round((sum(convert(float,UO)))/convert(float,UnitName),2) as [SOLD IN BOTTLE/PLATE]";
+                 k += ",CatagoryName as [CATEGORY NAME],ProGroupId,ProGroupName from (SELECT bd.ItemName,u.UnitName,bd.UOM,PricePerUnit as PRICE,";
+                 k += "bd.BillNo,bd.TableNo,CatagoryName,CASE WHEN bd.Flag = 'A' THEN Qty ELSE 0 END  qty,";
+                 k += "CASE WHEN bd.Flag = 'A' THEN Total ELSE 0 END Tot,CASE WHEN bd.Flag = 'A' THEN (UOM*Qty) ELSE 0 END uo,p.ProGroupId,ProGroupName from  BillDtls bd ";
+                 k += "inner join ProductDtls p on bd.Itemname=p.Itemname inner join UnitMaster u on p.UnitCode=u.UnitCode inner join ProGroupMaster pg on p.ProGroupId=pg.ProGroupId    ";
+                 // Bills paid with mode 'NC' are left out of both the item totals and the discount
+                 // sum.
+                 k += "where bd.Flag='A' and Billdate between Convert(dateTIME,'" + dt4 + "',103) and Convert(dateTIME,'" + dt5 + "',103)  and p.Flag='A' and bd.PaymentMode<>'NC'";
+
+                 string BillDiscount = "select sum(Billdiscount) as BillDis from Bill where Flag='A' and Billdate between Convert(dateTIME,'" + dt4 + "',103) and Convert(dateTIME,'" + dt5 + "',103) and PaymentMode<>'NC' ";
+                 BillDiscount = clsUti.getvalue(BillDiscount);
+                 if (BillDiscount == string.Empty)
+                 {
+                     BillDiscount = "0";
+                 }
+
+                 k += ") A GROUP BY ItemName,UnitName,CatagoryName,ProGroupId,ProGroupName order by ProGroupName,CatagoryName ";
+
+
+                 DataTable dt = objdal.GetDataTable(k);
+                 // dtCatName and dtGrName must be ready at this point, because the loop below adds
+                 // to their ItemCount columns.
+                 CountCategoryName(dt4, dt5);
+                 CountGroupName(dt4, dt5);
+
+                 double TotalAmount = 0;
+
+                 if (dt.Rows.Count > 0)
+                 {
+                     foreach (DataRow dr in dt.Rows)
+                     {
+                         // dr[1] is the QTY column. Only rows with a positive quantity raise the
+                         // per-category and per-group counters that the printing loop later counts
+                         // down.
+                         if (System.Convert.ToInt32(dr[1]) > 0)
+                         {
+                             for (int i = 0; i < dtCatName.Rows.Count; i++)
+                             {
+                                 if (dtCatName.Rows[i]["CatagoryName"].ToString() == dr["CATEGORY NAME"].ToString())
+                                 {
+                                     int ItemCount = System.Convert.ToInt32(dtCatName.Rows[i]["ItemCount"]) + 1;
+                                     dtCatName.Rows[i].SetField("ItemCount", ItemCount);
+                                 }
+                             }
+                             for (int i = 0; i < dtGrName.Rows.Count; i++)
+                             {
+                                 // A group counter is matched on both group name and category
+                                 // name, so the same group name under two categories is counted
+                                 // separately.
+                                 if (dtGrName.Rows[i]["ProGroupName"].ToString() == dr["ProGroupName"].ToString() && dtGrName.Rows[i]["CatagoryName"].ToString() == dr["CATEGORY NAME"].ToString())
+                                 {
+                                     int ItemCount = System.Convert.ToInt32(dtGrName.Rows[i]["ItemCount"]) + 1;
+                                     dtGrName.Rows[i].SetField("ItemCount", ItemCount);
+                                 }
+                             }
+                         }
+                         // Rounding after each addition keeps the printed total to two decimals.
+                         TotalAmount = Math.Round((TotalAmount + System.Convert.ToDouble(dr["TOTAL AMOUNT"])), 2);
+                     }
+                 }
+
+
+                 double Bar = 0;
+                 double Restaurant = 0;
+                 double BarAmount = 0;
+                 double RestaurantAmount = 0;
+
+
+                 for (int i = 0; i < dt.Rows.Count; i++)
+                 {
+                     if (dt.Rows[i]["CATEGORY NAME"].ToString() == "Bar")
+                     {
+                         Bar = Bar + 1;
+                         BarAmount = BarAmount + double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
+                     }
+                     if (dt.Rows[i]["CATEGORY NAME"].ToString() == "Restaurant")
+                     {
+                         Restaurant = Restaurant + 1;
+                         RestaurantAmount = RestaurantAmount + double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
+                     }
+                 }
+
+                 double GrandAmount = 0;
+                 double Count = 0;
+                 double LineCount = 0;
+
+                 // XPos advances 14.3 per printed row. It is compared against the bottom margin,
+                 // which is reduced by 15 for each extra line drawn on this page.
+                 float XPos = e.MarginBounds.Top;
+                 int Ht = 125;
+                 int linespace = 145;
+                 int Frow = 160;
+                 int FCoulmn = 2;
+                 int SColumn = 10;
+                 int TColumn = 150;
+                 int F4Col = 170;
+                 int S5Col = 230;
+                 int Six6Col = 190;
+
+
+              
+                 int LenName = CName.Length;
+
+                 e.Graphics.DrawString("DAILY ITEM WISE REPORT", font10B, brushBlack, new Point(50, 90));
+
+                 int StartName1 = 0;
+                 int StartName2 = 0;
+
+                 if (LenName > 40)
+                 {
+                     string CName_1 = CName.Substring(0, 40).ToString();
+                     string CName_2 = CName.Substring(40).ToString();
+                     if (CName_2.Length > 40)
+                     {
+                         CName_2 = CName_2.Substring(0, 40).ToString();
+                     }
+                     else
+                     {
+                         // This centres text on a 304-wide line, assuming 8 units per character. A
+                         // 20-character name starts at (304 - 160) / 2 = 72.
+                         StartName2 = ((304 - (CName_2.Length * 8)) / 2);
+                     }
+                     e.Graphics.DrawString(CName_1, font10B, brushBlack, new Point(StartName1, 25));
+                     e.Graphics.DrawString(CName_2, font10B, brushBlack, new Point(StartName2, 40));
+                 }
+                 else
+                 {
+                     int StartName = ((304 - (LenName * 8)) / 2);
+                     e.Graphics.DrawString(CName, font10R, brushBlack, new Point(StartName, 25));
+                 }
+
+                 if (Caddress.Length > 40)
+                 {
+                     e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(0, 55));
+                 }
+                 else
+                 {
+                     int StartAdd = ((304 - (Caddress.Length * 8)) / 2);
+                     e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(StartAdd, 55));
+                 }
+
+                 if (Contactno.Length > 40)
+                 {
+                     e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(StartName1, 70));
+                 }
+                 else
+                 {
+                     int startpno = ((304 - (Contactno.Length * 8)) / 2);
+                     e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(startpno, 70));
+                 }
+                 
+                 
+                 
+                 e.Graphics.DrawString("--------------------------------------------------------------", font10R, brushBlack, new Point(0, 95));
+                 e.Graphics.DrawString("Date : " + DateTime.Now.ToString("dd/MMM/yyyy") + "                    TIME: " + DateTime.Now.ToString("hh:mm tt"), font10R, brushBlack, new Point(10, 110));
+                 e.Graphics.DrawString("--------------------------------------------------------------", font10R, brushBlack, new Point(0, 115));
+
+                 e.Graphics.DrawString("Sr ", font10B, brushBlack, new PointF(2, Ht));
+                 e.Graphics.DrawString("ItemName", font10B, brushBlack, new PointF(SColumn + 8, Ht));
+                 e.Graphics.DrawString("Qty", font10B, brushBlack, new PointF(TColumn, Ht));
+                 e.Graphics.DrawString("ML/P\n" + "Bot/P", font10B, brushBlack, new PointF(Six6Col, Ht));
+                 e.Graphics.DrawString("Total\n" + "Price", font10B, brushBlack, new PointF(S5Col, Ht));
+
+                 e.Graphics.DrawString("--------------------------------------------------------------", font10R, brushBlack, new Point(0, linespace));
+
+                 int XPosition = 0;
+
+                 int Count1 = dt.Rows.Count;
+
+                 double GrandTotalAMount = 0;
+                 double GrandTotalQty = 0;
+                 double TotalAmount_Max = 0;
+                 double TotalQty_Max = 0;
+                 int TotalAmount_Length = 0;
+                 int TotalQty_Length = 0;
+
+                 int TotalAmountPostion = 0;
+                 int ML_Plate = 0;
+
+                 string TotalPrice = "";
+
+                 // Despite their names, TotalAmount_Max tracks the largest QTY and TotalQty_Max
+                 // the largest amount. Their text lengths are used to right-align the Qty and
+                 // Total columns.
+                 for (int i = 0; i < Count1; i++)
+                 {
+                     if (TotalAmount_Max < double.Parse(dt.Rows[i]["QTY"].ToString()))
+                     {
+                         TotalAmount_Max = double.Parse(dt.Rows[i]["QTY"].ToString());
+                     }
+                     TotalAmount_Length = TotalAmount_Max.ToString().Length;
+
+                     if (TotalQty_Max < double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString()))
+                     {
+                         TotalQty_Max = double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
+                     }
+
+
+                     // The "N" format adds grouping and two decimals. Where the culture groups
+                     // with commas, 12345.5 becomes "12,345.50", which is 9 characters long.
+                     TotalPrice = string.Format("{0:N}", System.Convert.ToDouble(TotalQty_Max));
+                     TotalQty_Length = TotalPrice.ToString().Length;
+
+                 }
+
+                 int Count2 = dt.Rows.Count;
+                 int Count3 = 1;
+
+                 // _Line is not reset here, so a later PrintPage call resumes at the first row not
+                 // yet printed.
+                 for (_Line = Convert.ToInt32(_Line); _Line < Count2; _Line++)
+                 {
+                     Count3 = (_Line + 1);
+                     // When the page is full, the counters reset and another page is requested.
+                     // The current row is printed first on the next page.
+                     if (XPos > e.MarginBounds.Bottom - (LineCount * 15))
+                     {
+                         LineCount = 0;
+                         flag = "false";
+                         e.HasMorePages = true;
+                         return;
+                     }
+
+                     flag = "true";
+                     int L1 = 0;
+                     int L2 = 0;
+                     int L3 = 0;
+                     int posfile = TColumn;
+                     int posqty = F4Col;
+                     int postot = S5Col;
+
+                     string i1 = System.Convert.ToString(dt.Rows[_Line]["QTY"]);
+                     // L1 is how many characters this quantity is shorter than the widest one, and
+                     // each step shifts it right. If the widest is "120" and this row is "5", L1 =
+                     // 2 and the text starts at 165. A gap above 3 leaves it at TColumn.
+                     L1 = TotalAmount_Length - i1.ToString().Length;
+                     if (L1 == 1)
+                     {
+                         posfile = TColumn + 5;
+                     }
+                     if (L1 == 2)
+                     {
+                         posfile = TColumn + 15;
+                     }
+                     if (L1 == 3)
+                     {
+                         posfile = TColumn + 19;
+                     }
+                     if (L1 == 0)
+                     {
+                         posfile = TColumn;
+                     }
+
+                     TotalPrice = System.Convert.ToString(dt.Rows[_Line]["Total Amount"]);
+
+                     string SoldML = System.Convert.ToString(dt.Rows[_Line]["SOLD IN ML/PLATE"]);
+                     string SoldBottle = System.Convert.ToString(dt.Rows[_Line]["SOLD IN BOTTLE/PLATE"]);
+                     string RowCategory = System.Convert.ToString(dt.Rows[_Line]["CATEGORY NAME"]);
+
+                     TotalPrice = string.Format("{0:N}", System.Convert.ToDouble(TotalPrice));
+                     // This uses the same right-alignment as quantity, applied to the formatted
+                     // amount. A gap above 7 leaves it at 230.
+                     L3 = TotalQty_Length - TotalPrice.ToString().Length;
+                     if (L3 == 1)
+                     {
+                         postot = 230 + 5;
+                     }
+                     if (L3 == 2)
+                     {
+                         postot = 230 + 10;
+                     }
+                     if (L3 == 3)
+                     {
+                         postot = 230 + 15;
+                     }
+                     if (L3 == 4)
+                     {
+                         postot = 230 + 19;
+                     }
+                     if (L3 == 5)
+                     {
+                         postot = 230 + 30;
+                     }
+                     if (L3 == 6)
+                     {
+                         postot = 230 + 27;
+                     }
+                     if (L3 == 7)
+                     {
+                         postot = 230 + 31;
+                     }
+                     if (L3 == 0)
+                     {
+                         postot = 230;
+                     }
+
+
+                     string CatagoryName = System.Convert.ToString(dt.Rows[_Line]["CATEGORY NAME"]).ToString();
+                     string ItemName = System.Convert.ToString(dt.Rows[_Line]["ITEM NAME"]).ToString();
+                     // The group name is looked up again from the item name and must match
+                     // dtGrName's ProGroupName text for the subtotal to print. Quotes are doubled
+                     // to keep the SQL literal intact.
+                     string ProGroupId = clsUti.getvalue("select ProGroupId From Productdtls where ItemName=N'" + ItemName.Replace("'", "''") + "'");
+                     string GroupName = clsUti.getvalue("Select ProGroupName from ProGroupMaster where ProGroupId='" + ProGroupId.Replace("'", "''") + "' and Flag='A'");
+
+                     e.Graphics.DrawString(Count3 + ".", font8, brushBlack, FCoulmn, Frow + XPosition);
+
+
+                     // Names over 18 characters are split with a hyphen onto a second line, so the
+                     // row takes 30 units instead of 15.
+                     if (ItemName.Length > 18)
+                     {
+                         string ItemList = ItemName.Substring(0, 18).ToString()+"-";
+                         string ItemList1 = ItemName.Substring(18).ToString();
+                         e.Graphics.DrawString(ItemList + '\n' + ItemList1, new Font("Times New Roman", 8), brushBlack, SColumn, Frow + XPosition);
+
+                         e.Graphics.DrawString((i1.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
+
+
+                         if (RowCategory == "Bar")
+                         {
+                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, Six6Col, Frow + XPosition);
+                         }
+                         else
+                         {
+                             e.Graphics.DrawString(SoldML, font8, brushBlack, Six6Col, Frow + XPosition);
+                         }
+                         XPosition = XPosition + 30;
+                         LineCount++;
+                     }
+                     else
+                     {
+                         e.Graphics.DrawString("   " + System.Convert.ToString(dt.Rows[_Line]["ITEM NAME"]), font8, brushBlack, SColumn, Frow + XPosition);
+
+
+                         e.Graphics.DrawString((i1.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
+                         // Bar rows print both millilitres and bottles on two lines, so they also
+                         // take 30 units and count as an extra line.
+                         if (RowCategory == "Bar")
+                         {
+                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, Six6Col, Frow + XPosition);
+                             XPosition = XPosition + 30;
+                             LineCount++;
+                         }
+                         else
+                         {
+                             e.Graphics.DrawString(SoldML, font8, brushBlack, Six6Col, Frow + XPosition);
+                             XPosition = XPosition + 15;
+                         }
+
+                     }
+                     // Each printed row counts its group/category counter down by one. When the
+                     // counter reaches 0, the last item of that pair has been printed and its
+                     // subtotal block is drawn below it.
+                     for (int i = 0; i < dtGrName.Rows.Count; i++)
+                     {
+                         if (dtGrName.Rows[i]["ProGroupName"].ToString() == GroupName && dtGrName.Rows[i]["CatagoryName"].ToString() == CatagoryName)
+                         {
+                             int ItemCount = System.Convert.ToInt32(dtGrName.Rows[i]["ItemCount"]) - 1;
+                             dtGrName.Rows[i].SetField("ItemCount", ItemCount);
+                         }
+                         if (dtGrName.Rows[i]["ProGroupName"].ToString() == GroupName && dtGrName.Rows[i]["ItemCount"].ToString() == "0" && dtGrName.Rows[i]["CatagoryName"].ToString() == CatagoryName)
+                         {
+                             string lines = "--------------------------------------------------------------";
+                             e.Graphics.DrawString(lines, font10R, brushBlack, new Point(0, (Frow + XPosition) - 5));
+                             e.Graphics.DrawString(CatagoryName, font10B, brushBlack, 10, Frow + XPosition + 5);
+                             // The x positions are offset by string lengths, not measured text
+                             // widths.
+                             e.Graphics.DrawString(GroupName, font10B, brushBlack, CatagoryName.Length + 100, Frow + XPosition + 5);
+                             e.Graphics.DrawString("Total : " + dtGrName.Rows[i]["TOTAL"].ToString(), font10B, brushBlack, GroupName.Length + 150, Frow + XPosition + 5);
+                             e.Graphics.DrawString(lines, font10R, brushBlack, new Point(0, Frow + XPosition + 15));
+
+                             XPosition = XPosition + 30;
+                             LineCount++;
+                         }
+                     }
+                     // Rows[0] needs at least one row in dtGrName; an empty table raises an
+                     // exception that the catch below handles.
+                     if (System.Convert.ToInt32(dtGrName.Rows[0]["ItemCount"].ToString()) < 0)
+                     {
+                         e.Graphics.DrawString("-------------------------------------------------------------", font10R, brushBlack, new Point(0, XPosition));
+                     }
+
+                     XPos = XPos + (float)(14.3);
+                 }
+                 // This is reached only after every row is printed, so the totals appear once, on
+                 // the last page.
+                 e.HasMorePages = false;
+
+                 XPosition += Frow;
+                 if (System.Convert.ToInt32(dtCatName.Rows[0]["ItemCount"].ToString()) < 0)
+                 {
+                     e.Graphics.DrawString("-------------------------------------------------------------", font10R, brushBlack, new Point(0, XPosition));
+                 }
+                 string FinalTotal = Convert.ToString(TotalAmount) + "   DISCOUNT : " + BillDiscount;
+                 e.Graphics.DrawString("TOTAL : " + FinalTotal, font10B, brushBlack, new Point(10, XPosition + 20));
+                 // "C" adds the current culture's currency symbol. A total of 1500 with a discount
+                 // of 100 prints as 1400.00 in that currency.
+                 string FinalTotal_Total = string.Format("{0:C}", Math.Round(Convert.ToDouble(TotalAmount) - Convert.ToDouble(BillDiscount), 2));
+                 e.Graphics.DrawString("FINAL TOTAL : " + FinalTotal_Total, font10B, brushBlack, new Point(30, XPosition + 40));
+            }
+            catch (Exception dbExecption)
+            {
+                // The exception is logged and shown. HasMorePages is not set to true on this path,
+                // so the print job ends with whatever was already drawn.
+                DataAccessLayer.DataAccessClass.SendExcepToDB(dbExecption);
+                MessageBox.Show(dbExecption.Message);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

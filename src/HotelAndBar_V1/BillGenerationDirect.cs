@@ -1,0 +1,988 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.IO;
+using DataAccessLayer;
+using System.Data.SqlClient;
+using System.Drawing.Printing;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+using System.Management;
+using System.Drawing.Imaging;
+
+namespace HotelAndBar_V1
+{
+    public partial class BillGenerationDirect : Form
+    {
+        /// <summary>
+        /// PrintPage handler for the first and later pages of a bill. It runs once per page.
+        /// `_Line` is a field that carries the next grid row across calls, and `flagPrint` records
+        /// whether the header belongs on this page. "true" draws the header. "false" starts rows at
+        /// the top with no header.
+        /// </summary>
+        private void BillPrintBarItemFirst(Object sender, PrintPageEventArgs e)
+        {
+            try
+            {
+
+                double y = e.MarginBounds.Top;
+                int BillHeaderY1 = 0; int BillHeaderY2 = 0; int BillHeaderY3 = 0; int BillHeaderY4 = 0; int rightbillheader = 0; int HeaderStartY = 0; int columnY = 0; int SameColumnY = 0;
+                int CustMobY = 0; int RowSpaceWrap = 0; int cxby = 0; int coldata = 0; int DescriptionStr = 0; int CounterPrintSpace = 0;
+                int ItemNameX = 0; int QtyColX = 0; int RateColX = 0; int AmtColX = 0;
+                int cname = CName.Length; int cxco = 0; int crx1 = 0; int crx2 = 0; int crx3 = 0; int AddrBX = 0;
+                int heading2 = 0; int HeaderStartX = 0; int AddrAX = 0; int ColName = 0; int ColQty1 = 0; int ColBillNo = 0;
+                int SubTotalX = 0; int FooterX = 0; int RoundOffX = 0; int LeftColX = 0; int RightColX = 0; int AddressX = 0; int ParcelX = 0;
+                int BillNoX = 0; int DateX = 0; int TimeX = 0; int BillX = 0; int BillY = 0; int DrawLeftSpace = 0; int taxdatedrawY = 0;
+                int fintotler = 0; int ddX = 0; int ddY = 0; int FinalAmtX = 0; int CounterNoX = 0; int CashierX = 0;
+                int ColWidth = 0; int HeaderColWidth = 0; int lenheader4 = 0;
+                // Two layouts are used. "POS 58" is the narrow paper. Any other printer value gets
+                // the wider column positions in the else branch.
+                if (PrinterForBill == "POS 58")
+                {
+                    CounterPrintSpace = 2;
+                    ItemNameX = 18;
+                    QtyColX = 90;
+                    RateColX = 130;
+                    AmtColX = 207;
+                    // With the header on this page, rows start below it. Otherwise both `y` and
+                    // the row origin go to the page top.
+                    if (flagPrint == "true")
+                    {
+                        HeaderStartY = 165;
+                        CounterPrintSpace = 2;
+                    }
+                    else
+                    {
+                        y = 0;
+                        HeaderStartY = 0;
+                    }
+                    heading2 = 17;
+                    coldata = 200;
+                    ColWidth = 30;
+                    HeaderColWidth = 30;
+                    LeftColX = 4;
+                    RightColX = 90;
+                    AddressX = 2;
+                    ParcelX = 2;
+                    BillNoX = 110;
+                    DateX = 2;
+                    TimeX = 110;
+                    ColQty1 = 2;
+                    SubTotalX = 20;
+                    RoundOffX = 90;
+                    FinalAmtX = 20;
+                    FooterX = 2;
+                    CounterNoX = 2;
+                    CashierX = 110;
+
+                    Hline = "--------------------------------------------------------";
+                    // A null, empty or "8" font setting falls back to 8 pt. Each size sets how
+                    // many name characters fit before wrapping (DescriptionStr), the wrapped-row
+                    // height (RowSpaceWrap) and the single-row height (cxby). A value outside 8–12
+                    // leaves `font` unchanged and these at 0.
+                    if (BillItemFont == null || BillItemFont == "8" || BillItemFont == string.Empty)
+                    {
+                        font = new Font("Times New Roman", 8);
+                        DescriptionStr = 10;
+                        RowSpaceWrap = 30;
+                        cxby = 15;
+                    }
+                    else if (BillItemFont == "9")
+                    {
+                        font = new Font("Times New Roman", 9, FontStyle.Regular);
+                        DescriptionStr = 9;
+                        RowSpaceWrap = 33;
+                        cxby = 20;
+                    }
+                    else if (BillItemFont == "10")
+                    {
+                        font = new Font("Times New Roman", 10, FontStyle.Regular);
+                        DescriptionStr = 6;
+                        RowSpaceWrap = 35;
+                        cxby = 20;
+                    }
+                    else if (BillItemFont == "11")
+                    {
+                        font = new Font("Times New Roman", 11, FontStyle.Regular);
+                        DescriptionStr = 5;
+                        RowSpaceWrap = 40;
+                        cxby = 25;
+
+                    }
+                    else if (BillItemFont == "12")
+                    {
+                        font = new Font("Times New Roman", 12, FontStyle.Regular);
+                        DescriptionStr = 4;
+                        RowSpaceWrap = 45;
+                        cxby = 30;
+                    }
+
+                    BillX = 54;
+                    BillY = 54;
+                    DrawLeftSpace = 34;
+                    taxdatedrawY = 53;
+                    rightbillheader = 253;
+                    fintotler = 2;
+                    ddY = 5;
+                    ddX = 5;
+                }
+                else
+                {
+                    CounterPrintSpace = 2;
+                    ItemNameX = 23;
+                    QtyColX = 150;
+                    RateColX = 205;
+                    AmtColX = 235;
+                    if (flagPrint == "true")
+                    {
+                        HeaderStartY = 148;
+                        CounterPrintSpace = 2;
+                    }
+                    else
+                    {
+                        y = 0;
+                        HeaderStartY = 0;
+                    }
+                    heading2 = 22;
+                    LeftColX = 10;
+                    RightColX = 150;
+                    AddressX = 10;
+                    ParcelX = 10;
+                    BillNoX = 150;
+                    DateX = 10;
+                    TimeX = 150;
+                    coldata = 304;
+                    Hline = "-------------------------------------------------------------";
+                    ColName = 7;
+                    ColQty1 = 80;
+                    ColBillNo = 150;
+                    SubTotalX = 60;
+                    FooterX = 20;
+                    RoundOffX = 150;
+                    BillX = 54;
+                    BillY = 54;
+                    DrawLeftSpace = 34;
+                    taxdatedrawY = 53;
+                    rightbillheader = 258;
+                    fintotler = 5;
+                    ddY = 8;
+                    ddX = 8;
+                    if (BillItemFont == null || BillItemFont == "8" || BillItemFont == string.Empty)
+                    {
+                        font = new Font("Times New Roman", 8);
+                        DescriptionStr = 17;
+                        RowSpaceWrap = 30;
+                        cxby = 15;
+                    }
+                    else if (BillItemFont == "9")
+                    {
+                        font = new Font("Times New Roman", 9, FontStyle.Regular);
+                        DescriptionStr = 16;
+                        RowSpaceWrap = 33;
+                        cxby = 20;
+                    }
+                    else if (BillItemFont == "10")
+                    {
+                        font = new Font("Times New Roman", 10, FontStyle.Regular);
+                        DescriptionStr = 14;
+                        RowSpaceWrap = 35;
+                        cxby = 20;
+                    }
+                    else if (BillItemFont == "11")
+                    {
+                        font = new Font("Times New Roman", 11, FontStyle.Regular);
+                        DescriptionStr = 13;
+                        RowSpaceWrap = 40;
+                        cxby = 25;
+
+                    }
+                    else if (BillItemFont == "12")
+                    {
+                        font = new Font("Times New Roman", 12, FontStyle.Regular);
+                        DescriptionStr = 12;
+                        RowSpaceWrap = 45;
+                        cxby = 30;
+
+                    }
+                    FinalAmtX = 50;
+                    CounterNoX = 10;
+                    CashierX = 150;
+                    ColWidth = 40;
+                    HeaderColWidth = 40;
+                }
+
+                // Header text is stored per financial year. An empty result switches to the
+                // address and contact layout.
+                BillHeader = clsUti.getvalue("Select BillHeader From BillConfig where Fyearid=" + FYearId);
+                if (flagPrint == "true")
+                {
+                    // A `photo_aray` longer than 4 bytes counts as a logo. The logo is drawn at
+                    // the top and everything else shifts down by 30 px.
+                    if (photo_aray.Length > 4)
+                    {
+                        e.Graphics.DrawImage(bitmap, 100, 5, 100, 40);
+                        HeaderStartX = 30;
+                        AddrAX = 70;
+                        crx1 = 45;
+                        crx2 = 60;
+                        // These fixed positions apply only when there is no configured header.
+                        // Otherwise they are recomputed from AddrAX after the header lines are
+                        // drawn.
+                        if (BillHeader == string.Empty)
+                        {
+                            BillHeaderY1 = 105;
+                            BillHeaderY2 = 120;
+                            BillHeaderY3 = 130;
+                            BillHeaderY4 = 140;
+                            lenheader4 = 150;
+                            HeaderStartY = 152;
+                            columnY = 95;
+                            SameColumnY = 105;
+                            CustMobY = 120;
+                        }
+                    }
+                    else
+                    {
+                        HeaderStartX = 10;
+                        AddrAX = 40;
+                        crx1 = 10;
+                        crx2 = 30;
+                        if (BillHeader == string.Empty)
+                        {
+                            BillHeaderY1 = 75;
+                            BillHeaderY2 = 90;
+                            BillHeaderY3 = 100;
+                            BillHeaderY4 = 110;
+                            lenheader4 = 120;
+                            HeaderStartY = 122;
+                            columnY = 65;
+                            SameColumnY = 75;
+                            CustMobY = 90;
+                        }
+                    }
+
+                    // A name longer than heading2 characters is drawn on two lines. The second
+                    // line is cut to heading2 characters, and it is centred only when it fits.
+                    if (cname > heading2)
+                    {
+                        string InL1 = CName.Substring(0, heading2).ToString();
+                        string InL2 = CName.Substring(heading2).ToString();
+                        if (InL2.Length > heading2)
+                        {
+                            InL2 = InL2.Substring(0, heading2).ToString();
+                        }
+                        else
+                        {
+                            // The centring offset assumes about 8 px per character, divided by 8.
+                            // Example: coldata 200 with 10 characters gives (200-80)/8 = 15.
+                            crx3 = (coldata - InL2.Length * 8) / 8;
+                        }
+
+
+                        e.Graphics.DrawString(InL1, font18B, brushBlack, new Point(cxco, crx1));
+                        e.Graphics.DrawString(InL2, font18B, brushBlack, new Point(crx3, crx2));
+                        // The second name line pushes the header text down by 20 px.
+                        AddrAX = AddrAX + 20;
+                        if (photo_aray.Length > 4)
+                        {
+                            AddrBX = 83;
+                            columnY = 101;
+                            SameColumnY = 112;
+                            CustMobY = 125;
+                            BillHeaderY1 = 120;
+                        }
+                        else
+                        {
+                            AddrBX = 53;
+                            columnY = 71;
+                            SameColumnY = 82;
+                            CustMobY = 95;
+                            BillHeaderY1 = 82;
+                            BillHeaderY2 = 94;
+                        }
+                    }
+                    else
+                    {
+                        // The same centring is used for a one-line name. Example: coldata 304 with
+                        // 12 characters gives (304-96)/8 = 26.
+                        int f = (coldata - cname * 8) / 8;
+                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(f, crx1));
+
+                        if (photo_aray.Length > 4)
+                        {
+                            AddrBX = 70;
+                        }
+                        else
+                        {
+                            AddrBX = 40;
+                        }
+                    }
+                    if (BillHeader != string.Empty)
+                    {
+                        int row = 0;
+
+                        string text = BillHeader;
+                        // The split count sets how many lines are read, and StringReader returns
+                        // the same lines one at a time. An empty trailing line still takes 15 px.
+                        string[] lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        row = lines.Length;
+                        string[] tempdata = new string[row];
+
+                        System.IO.StringReader Headersr = new System.IO.StringReader(BillHeader);
+
+                        for (int j = 0; j < row; j++)
+                        {
+                            tempdata[j] = Headersr.ReadLine();
+                            BillHeader = tempdata[j];
+                            // A line longer than HeaderColWidth is split at HeaderColWidth-1. The
+                            // loop advances 15 px for each HeaderColWidth characters.
+                            if (BillHeader.Length > HeaderColWidth)
+                            {
+                                int HeadLen = BillHeader.Length;
+                                while (HeadLen > HeaderColWidth)
+                                {
+                                    string w1 = BillHeader.Substring(0, HeaderColWidth - 1).ToString();
+                                    string w2 = BillHeader.Substring(HeaderColWidth - 1).ToString();
+                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
+                                    e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
+
+                                    HeadLen = HeadLen - HeaderColWidth;
+                                    AddrAX = AddrAX + 15;
+                                }
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString(BillHeader, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
+                            }
+                            AddrAX = AddrAX + 15;
+                        }
+                        // Everything below the header is placed relative to where the last header
+                        // line ended.
+                        columnY = AddrAX - 2;
+                        BillHeaderY1 = 12 + AddrAX;
+                        BillHeaderY2 = 30 + AddrAX;
+                        BillHeaderY3 = 40 + AddrAX;
+                        BillHeaderY4 = 50 + AddrAX;
+                        lenheader4 = 60 + AddrAX;
+                        HeaderStartY = 62 + AddrAX;
+                    }
+                    else
+                    {
+                        // Address and contact longer than 40 characters are drawn from the left
+                        // edge. Shorter ones are centred using half the spare width.
+                        if (Caddress.Length > 40)
+                        {
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(0, AddrBX));
+                        }
+                        else
+                        {
+                            // Example: coldata 304 and an address of 20 characters gives
+                            // (304-160)/2 = 72.
+                            int f = (coldata - (Caddress.Length * 8)) / 2;
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(f, AddrBX));
+                        }
+
+                        if (Contactno.Length > 40)
+                        {
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(cxco, AddrBX + 13));
+                        }
+                        else
+                        {
+                            int f = (coldata - (Contactno.Length * 8)) / 2;
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(f, AddrBX + 13));
+                        }
+                    }
+
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, columnY));
+                    // Customer details print only when enabled and a name is entered. Their rows
+                    // push the bill-number block down.
+                    if (ShowCustDtls == "True")
+                    {
+                        if (txtCustomerName.Text != string.Empty)
+                        {
+                            if (BillHeader != string.Empty)
+                            {
+                                SameColumnY = 9 + AddrAX;
+                                CustMobY = 23 + AddrAX;
+                                BillHeaderY1 = 38 + AddrAX;
+                                BillHeaderY2 = 52 + AddrAX;
+                                BillHeaderY3 = 60 + AddrAX;
+                                BillHeaderY4 = 70 + AddrAX;
+                                lenheader4 = 80 + AddrAX;
+                                HeaderStartY = 82 + AddrAX;
+                            }
+                            else
+                            {
+
+                                if (photo_aray.Length > 4)
+                                {
+                                    BillHeaderY1 = 138;
+                                    BillHeaderY2 = 152;
+                                    BillHeaderY3 = 160;
+                                    BillHeaderY4 = 170;
+                                    lenheader4 = 180;
+                                    HeaderStartY = 183;
+                                }
+                                else
+                                {
+                                    BillHeaderY1 = 108;
+                                    BillHeaderY2 = 122;
+                                    BillHeaderY3 = 130;
+                                    BillHeaderY4 = 140;
+                                    lenheader4 = 150;
+                                    HeaderStartY = 153;
+                                }
+
+                            }
+                            e.Graphics.DrawString("Name :" + txtCustomerName.Text, font10R, Brushes.Black, new Point(LeftColX, SameColumnY));
+                            e.Graphics.DrawString("Mob : " + txtCustomerPhone.Text, font10R, Brushes.Black, new Point(RightColX, CustMobY));
+                            e.Graphics.DrawString("Address : " + txtaddress.Text, font10R, Brushes.Black, new Point(AddressX, CustMobY));
+                        }
+
+                    }
+                    e.Graphics.DrawString("PARCEL ", font10R, Brushes.Black, new Point(ParcelX, BillHeaderY1));
+                    e.Graphics.DrawString("Bill No : " + maxBillNo, font10R, Brushes.Black, new Point(BillNoX, BillHeaderY1));
+                    // "hh" is the 12-hour clock, paired with "tt" for AM/PM.
+                    e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy"), font10R, Brushes.Black, new Point(DateX, BillHeaderY2));
+                    e.Graphics.DrawString("TIME : " + BillTimeDate.ToString("hh:mm tt"), font10R, Brushes.Black, new Point(TimeX, BillHeaderY2));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, BillHeaderY3));
+                    e.Graphics.DrawString("Sr ", font10B, Brushes.Black, new Point(2, BillHeaderY4));
+                    e.Graphics.DrawString("Item Name    ", font10B, Brushes.Black, new Point(ItemNameX, BillHeaderY4));
+                    string exchanger = "";
+                    string exchanger2 = "";
+                    if (ExchangeColumnOnPrint == "Qty")
+                    {
+                        exchanger = "Rate";
+                        exchanger2 = "Qty";
+                    }
+                    else
+                    {
+                        exchanger = "Qty";
+                        exchanger2 = "Rate";
+                    }
+                    e.Graphics.DrawString(exchanger2, font10B, Brushes.Black, new Point(QtyColX, BillHeaderY4));
+                    // The narrow paper has no separate amount column, so amount and rate share one
+                    // heading and are drawn as "amount/rate" in each row.
+                    if (PrinterForBill == "POS 58")
+                    {
+                        e.Graphics.DrawString("Amt/" + exchanger, font10B, Brushes.Black, new Point(RateColX - 3, BillHeaderY4));
+                    }
+                    else
+                    {
+                        e.Graphics.DrawString(exchanger, font10B, Brushes.Black, new Point(RateColX - 3, BillHeaderY4));
+                        e.Graphics.DrawString("Amt     ", font10B, Brushes.Black, new Point(AmtColX, BillHeaderY4));
+                    }
+
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, lenheader4));
+                }
+
+                int RowCountByBill = 0;
+                // Starting the list with "0" keeps the IN clause valid when no row is complete.
+                string CondStr = "0";
+                foreach (DataGridViewRow Grow in dgvCounter.Rows)
+                {
+                    // Only rows with all five cells filled are counted and have their item code
+                    // added to the query list. Partial rows are left out.
+                    if (Grow.Cells[ColumnItemName].Value != null && Grow.Cells[ColumnUOM].Value != null && Grow.Cells[ColumnQty].Value != null && Grow.Cells[ColumnRate].Value != null && Grow.Cells[ColumnSubTotal].Value != null)
+                    {
+                        RowCountByBill++;
+                        CondStr = CondStr + "," + Grow.Cells[ColumnItemCode].Value.ToString();
+                    }
+                }
+
+                // One row per category among the billed items, with a count column filled in
+                // below.
+                System.Data.DataTable dt = objdal.GetDataTable("SELECT DISTINCT  PD.CatagoryName, 0 AS ItemCount FROM ProductDtls PD INNER JOIN UnitMaster um ON pd.UnitCode=um.UnitCode where itemcode in (" + CondStr + ") GROUP BY CatagoryName ORDER  BY CatagoryName");
+                // The count column comes from a constant in the query and may be read-only. The
+                // flag is cleared so SetField can update it.
+                dt.Columns["ItemCount"].ReadOnly = false;
+                // This counts every grid row by category name, including rows the completeness
+                // test above skipped. The totals must match the rows actually printed for a
+                // subtotal to appear.
+                foreach (DataGridViewRow Grow in dgvCounter.Rows)
+                {
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        if (Convert.ToString(dt.Rows[i]["CatagoryName"]) == Convert.ToString(Grow.Cells[ColumnCateName].Value))
+                        {
+                            int cnt = Convert.ToInt32(dt.Rows[i]["ItemCount"]) + 1;
+                            dt.Rows[i].SetField("ItemCount", cnt);
+                        }
+                    }
+                }
+
+                int NextY = 0;
+                double RefQty = 0, RefTotal = 0;
+                string Strrate, Strqty, Strsubtotal, B1;
+                double MaxRate = 0, MaxQty = 0, MaxSubTotal = 0;
+                int RateLen = 0, QtyLen = 0, SubTotalLen = 0;
+                int maxcount, printcount;
+
+                // This pass finds the widest formatted rate, qty and subtotal across the first
+                // RowCountByBill rows. Each row's X offset is derived from those widths. It reads
+                // rows 0..RowCountByBill-1 by index, so it assumes the complete rows come first in
+                // the grid.
+                for (int z = 0; z < RowCountByBill; z++)
+                {
+                    if (MaxRate < double.Parse(dgvCounter.Rows[z].Cells[ColumnRate].Value.ToString()))
+                    {
+                        MaxRate = double.Parse(dgvCounter.Rows[z].Cells[ColumnRate].Value.ToString());
+                    }
+                    // "{0:N}" gives grouping and two decimals in the current culture, for example
+                    // 1250 becomes "1,250.00" with 8 characters.
+                    Strrate = string.Format("{0:N}", Convert.ToDouble(MaxRate));
+                    RateLen = Strrate.ToString().Length;
+
+                    if (MaxQty < double.Parse(dgvCounter.Rows[z].Cells[ColumnQty].Value.ToString()))
+                    {
+                        MaxQty = double.Parse(dgvCounter.Rows[z].Cells[ColumnQty].Value.ToString());
+                    }
+                    // Qty width uses the plain ToString of the largest qty, not "{0:N}", to match
+                    // how qty is drawn below.
+                    QtyLen = MaxQty.ToString().Length;
+
+                    if (MaxSubTotal < double.Parse(dgvCounter.Rows[z].Cells[ColumnSubTotal].Value.ToString()))
+                    {
+                        MaxSubTotal = double.Parse(dgvCounter.Rows[z].Cells[ColumnSubTotal].Value.ToString());
+                    }
+                    Strsubtotal = string.Format("{0:N}", Convert.ToDouble(MaxSubTotal));
+                    SubTotalLen = Strsubtotal.ToString().Length;
+                }
+
+                maxcount = RowCountByBill;
+                printcount = 1;
+                // There is no initializer, so rows resume from `_Line` as left by the previous
+                // page. `_Line` is only advanced here. It must be reset before a new bill, or rows
+                // already printed would be skipped.
+                for (; _Line < maxcount; _Line++)
+                {
+                    printcount = _Line + 1;
+                    // The page-break test uses `y`, which grows by a fixed 14.3 per row and never
+                    // by `NextY`. Breaking ends the page before this row is drawn, and the row is
+                    // drawn first on the next page.
+                    if (y > e.MarginBounds.Bottom)
+                    {
+
+                        // Setting "false" makes the next page skip the header and start at the top
+                        // (y = 0, HeaderStartY = 0).
+                        flagPrint = "false";
+                        e.HasMorePages = true;
+                        return;
+                    }
+                    // "true" is restored for every row printed, so after the last row the flag is
+                    // back to "true" for the next bill.
+                    flagPrint = "true";
+                    int cl2strlen4 = 0;
+                    int cl2strlen1 = 0;
+                    int cl1strlen2 = 0;
+                    int QtyX = QtyColX;
+                    int RateX = RateColX;
+                    int AmtX = AmtColX;
+
+                    Strrate = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnRate].Value);
+                    Strrate = string.Format("{0:N}", Convert.ToDouble(Strrate));
+                    // Each character shorter than the widest rate shifts the text about 5 px right
+                    // so the numbers end flush. Example: widest "1,250.00" (8) against "50.00" (5)
+                    // gives a difference of 3, so +15 px. A difference above 5 falls through and
+                    // keeps the base X.
+                    cl2strlen4 = RateLen - Strrate.ToString().Length;
+                    if (cl2strlen4 == 1)
+                    {
+                        QtyX = QtyColX + 5;
+                    }
+                    else if (cl2strlen4 == 2)
+                    {
+                        QtyX = QtyColX + 10;
+                    }
+                    else if (cl2strlen4 == 3)
+                    {
+                        QtyX = QtyColX + 15;
+                    }
+                    else if (cl2strlen4 == 4)
+                    {
+                        QtyX = QtyColX + 19;
+                    }
+                    else if (cl2strlen4 == 5)
+                    {
+                        QtyX = QtyColX + 23;
+                    }
+                    else if (cl2strlen4 == 0)
+                    {
+                        QtyX = QtyColX;
+                    }
+
+
+                    Strqty = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnQty].Value);
+                    // Same right-alignment from the qty width, in steps of 5 px for up to 3
+                    // characters. Larger differences keep the base X.
+                    cl2strlen1 = QtyLen - Strqty.ToString().Length;
+                    if (cl2strlen1 == 1)
+                    {
+                        RateX = RateColX + 5;
+                    }
+                    else if (cl2strlen1 == 2)
+                    {
+                        RateX = RateColX + 10;
+                    }
+                    else if (cl2strlen1 == 3)
+                    {
+                        RateX = RateColX + 15;
+                    }
+                    else if (cl2strlen1 == 0)
+                    {
+                        RateX = RateColX;
+                    }
+
+                    Strsubtotal = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnSubTotal].Value);
+                    Strsubtotal = string.Format("{0:N}", Convert.ToDouble(Strsubtotal));
+                    // Same right-alignment for the subtotal column, up to 5 characters, with the
+                    // last steps at 4 px.
+                    cl1strlen2 = SubTotalLen - Strsubtotal.ToString().Length;
+                    if (cl1strlen2 == 1)
+                    {
+                        AmtX = AmtColX + 5;
+                    }
+                    else if (cl1strlen2 == 2)
+                    {
+                        AmtX = AmtColX + 10;
+                    }
+                    else if (cl1strlen2 == 3)
+                    {
+                        AmtX = AmtColX + 15;
+                    }
+                    else if (cl1strlen2 == 4)
+                    {
+                        AmtX = AmtColX + 19;
+                    }
+                    else if (cl1strlen2 == 5)
+                    {
+                        AmtX = AmtColX + 23;
+                    }
+                    else if (cl1strlen2 == 0)
+                    {
+                        AmtX = AmtColX;
+                    }
+
+                    string SameQtyRate = "";
+                    string SameRateQty = "";
+                    // ExchangeColumnOnPrint == "Qty" swaps which of rate and qty goes in the
+                    // middle column. The header at 419 uses the same switch, so both must change
+                    // together.
+                    if (ExchangeColumnOnPrint == "Qty")
+                    {
+                        SameQtyRate = Strrate;
+                        SameRateQty = Strqty;
+                    }
+                    else
+                    {
+                        SameQtyRate = Strqty;
+                        SameRateQty = Strrate;
+                    }
+
+                    string CatName = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnCateName].Value).ToString();
+                    // A database lookup runs for every row. Only the exact text "True" for
+                    // ActAsBar adds a third line with UOM and description (B1).
+                    str = "Select ActAsBar from CategoryMaster where Catname=N'" + CatName.Replace("'", "''") + "'";
+                    string RetState = clsUti.getvalue(str);
+
+                    B1 = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnUOM].Value).ToString() + Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnDesc].Value).ToString();
+                    string v1 = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnItemName].Value).ToString();
+
+                    // The leading "\n" moves each string down one line from `HeaderStartY +
+                    // NextY`. All strings in a row use the same prefix so they stay level.
+                    e.Graphics.DrawString("\n" + printcount.ToString() + ".", font, brushBlack, CounterPrintSpace, HeaderStartY + NextY);
+                    // A name longer than DescriptionStr characters is split across two lines with
+                    // a hyphen. Example: DescriptionStr 10 puts the first 9 characters plus "-" on
+                    // the first line and the rest on the second. The second line is not wrapped
+                    // again, and the row advances by RowSpaceWrap.
+                    if (v1.Length > DescriptionStr)
+                    {
+                        string W1 = v1.Substring(0, DescriptionStr - 1).ToString() + '-';
+                        string W2 = v1.Substring(DescriptionStr - 1).ToString();
+                        e.Graphics.DrawString("\n" + W1 + "\n" + W2, font, brushBlack, ItemNameX, HeaderStartY + NextY);
+                        e.Graphics.DrawString("\n" + SameRateQty + "\n", font, brushBlack, QtyX, HeaderStartY + NextY);
+                        if (PrinterForBill == "POS 58")
+                        {
+                            if (RetState == "True")
+                            {
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                            }
+                        }
+                        else
+                        {
+                            if (RetState == "True")
+                            {
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+
+                            }
+
+                            e.Graphics.DrawString("\n" + Strsubtotal + "\n", font, brushBlack, AmtX, HeaderStartY + NextY);
+                        }
+
+                        NextY += RowSpaceWrap;
+                    }
+                    else
+                    {
+                        e.Graphics.DrawString("\n" + Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnItemName].Value), font, brushBlack, ItemNameX, HeaderStartY + NextY);
+                        e.Graphics.DrawString("\n" + SameRateQty + "\n", font, brushBlack, QtyX, HeaderStartY + NextY);
+                        if (PrinterForBill == "POS 58")
+                        {
+
+                            if (RetState == "True")
+                            {
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                // `cxby` is never reset inside the loop. Each bar row adds 8
+                                // permanently, so every later unwrapped row on this page gets
+                                // taller.
+                                cxby = cxby + 8;
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                            }
+                        }
+                        else
+                        {
+                            if (RetState == "True")
+                            {
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                cxby = cxby + 8;
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                            }
+
+                            e.Graphics.DrawString("\n" + Strsubtotal + "\n", font, brushBlack, AmtX, HeaderStartY + NextY);
+                        }
+
+                        // An unwrapped row advances by cxby. A wrapped row advances by
+                        // RowSpaceWrap instead.
+                        NextY += cxby;
+                    }
+
+                    // In "CATEGORY WISE" the per-category counter in `dt` counts down. When it
+                    // reaches 0, the category's last row has printed, so the subtotal block is
+                    // drawn and the running qty and total are cleared.
+                    if (BillPrintFormat == "CATEGORY WISE")
+                    {
+                        for (int a = 0; a < dt.Rows.Count; a++)
+                        {
+                            // Rows with an empty category never reduce a counter and never add to
+                            // a subtotal.
+                            if (CatName != string.Empty)
+                            {
+                                if (dt.Rows[a]["CatagoryName"].ToString() == CatName)
+                                {
+                                    int cnt = Convert.ToInt32(dt.Rows[a]["ItemCount"]) - 1;
+                                    dt.Rows[a].SetField("ItemCount", cnt);
+                                    RefQty += Convert.ToDouble(dgvCounter.Rows[_Line].Cells[ColumnQty].Value);
+                                    RefTotal += Convert.ToDouble(dgvCounter.Rows[_Line].Cells[ColumnSubTotal].Value);
+                                }
+
+                                // The compare is against the string "0". A counter that goes
+                                // negative never matches, so no further subtotal is printed for
+                                // that category.
+                                if (dt.Rows[a]["ItemCount"].ToString() == "0" && dt.Rows[a]["CatagoryName"].ToString() == CatName)
+                                {
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, HeaderStartY + NextY + 9));
+                                    e.Graphics.DrawString(CatName, font10B, Brushes.Black, new Point(ColName, HeaderStartY + NextY + 20));
+                                    e.Graphics.DrawString("    Qty : " + RefQty.ToString(), font10B, Brushes.Black, new Point(ColQty1, HeaderStartY + NextY + 20));
+                                    e.Graphics.DrawString("    Total : " + RefTotal.ToString(), font10B, Brushes.Black, new Point(ColBillNo, HeaderStartY + NextY + 20));
+                                    // The subtotal block uses 30 px: a rule at +9, text at +20,
+                                    // and a closing rule at the new NextY.
+                                    NextY = Convert.ToInt32(NextY + 30);
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, HeaderStartY + NextY));
+                                    RefQty = 0;
+                                    RefTotal = 0;
+                                }
+                            }
+                        }
+                    }
+
+
+                    y += 14.3;
+
+                }
+
+
+
+                // All rows have been printed, so this page is the last one and the totals block
+                // follows.
+                e.HasMorePages = false;
+                // From here NextY is an absolute page position, not an offset from the row origin.
+                NextY = NextY + HeaderStartY;
+
+                string STAmt = "", FinalAmt = "", strDiscountAmt = "", ChangeAmt = "", TotalSave = "", disamt2 = "", DisPer = "";
+                // "{0:C}" formats in the current culture's currency. These labels must hold
+                // numeric text or Convert throws and the catch below ends the page.
+                STAmt = string.Format("{0:C}", Convert.ToDouble(lblSubTotalBill.Text));
+                FinalAmt = string.Format("{0:C}", Convert.ToDouble(lblFinalamt.Text));
+                strDiscountAmt = string.Format("{0:C}", Convert.ToDouble(lblRoundOffValue.Text));
+                ChangeAmt = string.Format("{0:C}", Convert.ToDouble(lblChangeValue.Text));
+                TotalSave = string.Format("{0:C}", Convert.ToDouble(lblSavedValue.Text));
+                disamt2 = string.Format("{0:C}", Convert.ToDouble(txtcashdiscount.Text));
+
+                DisPer = txtDisPercent.Text;
+                if (BillPrintFormat == "DEFAULT")
+                {
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, NextY + 5));
+                }
+
+                if (ShowQtyOnBill == "True")
+                {
+                    e.Graphics.DrawString("Total Qty: " + lblQty.Text, font10R, Brushes.Black, new Point(DateX, NextY + 15));
+                }
+                else
+                {
+                    // Hidden sections pull the following lines up: 10 px for the total qty, 20 for
+                    // the subtotal and 10 for the discount.
+                    NextY = NextY - 10;
+                }
+
+                // With F9Pressed set to "Yes", only the subtotal and a thank-you line are printed.
+                // The flag is cleared so the next bill prints in full.
+                if (F9Pressed == "Yes")
+                {
+                    e.Graphics.DrawString("Sub Total Amt:" + STAmt, font10R, Brushes.Black, new Point(SubTotalX, NextY + 30));
+                    e.Graphics.DrawString("            --- Thank You Visit Again ---", font10R, Brushes.Black, new Point(FooterX, NextY + 45));
+
+                    F9Pressed = "";
+                }
+                else
+                {
+                    // These are offsets below NextY for the discount line, the final total, the
+                    // counter and cashier line, and the footer.
+                    int Free = 45;
+                    int LineY = 60;
+                    int P2 = 100;
+                    int P1 = 80;
+                    if (ShowRoundoff == "True")
+                    {
+                        e.Graphics.DrawString(lblRoundOff.Text + strDiscountAmt, font10R, Brushes.Black, new Point(RoundOffX, NextY + 15));
+                    }
+                    if (ShowSubTotal == "True")
+                    {
+                        e.Graphics.DrawString("Sub Total Amt:" + STAmt, font10R, Brushes.Black, new Point(SubTotalX, NextY + 30));
+                    }
+                    else
+                    {
+                        NextY = NextY - 20;
+                    }
+                    // A cash discount above 0 shows the discount line even when ShowDiscount is
+                    // off. The boxed final total and the lines after it move 15–25 px lower.
+                    if (ShowDiscount == "True" || Convert.ToDouble(txtcashdiscount.Text) > 0)
+                    {
+                        Free = 50;
+                        BillX = 69; BillY = 69;
+                        DrawLeftSpace = 49; taxdatedrawY = 68;
+                        LineY = 75;
+                        P1 = P1 + 25;
+                        P2 = P2 + 25;
+                        e.Graphics.DrawString("Dis % : " + DisPer, font10R, Brushes.Black, new Point(LeftColX, NextY + Free));
+                        e.Graphics.DrawString("Dis Amt : " + disamt2, font10R, Brushes.Black, new Point(RightColX, NextY + Free));
+                    }
+                    else
+                    {
+                        NextY = NextY - 10;
+                    }
+                    // Two underscore runs and two bars frame the final total. The coordinates of
+                    // all four were chosen together, so they move together.
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(ddX, NextY + DrawLeftSpace));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(fintotler, NextY + BillX));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(ddY, NextY + taxdatedrawY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightbillheader, NextY + BillY));
+                    e.Graphics.DrawString("Final Total Amt: " + FinalAmt, font10B, Brushes.Black, new Point(FinalAmtX, NextY + LineY));
+                    if (ShowCounterNo == "True")
+                    {
+                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(CounterNoX, NextY + P1));
+                    }
+                    if (ShowUserName == "True")
+                    {
+                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(CashierX, NextY + P1));
+                    }
+
+                    // When neither counter nor cashier is shown, the footer moves up 15 px into
+                    // the empty line.
+                    if (ShowCounterNo != "True" && ShowUserName != "True")
+                    {
+                        P2 = P2 - 15;
+                    }
+
+                    // The footer is stored per financial year and uses the same wrapping as the
+                    // header, with ColWidth as the width.
+                    BillFooter = clsUti.getvalue("Select BillFooter From BillConfig where Fyearid=" + FYearId);
+                    if (BillFooter != string.Empty)
+                    {
+                        int LineCount = 0;
+                        string text = BillFooter;
+                        string[] lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        LineCount = lines.Length;
+                        string[] tempdata = new string[LineCount];
+
+                        System.IO.StringReader Headersr = new System.IO.StringReader(BillFooter);
+                        int No = 0;
+                        for (int j = 0; j < LineCount; j++)
+                        {
+                            tempdata[j] = Headersr.ReadLine();
+                            BillFooter = tempdata[j];
+                            // A wrapped footer line draws its remainder one line down. P2 is then
+                            // advanced for each chunk and once more after the line.
+                            if (BillFooter.Length > ColWidth)
+                            {
+                                int HeadLen = BillFooter.Length;
+                                while (HeadLen > ColWidth)
+                                {
+                                    string w1 = BillFooter.Substring(0, ColWidth - 1).ToString();
+                                    string w2 = BillFooter.Substring(ColWidth - 1).ToString();
+                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(No, NextY + P2));
+                                    e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(No, NextY + P2 + 15));
+                                    HeadLen = HeadLen - ColWidth;
+                                    P2 = P2 + 15;
+                                }
+                            }
+                            else
+                            {
+                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(No, NextY + P2));
+                            }
+                            P2 = P2 + 15;
+                        }
+
+                        if (HideSWCompanyName == "False")
+                        {
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + P2));
+                        }
+                    }
+                    else
+                    {
+                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point(FooterX, NextY + P2));
+                        if (HideSWCompanyName == "False")
+                        {
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + P2 + 20));
+                        }
+                    }
+
+                }
+
+            }
+            catch (Exception ex)
+            {
+                // Any failure is logged and the handler returns without setting HasMorePages,
+                // which ends the print job at this page.
+                DataAccessClass.SendExcepToDB(ex);
+            }
+        }
+
+    }
+}
