@@ -235,6 +235,10 @@ namespace HotelAndBar_V1
                 }
                 ConnectionString = "Integrated Security=SSPI;Initial Catalog=;Data Source=" + serverName;
             }
+            else if (serverName == "")
+            {
+                serverName = new SqlConnectionStringBuilder(ConnectionString).DataSource + ";";
+            }
             ScriptForm frmscrpt = new ScriptForm();
             DirectoryInfo di = new DirectoryInfo(strPath);
 

@@ -1,15 +1,65 @@
 using System;
+using System.Configuration;
+using System.Threading;
 using System.Windows.Forms;
+using DataAccessLayer;
 
 namespace HotelAndBar_V1
 {
     static class Program
     {
+        /// <summary>
+        /// Set once a full shutdown was asked for, so closing forms don't ask again.
+        /// </summary>
+        public static bool IsShuttingDown { get; private set; }
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
         [STAThread]
         static void Main()
         {
+            Application.ThreadException += (s, e) => LogUnhandledException(e.Exception, "Application.ThreadException");
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => LogUnhandledException(e.ExceptionObject as Exception, "AppDomain.UnhandledException");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // A restore asked for a restart; this start is that restart.
+            DatabaseBackupService backupService = new DatabaseBackupService();
+            if (backupService.HasRestoreRestartMarker())
+            {
+                backupService.ClearRestoreRestartMarker();
+            }
+
+            // First run: no connection string yet, so create the database and store it.
+            if (CommonUtility.sDecrpt == string.Empty)
+            {
+                ConnectionstrForSqlServer firstRun = new ConnectionstrForSqlServer();
+                firstRun.ConnectionString = "Data Source=" + ConfigurationManager.AppSettings["SqlServer"] + ";Initial Catalog=;User ID=sa;Password=<password>";
+                firstRun.CreateDbRunScriptCreateConStr();
+                ConfigurationManager.RefreshSection("connectionStrings");
+                CommonUtility.sDecrpt = CommonUtility.GetSmartConnectionString(ConfigurationManager.ConnectionStrings["con"].ConnectionString);
+            }
+
+            Login login = new Login();
+            if (login.ShowDialog() == DialogResult.OK)
+            {
+                Application.Run(new MainForm());
+            }
+        }
+
+        public static void LogUnhandledException(Exception ex, string source)
+        {
+            if (ex == null) return;
+            BillingErrorLogger.Log(ex, source);
+            DataAccessClass.SendExcepToDB(ex);
+        }
+
+        public static void RequestFullShutdown(string reason)
+        {
+            IsShuttingDown = true;
+            BillingErrorLogger.LogMessage("Shutdown requested: " + reason, "Program.RequestFullShutdown");
+            Application.Exit();
         }
     }
 }
