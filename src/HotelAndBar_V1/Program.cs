@@ -31,21 +31,27 @@ namespace HotelAndBar_V1
                 backupService.ClearRestoreRestartMarker();
             }
 
-            // First run: no connection string yet, so create the database and store it.
-            if (CommonUtility.sDecrpt == string.Empty)
-            {
-                ConnectionstrForSqlServer firstRun = new ConnectionstrForSqlServer();
-                firstRun.ConnectionString = "Data Source=" + ConfigurationManager.AppSettings["SqlServer"] + ";Initial Catalog=;User ID=sa;Password=<password>";
-                firstRun.CreateDbRunScriptCreateConStr();
-                ConfigurationManager.RefreshSection("connectionStrings");
-                CommonUtility.sDecrpt = CommonUtility.GetSmartConnectionString(ConfigurationManager.ConnectionStrings["con"].ConnectionString);
-            }
+            CreateDatabaseOnFirstRun();
 
             Login login = new Login();
             if (login.ShowDialog() == DialogResult.OK)
             {
                 Application.Run(new MainForm());
             }
+        }
+
+        /// <summary>
+        /// First run: no connection string yet, so create the database on the configured server and
+        /// store the connection string in the config file.
+        /// </summary>
+        public static void CreateDatabaseOnFirstRun()
+        {
+            if (CommonUtility.sDecrpt != string.Empty) return;
+            ConnectionstrForSqlServer firstRun = new ConnectionstrForSqlServer();
+            firstRun.ConnectionString = "Data Source=" + ConfigurationManager.AppSettings["SqlServer"] + ";Initial Catalog=;User ID=sa;Password=<password>";
+            firstRun.CreateDbRunScriptCreateConStr();
+            ConfigurationManager.RefreshSection("connectionStrings");
+            CommonUtility.sDecrpt = CommonUtility.GetSmartConnectionString(ConfigurationManager.ConnectionStrings["con"].ConnectionString);
         }
 
         public static void LogUnhandledException(Exception ex, string source)
