@@ -754,7 +754,7 @@ namespace BarcodeBilling_V1
                 string testMsg = "Hello dear, Your today's business at " + storeName + " is Rs " + todaySale + " and last bill number was " + lastBillNo + ",Thank you.-GALRIVIO";
 
                 // Every value goes into the query string of a GET request.
-                string url = "https://www.smsgatewayhub.com/api/mt/SendSMS?APIKey=" + txtApiKey.Text + "&senderid=" + txtSenderId.Text + "&channel=2&DCS=0&flashsms=0&number=" + txtSendOnSelfContact.Text + "&text=" + testMsg + "&route=1&EntityId=" + txtEntityId.Text + "&dlttemplateid=" + txtTemplateId.Text;
+                string url = System.Configuration.ConfigurationManager.AppSettings["SmsGatewayUrl"] + "?APIKey=" + txtApiKey.Text + "&senderid=" + txtSenderId.Text + "&channel=2&DCS=0&flashsms=0&number=" + txtSendOnSelfContact.Text + "&text=" + testMsg + "&route=1&EntityId=" + txtEntityId.Text + "&dlttemplateid=" + txtTemplateId.Text;
                 
                 WebRequest request = WebRequest.Create(url);
                 // Any response that does not raise an error counts as sent. The response body is

@@ -177,7 +177,7 @@ namespace HotelAndBar_V1
         private void SendOtpSms(string apiKey, string senderId, string entityId, string templateId, string mobile, string message)
         {
             // Each value is escaped, so spaces or & in the message cannot split the query string.
-            string url = "https://www.smsgatewayhub.com/api/mt/SendSMS?APIKey=" + Uri.EscapeDataString(apiKey) +
+            string url = System.Configuration.ConfigurationManager.AppSettings["SmsGatewayUrl"] + "?APIKey=" + Uri.EscapeDataString(apiKey) +
                 "&senderid=" + Uri.EscapeDataString(senderId) +
                 "&channel=2&DCS=0&flashsms=0&number=" + Uri.EscapeDataString(mobile) +
                 "&text=" + Uri.EscapeDataString(message) +
