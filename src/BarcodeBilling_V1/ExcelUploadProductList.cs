@@ -1,6 +1,7 @@
+extern alias OleDbExcel;
 using System;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using OleDbExcel::System.Data.OleDb;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
