@@ -10,7 +10,7 @@ namespace HotelAndBar_V1
         /// <summary>
         /// The service gets null; what that argument sets is not shown.
         /// </summary>
-        private readonly OtaUpdateService _service = new OtaUpdateService(null);
+        private readonly OtaUpdateService _service = new OtaUpdateService(System.Configuration.ConfigurationManager.AppSettings["UpdateFeedUrl"]);
         private readonly Label _currentVersion = new Label();
         private readonly Label _latestVersion = new Label();
         private readonly Label _packageSize = new Label();
