@@ -28,7 +28,7 @@ namespace CrystalDecisions.Windows.Forms
         public object ReportSource
         {
             get { return reportSource; }
-            set { reportSource = value; RefreshReport(); }
+            set { reportSource = value; }
         }
 
         public void RefreshReport()
