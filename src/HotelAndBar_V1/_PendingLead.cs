@@ -4,5 +4,4 @@ namespace HotelAndBar_V1
 {
     public class Login : Form { public static string counterno = ""; }
     public partial class MainForm : Form { }
-    public class ScriptForm : Form { public RichTextBox richTextBox1 = new RichTextBox(), richTextBox2 = new RichTextBox(); }
 }
