@@ -6,7 +6,7 @@ public static class Catalog
     static readonly HashSet<string> Compat = new(StringComparer.OrdinalIgnoreCase) { "sysdatabases", "sysobjects", "syscolumns" };
     public static bool IsCompat(string name) => Compat.Contains(name);
 
-    static readonly Dictionary<string, string> Defs = new(StringComparer.OrdinalIgnoreCase)
+    static readonly Dictionary<string, string> Defs = new(StringComparer.Ordinal)
     {
         ["databases"] = "name NVARCHAR(128), database_id INT, dbid INT, create_date DATETIME, state INT, state_desc NVARCHAR(60), user_access_desc NVARCHAR(60), recovery_model_desc NVARCHAR(60), compatibility_level INT, filename NVARCHAR(260), owner_sid VARBINARY(85)",
         ["tables"] = "name NVARCHAR(128), object_id INT, id INT, schema_id INT, type NVARCHAR(2), xtype NVARCHAR(2), type_desc NVARCHAR(60), create_date DATETIME, modify_date DATETIME, is_ms_shipped BIT, parent_object_id INT, parent_id INT",

@@ -12,7 +12,7 @@ public static class Functions
     public static string Iso(DateTime d) => d.ToString(IsoFmt, Inv);
 
     static readonly string[] IsoFormats = { "yyyy-MM-dd HH:mm:ss.fff", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss" };
-    static readonly string[] DayFirst, MonthFirst;
+    static readonly string[] DayFirst, MonthFirst, TimeOnly = { "H:m", "H:m:s", "H:m:s.FFFFFFF", "h:m tt", "h:m:s tt", "h:mtt", "h:m:stt", "h tt", "htt" };
     static Functions()
     {
         var times = new[] { "", " H:m", " H:m:s", " H:m:s.FFFFFFF", " h:m tt", " h:m:s tt", " h:mtt", " h:m:stt", " h:m:s.FFFFFFF tt" };
@@ -41,6 +41,7 @@ public static class Functions
         bool mdy = style == 101 || style == 1 || style == 110 || style == 10 || style == 22;
         if (DateTime.TryParseExact(s, mdy ? MonthFirst : DayFirst, Inv, st, out r)) return r;
         if (DateTime.TryParseExact(s, mdy ? DayFirst : MonthFirst, Inv, st, out r)) return r;
+        if (DateTime.TryParseExact(s, TimeOnly, Inv, st | DateTimeStyles.NoCurrentDateDefault, out r)) return new DateTime(1900, 1, 1).Add(r.TimeOfDay);
         if (DateTime.TryParse(s, Inv, st, out r)) return r;
         return null;
     }

@@ -209,7 +209,7 @@ public sealed partial class Session
         if (first is QuerySpecification spec && !spec.SelectElements.Any(e => e is SelectStarExpression))
         {
             names = new(); hints = new();
-            var ht = new Translator(this); ht.ClearScopes();
+            var ht = new Translator(this); ht.ClearScopes(); try { ht.With(s.WithCtesAndXmlNamespaces); } catch { }
             if (spec.FromClause != null) ht.FromText(spec.FromClause);
             foreach (SelectScalarExpression se in spec.SelectElements.OfType<SelectScalarExpression>())
             {

@@ -7,7 +7,8 @@ public sealed class Translator
 {
     readonly Session s;
     public readonly Dictionary<string, object> Params = new(StringComparer.OrdinalIgnoreCase);
-    readonly List<List<(string alias, string table)>> scopes = new();
+    readonly List<List<(string alias, string table, Dictionary<string, SqlType> cols)>> scopes = new();
+    readonly Dictionary<string, Dictionary<string, SqlType>> ctes = new(StringComparer.OrdinalIgnoreCase);
     public bool InDefault;
     public Translator(Session session) { s = session; }
 
@@ -42,16 +43,43 @@ public sealed class Translator
     // ---------- scopes and column types ----------
     void Push() => scopes.Add(new());
     void Pop() => scopes.RemoveAt(scopes.Count - 1);
-    void AddTable(string alias, string table) { if (scopes.Count == 0) Push(); scopes[^1].Add((alias, table)); }
+    void AddTable(string alias, string table, Dictionary<string, SqlType> cols = null)
+    {
+        if (scopes.Count == 0) Push();
+        if (cols == null && table != null && ctes.TryGetValue(table, out var cc)) { cols = cc; table = null; }
+        scopes[^1].Add((alias, table, cols));
+    }
+
+    /// <summary>Column types of a query's result (for derived tables and CTEs).</summary>
+    Dictionary<string, SqlType> QueryCols(QueryExpression q)
+    {
+        while (q is BinaryQueryExpression b) q = b.FirstQueryExpression;
+        while (q is QueryParenthesisExpression p) q = p.QueryExpression;
+        var d = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
+        if (q is not QuerySpecification qs) return d;
+        Push();
+        try
+        {
+            if (qs.FromClause != null) foreach (var t in qs.FromClause.TableReferences) RegisterOnly(t);
+            foreach (var se in qs.SelectElements.OfType<SelectScalarExpression>())
+            {
+                var name = se.ColumnName?.Value ?? (se.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers[^1].Value;
+                if (name != null) { SqlType k = null; try { k = KindOf(se.Expression); } catch { } d[name] = k; }
+            }
+        }
+        finally { Pop(); }
+        return d;
+    }
 
     public ColumnInfo ResolveCol(ColumnReferenceExpression c)
     {
         if (c.MultiPartIdentifier == null) return null;
         var ids = c.MultiPartIdentifier.Identifiers; var col = ids[^1].Value; var qual = ids.Count >= 2 ? ids[^2].Value : null;
         for (int i = scopes.Count - 1; i >= 0; i--)
-            foreach (var (alias, table) in scopes[i])
+            foreach (var (alias, table, dcols) in scopes[i])
             {
                 if (qual != null && !qual.Equals(alias, StringComparison.OrdinalIgnoreCase) && !qual.Equals(table, StringComparison.OrdinalIgnoreCase)) continue;
+                if (dcols != null && dcols.TryGetValue(col, out var dt)) return dt == null ? null : new ColumnInfo { Name = col, Type = dt };
                 var ci = table == null ? null : Db.Columns(table)?.FirstOrDefault(x => x.Name.Equals(col, StringComparison.OrdinalIgnoreCase));
                 if (ci != null) return ci;
             }
@@ -127,6 +155,7 @@ public sealed class Translator
             case QualifiedJoin j: RegisterOnly(j.FirstTableReference); RegisterOnly(j.SecondTableReference); break;
             case UnqualifiedJoin u: RegisterOnly(u.FirstTableReference); RegisterOnly(u.SecondTableReference); break;
             case JoinParenthesisTableReference p: RegisterOnly(p.Join); break;
+            case QueryDerivedTable d: AddTable(d.Alias?.Value, null, QueryCols(d.QueryExpression)); break;
         }
     }
 
@@ -270,6 +299,7 @@ public sealed class Translator
             if (other is StringLiteral sl) { var d = Functions.ParseDate(sl.Value); if (d != null) return Q(Functions.Iso(want.Kind == 'a' ? d.Value.Date : d.Value)); }
             return $"tsql_convert({(want.Kind == 'a' ? "'date'" : "'datetime'")}, {E(other)}, NULL)";
         }
+        if (want == null && other is StringLiteral ds && System.Text.RegularExpressions.Regex.IsMatch(ds.Value.Trim(), @"^\d{1,2}/\d{1,2}/\d{4}(\s+\d{1,2}:\d{2}(:\d{2})?)?$") && Functions.ParseDate(ds.Value) is DateTime dv) return Q(Functions.Iso(dv));
         if (want?.Kind == 'b' && other is StringLiteral) return $"tsql_convert('bit', {E(other)}, NULL)";
         return E(other);
     }
@@ -369,6 +399,7 @@ public sealed class Translator
     public string With(WithCtesAndXmlNamespaces w)
     {
         if (w == null || w.CommonTableExpressions.Count == 0) return "";
+        foreach (var c in w.CommonTableExpressions) ctes[c.ExpressionName.Value] = QueryCols(c.QueryExpression);
         return "WITH " + string.Join(", ", w.CommonTableExpressions.Select(c => QI(c.ExpressionName.Value) + (c.Columns.Count > 0 ? "(" + string.Join(", ", c.Columns.Select(x => QI(x.Value))) + ")" : "") + " AS (" + Query(c.QueryExpression) + ")")) + " ";
     }
 
@@ -406,8 +437,8 @@ public sealed class Translator
                 return TableRef(u.FirstTableReference) + " CROSS JOIN " + TableRef(u.SecondTableReference);
             case QueryDerivedTable d:
                 {
-                    AddTable(d.Alias?.Value, null);
                     var inner = Query(d.QueryExpression);
+                    AddTable(d.Alias?.Value, null, QueryCols(d.QueryExpression));
                     if (d.Columns.Count > 0) inner = "SELECT " + string.Join(", ", d.Columns.Select((c, i) => $"column{i + 1} AS {QI(c.Value)}")) + " FROM (VALUES (NULL) LIMIT 0) UNION ALL SELECT * FROM (" + inner + ")";
                     return "(" + inner + ")" + (d.Alias != null ? " AS " + QI(d.Alias.Value) : "");
                 }
