@@ -127,6 +127,7 @@ public static class Functions
     {
         if (v == null || v is DBNull) return null;
         var t = SqlType.Parse(type); int st = (int)(style ?? 0);
+        if (v is string es && es.Trim().Length == 0 && t?.Kind is 'f' or 'b') return t.Kind == 'f' ? 0.0 : 0L;
         string tn = type.ToLowerInvariant(); int paren = tn.IndexOf('('); if (paren >= 0) tn = tn[..paren];
         switch (t?.Kind)
         {

@@ -15,7 +15,7 @@ public sealed partial class Session
         {
             var sql = string.Concat(sl.Strings.Select(v => Convert.ToString(Eval(v))));
             var frag = Parse(sql, out var errs);
-            if (errs.Count > 0) throw new SqlError(102, "Incorrect syntax near '" + errs[0].Message + "'.", 15);
+            if (errs.Count > 0) throw new SqlError(102, errs[0].Message, 15);
             foreach (var b in ((TSqlScript)frag).Batches) RunList(b.Statements, sql);
             return;
         }
@@ -69,7 +69,7 @@ public sealed partial class Session
                     }
                     foreach (var a in args.Skip(2)) if (a.Name != null) frame[a.Name] = (declTypes.GetValueOrDefault(a.Name) ?? a.Type, a.Type?.Kind is 'D' && a.Value is string ? a.Value : a.Value);
                     var frag = Parse(sql, out var errs);
-                    if (errs.Count > 0) throw new SqlError(102, $"Incorrect syntax near '{errs[0].Message}'.", 15);
+                    if (errs.Count > 0) throw new SqlError(102, errs[0].Message, 15);
                     frames.Add(frame); procDepth++;
                     try { foreach (var b in ((TSqlScript)frag).Batches) RunList(b.Statements, sql); }
                     catch (ReturnSignal) { }
@@ -84,7 +84,7 @@ public sealed partial class Session
                     {
                         var sql = cmd.Replace("?", "[dbo].[" + t + "]");
                         var frag = Parse(sql, out var errs);
-                        if (errs.Count > 0) throw new SqlError(102, $"Incorrect syntax near '{errs[0].Message}'.", 15);
+                        if (errs.Count > 0) throw new SqlError(102, errs[0].Message, 15);
                         foreach (var b in ((TSqlScript)frag).Batches) RunList(b.Statements, sql);
                     }
                     return 0;

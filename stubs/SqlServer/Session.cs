@@ -202,7 +202,7 @@ public sealed partial class Session
         try
         {
             var frag = Parse(sql, out var errors);
-            if (errors.Count > 0) throw new SqlError(102, $"Incorrect syntax near '{errors[0].Message}'. (line {errors[0].Line})", 15);
+            if (errors.Count > 0) throw new SqlError(102, errors[0].Message, 15);
             foreach (var b in ((TSqlScript)frag).Batches) RunList(b.Statements, sql);
             w.Done(0xFD, tranCount > 0 ? 0x04 : 0, 0, 0);
         }

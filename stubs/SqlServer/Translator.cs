@@ -273,7 +273,12 @@ public sealed class Translator
                 if (n == "COUNT" && p.Count == 1 && p[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard }) return "COUNT(*)" + over;
                 return Std(n);
             case "DB_NAME": return Param(s.CurrentDb.Name);
-            case "DB_ID": return "1";
+            case "DB_ID":
+                {
+                    var nm = p.Count == 0 ? s.CurrentDb.Name : (p[0] as StringLiteral)?.Value; if (p.Count > 0 && nm == null) return "1";
+                    var all = s.Server.Databases().Select(d => d.name).ToList(); var ix = all.FindIndex(x => x.Equals(nm, StringComparison.OrdinalIgnoreCase));
+                    return ix < 0 ? "NULL" : (ix == 0 ? 1 : ix + 4).ToString();
+                }
             case "OBJECT_ID": return $"tsql_object_id({E(p[0])})";
             case "SCOPE_IDENTITY": case "IDENT_CURRENT": return Param(s.LastIdentity);
             case "SUSER_SNAME": case "USER_NAME": case "SUSER_NAME": case "CURRENT_USER": return "'sa'";
