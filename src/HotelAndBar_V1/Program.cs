@@ -50,8 +50,10 @@ namespace HotelAndBar_V1
             ConnectionstrForSqlServer firstRun = new ConnectionstrForSqlServer();
             firstRun.ConnectionString = "Data Source=" + ConfigurationManager.AppSettings["SqlServer"] + ";Initial Catalog=;User ID=sa;Password=<password>";
             firstRun.CreateDbRunScriptCreateConStr();
-            ConfigurationManager.RefreshSection("connectionStrings");
-            CommonUtility.sDecrpt = CommonUtility.GetSmartConnectionString(ConfigurationManager.ConnectionStrings["con"].ConnectionString);
+            // Read the config file anew: the cached section still holds the empty string.
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            CommonUtility.sDecrpt = CommonUtility.GetSmartConnectionString(config.ConnectionStrings.ConnectionStrings["con"].ConnectionString);
         }
 
         public static void LogUnhandledException(Exception ex, string source)
