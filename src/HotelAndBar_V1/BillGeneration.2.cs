@@ -156,7 +156,7 @@ namespace HotelAndBar_V1
                 {
                     // A stored image longer than 4 bytes counts as a logo. It is drawn at the top,
                     // and the whole header layout moves down 30 to make room.
-                    if (photo_aray.Length > 4)
+                    if (photo_aray != null && photo_aray.Length > 4)
                     {
                         e.Graphics.DrawImage(bitmap, 100 + (0), 5 + (0), 100, 40);
                         billHeaderX = 30; billHeaderY = 70; companyLine1Y = 45; companyLine2Y = 60;
@@ -196,7 +196,7 @@ namespace HotelAndBar_V1
                         e.Graphics.DrawString(nameLine1, CpFont, brushBlack, new Point(nameLeftX, companyLine1Y));
                         e.Graphics.DrawString(nameLine2, CpFont, brushBlack, new Point(companyLine2X, companyLine2Y));
                         billHeaderY = billHeaderY + 20;
-                        if (photo_aray.Length > 4)
+                        if (photo_aray != null && photo_aray.Length > 4)
                         {
 
                             addressY = 83;
@@ -223,7 +223,7 @@ namespace HotelAndBar_V1
                         centeredX = ((paperWidth) - (companyNameLength * 8)) / 8;
                         e.Graphics.DrawString(CName, CpFont, brushBlack, new Point(centeredX + (companyNameOffset), companyLine1Y));
 
-                        if (photo_aray.Length > 4)
+                        if (photo_aray != null && photo_aray.Length > 4)
                         {
                             addressY = 70;
                         }
@@ -330,7 +330,7 @@ namespace HotelAndBar_V1
                             }
                             else
                             {
-                                if (photo_aray.Length > 4)
+                                if (photo_aray != null && photo_aray.Length > 4)
                                 {
                                     tableRowY = 138;
                                     dateRowY = 152;

@@ -142,11 +142,11 @@ namespace HotelAndBar_V1
 
                     if ((txtTableNo.Text.Trim() != string.Empty) && BillNo > 0)// for save collectively in Bill
                     {
-                        F9Pressed = "Yes";
                         DialogResult result = MessageBox.Show("Are you sure you want to Print?\nPress Yes to Print.\nPress No to Save.\nPress Cancel to return.", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 
                         if (result.ToString() == "Yes")
                         {
+                            F9Pressed = "Yes";
                             _Line = 0;
                             System.Drawing.Printing.PrintDocument dgvpd = new System.Drawing.Printing.PrintDocument();
                             dgvpd.PrintPage += new PrintPageEventHandler(DVPrintDocument_PrintPage);
@@ -860,7 +860,7 @@ namespace HotelAndBar_V1
 
         private void IsTaxableTable(string tbname)
         {
-            DataTable dtTablecategory = objdal.GetDataTable("SELECT * from tabledtls where   tableno=N'" + Convert.ToString(tableno).Replace("'", "''") + "' ");
+            DataTable dtTablecategory = objdal.GetDataTable("SELECT * from tabledtls where   tableno=N'" + Convert.ToString(tbname).Replace("'", "''") + "' ");
             if (dtTablecategory.Rows.Count > 0)
             {
                 if (dtTablecategory.Rows[0]["IsGst"].ToString() == "Yes")

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+// Temporary placeholders until the real forms land (the lead deletes this file).
+namespace HotelAndBar_V1
+{
+    public class RatePopup : Form { public RatePopup(string uom, string code) { } }
+    public class ListOfPendingBill : Form { }
+    public class BillGenerationDirect : Form { }
+}
