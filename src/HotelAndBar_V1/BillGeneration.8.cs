@@ -120,6 +120,7 @@ namespace HotelAndBar_V1
                     RawStockMinusOnSale = BillingSafe.Text(r, "RawStockMinusOnSale"); EditableFinalAmount = BillingSafe.Text(r, "EditableFinalAmount");
                     pnlRunnigAmt.Visible = BillingSafe.Text(r, "ShowRunningAmt") == "True";
                 }
+                counterno = Login.counterno;
                 if (UserId != string.Empty) UserName = SqlValue("SELECT UserName FROM UserMaster WHERE UserId=@p0", UserId);
                 BillTimeDate = objdal.GetBusinessTime(SetBusinessTime, FromTime, ToTime);
                 maxidQr = "select Max(Billid) FROM Bill WHERE Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";
