@@ -95,6 +95,14 @@ namespace HotelAndBar_V1
             }
         }
 
+        /// <summary>
+        /// FyearId and UserId are int columns; an unset session value is written as NULL.
+        /// </summary>
+        private static object Session(string value)
+        {
+            return string.IsNullOrEmpty(value) ? null : value;
+        }
+
         private static bool IsNumber(string value, out double number)
         {
             return double.TryParse(value.Trim(), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number);
@@ -115,7 +123,7 @@ namespace HotelAndBar_V1
                 return Convert.ToInt32(dtUnit.Rows[0]["UnitCode"]);
             int unitCode = objdal.GetMaxId("UnitCode", "UnitMaster") + newUnits.Count;
             newUnits.Add(key, unitCode);
-            commands.Add(ProductSql.Command("Insert into UnitMaster(UnitCode,UnitName,UnitDesc,FyearId,UserId)values(@unitCode,@unitName,@unitDesc,@fyearId,@userId)", "@unitCode", unitCode, "@unitName", unitName, "@unitDesc", unitDesc, "@fyearId", FYearId, "@userId", objdal.UserId));
+            commands.Add(ProductSql.Command("Insert into UnitMaster(UnitCode,UnitName,UnitDesc,FyearId,UserId)values(@unitCode,@unitName,@unitDesc,@fyearId,@userId)", "@unitCode", unitCode, "@unitName", unitName, "@unitDesc", unitDesc, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
             return unitCode;
         }
 
@@ -223,7 +231,7 @@ namespace HotelAndBar_V1
                     "@counterId", counterIdValue, "@counterName", counterName,
                     "@gstRate", gst, "@cgst", gst / 2, "@sgst", gst / 2, "@igst", gst,
                     "@unitCode", unitCode, "@uom", unitName, "@uomDesc", uomDesc, "@rate", rate,
-                    "@stock", stock, "@fyearId", FYearId, "@userId", objdal.UserId };
+                    "@stock", stock, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId) };
                 if (btnadd.Text == "SAVE")
                 {
                     commands.Add(ProductSql.Command("Insert into ProductDtls(GoodsCode,ItemCode,ItemName,ShortName,Barcode,HSN,CatagoryName,ProGroupId,ProComId,CounterId,CounterName,GstRate,CGST,SGST,IGST,UnitCode,UOM,UomDesc,CounterRate,PricePerUnit,Stock,Flag,FyearId,UserId)" +
@@ -241,11 +249,11 @@ namespace HotelAndBar_V1
                 // The base unit is the default unit (DefaultUom 1, listed first by billing).
                 // StockML is the ml held by one unit of stock, the base unit's size.
                 string rateInsert = "Insert into RateMaster(GoodsCode,Rate,UnitCode,DefaultUom,StockML,Flag,FyearId,UserId)values(@goodsCode,@rate,@unitCode,@defaultUom,@stockML,'A',@fyearId,@userId)";
-                commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", rate, "@unitCode", unitCode, "@defaultUom", 1, "@stockML", unitSize, "@fyearId", FYearId, "@userId", objdal.UserId));
+                commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", rate, "@unitCode", unitCode, "@defaultUom", 1, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
                 foreach (object[] other in otherRates)
                 {
                     int otherUnitCode = UnitCodeFor((string)other[0], (string)other[1], commands, newUnits);
-                    commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", other[2], "@unitCode", otherUnitCode, "@defaultUom", 0, "@stockML", unitSize, "@fyearId", FYearId, "@userId", objdal.UserId));
+                    commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", other[2], "@unitCode", otherUnitCode, "@defaultUom", 0, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
                 }
 
                 if (ProductSql.Execute(commands) <= 0)
