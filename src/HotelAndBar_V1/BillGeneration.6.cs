@@ -31,9 +31,9 @@ namespace HotelAndBar_V1
                  // query groups per item. Bottles sold is total volume divided by UnitName read as
                  // a number; for example, 180 ml sold of a 750 unit gives 0.24.
                  string k = "select itemname AS [ITEM NAME], SUM(qty) AS QTY, SUM(Tot) AS [TOTAL AMOUNT],sum(convert(float,uo)) as [SOLD IN ML/PLATE],round((sum(convert(float,UO)))/convert(float,UnitName),2) as [SOLD IN BOTTLE/PLATE]";
-                 k += ",CatagoryName as [CATEGORY NAME],ProGroupId,ProGroupName from (SELECT bd.ItemName,u.UnitName,bd.UOM,PricePerUnit as PRICE,";
+                 k += ",CatagoryName as [CATEGORY NAME],ProGroupId,ProGroupName from (SELECT bd.ItemName,u.UnitName,bd.UOM,bd.PricePerUnit as PRICE,";
                  k += "bd.BillNo,bd.TableNo,CatagoryName,CASE WHEN bd.Flag = 'A' THEN Qty ELSE 0 END  qty,";
-                 k += "CASE WHEN bd.Flag = 'A' THEN Total ELSE 0 END Tot,CASE WHEN bd.Flag = 'A' THEN (UOM*Qty) ELSE 0 END uo,p.ProGroupId,ProGroupName from  BillDtls bd ";
+                 k += "CASE WHEN bd.Flag = 'A' THEN Total ELSE 0 END Tot,CASE WHEN bd.Flag = 'A' THEN (bd.UOM*Qty) ELSE 0 END uo,p.ProGroupId,ProGroupName from  BillDtls bd ";
                  k += "inner join ProductDtls p on bd.Itemname=p.Itemname inner join UnitMaster u on p.UnitCode=u.UnitCode inner join ProGroupMaster pg on p.ProGroupId=pg.ProGroupId    ";
                  // Bills paid with mode 'NC' are left out of both the item totals and the discount
                  // sum.
