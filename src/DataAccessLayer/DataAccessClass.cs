@@ -495,7 +495,7 @@ namespace DataAccessLayer
             }
         }
 
-        private static void WriteGridToXlsx(DataGridView grid, string path)
+        internal static void WriteGridToXlsx(DataGridView grid, string path)
         {
             DataGridViewColumn[] cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToArray();
             using (SpreadsheetDocument doc = SpreadsheetDocument.Create(path, SpreadsheetDocumentType.Workbook))
@@ -618,12 +618,13 @@ namespace DataAccessLayer
                 using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
                 using (SqlCommand cmd = new SqlCommand("SELECT TOP 1 BillGridFont FROM BillConfig WHERE FyearID=@fy", con))
                 {
-                    cmd.Parameters.AddWithValue("@fy", _FYearId ?? "");
+                    int fy;
+                    cmd.Parameters.AddWithValue("@fy", int.TryParse(_FYearId, out fy) ? (object)fy : (_FYearId ?? ""));
                     con.Open();
-                    short size;
-                    if (short.TryParse(Convert.ToString(cmd.ExecuteScalar()), out size) && size > 0)
+                    double size;
+                    if (double.TryParse(Convert.ToString(cmd.ExecuteScalar()), NumberStyles.Float, CultureInfo.InvariantCulture, out size) && size >= 1 && size <= short.MaxValue)
                     {
-                        SetGridViewFontSize(g, size);
+                        SetGridViewFontSize(g, (short)size);
                     }
                 }
             }
