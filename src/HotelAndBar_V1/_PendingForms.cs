@@ -4,5 +4,4 @@ using System.Windows.Forms;
 namespace HotelAndBar_V1
 {
     public class ListOfPendingBill : Form { }
-    public class BillGenerationDirect : Form { }
 }
