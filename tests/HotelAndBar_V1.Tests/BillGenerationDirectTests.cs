@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace HotelAndBar_V1.Tests
+{
+    /// <summary>
+    /// Counter billing (F12) and the bill settings form, each through the form's own controls
+    /// against the test database.
+    /// </summary>
+    public class BillGenerationDirectTests
+    {
+        static object Scalar(string sql, params object[] v)
+        {
+            using (var cn = new SqlConnection(CommonUtility.sDecrpt))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        static void Invoke(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        static string Tag() => Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
+
+        // An active product with a barcode, a 1-4 character item code, counter rate and one
+        // (default) rate row on the seeded unit 1.
+        static (string item, string code, string barcode) NewProduct(double rate)
+        {
+            TestDb.Ensure();
+            foreach (string c in new[] { "1", "2" })
+                Scalar("IF NOT EXISTS (SELECT 1 FROM CounterMaster WHERE CounterNo=@p0) INSERT INTO CounterMaster (CounterNo,Flag) VALUES (@p0,'A')", c);
+            string tag = Tag();
+            int goods = Convert.ToInt32(Scalar("SELECT isnull(MAX(GoodsCode),0)+1 FROM ProductDtls"));
+            string code = (goods % 9000 + 1000).ToString();
+            while (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ProductDtls WHERE ItemCode=@p0", code)) > 0)
+                code = (Convert.ToInt32(code) % 9000 + 1001).ToString();
+            string item = "CTR ITEM " + tag, barcode = "77" + tag;
+            Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,ShortName,CatagoryName,UnitCode,UomDesc,CounterRate,Barcode,Flag) VALUES (@p0,@p1,@p2,@p2,'Restaurant',1,'PLATE',@p3,@p4,'A')", goods, code, item, rate, barcode);
+            Scalar("INSERT INTO RateMaster (GoodsCode,UnitCode,Rate,DefaultUom) VALUES (@p0,1,@p1,1)", goods, rate);
+            return (item, code, barcode);
+        }
+
+        static BillGenerationDirect Open(string counter)
+        {
+            var f = new BillGenerationDirect();
+            Dialogs.Run(() => { f.Show(); Application.DoEvents(); });
+            F<ComboBox>(f, "cbCounterNo").SelectedItem = counter;
+            return f;
+        }
+
+        static List<string> Rows(DataGridView g) =>
+            g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).Where(s => s != "").ToList();
+
+        [Fact]
+        public void Barcode_LandsInCounterOneGrid_WithUnitAndRate()
+        {
+            var p = NewProduct(45);
+            using (var f = Open("1"))
+            {
+                Dialogs.Run(() => F<TextBox>(f, "txtbarcode").Text = p.barcode);
+                var g = F<DataGridView>(f, "dgvKotCounter1");
+                Assert.Equal(new[] { p.item }, Rows(g));
+                Assert.Equal("1", Convert.ToString(g.Rows[0].Cells["UOM"].Value));
+                Assert.Equal(45d, Convert.ToDouble(g.Rows[0].Cells["mrp"].Value));
+                Assert.Empty(Rows(F<DataGridView>(f, "dgvKotCounter2")));
+            }
+        }
+
+        [Fact]
+        public void ItemCodeAndEnter_LandsInCounterTwoGrid()
+        {
+            var p = NewProduct(30);
+            using (var f = Open("2"))
+            {
+                var box = F<TextBox>(f, "txtbarcode");
+                Dialogs.Run(() =>
+                {
+                    box.Text = p.code;
+                    Invoke(f, "txtbarcode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                });
+                Assert.Equal(new[] { p.item }, Rows(F<DataGridView>(f, "dgvKotCounter2")));
+                Assert.Empty(Rows(F<DataGridView>(f, "dgvKotCounter1")));
+            }
+        }
+
+        [Fact]
+        public void Totals_SumItemsApplyDiscountPercentAndRoundToTheRupee()
+        {
+            var a = NewProduct(45.5);
+            var b = NewProduct(20);
+            using (var f = Open("1"))
+            {
+                var box = F<TextBox>(f, "txtbarcode");
+                Dialogs.Run(() => { box.Text = a.barcode; box.Text = b.barcode; });
+                F<TextBox>(f, "txtDisPercent").Text = "10";
+                Assert.Equal("2", F<Label>(f, "lblQty").Text);
+                Assert.Equal("65.5", F<Label>(f, "lblSubTotalBill").Text);
+                Assert.Equal("6.55", F<TextBox>(f, "txtcashdiscount").Text);
+                Assert.Equal("59", F<Label>(f, "lblFinalamt").Text);       // 58.95 rounded
+            }
+        }
+
+        [Fact]
+        public void EnterOnEmptyBox_SavesBillAndBillDtlsWithTheNextBillNumber()
+        {
+            var p = NewProduct(80);
+            using (var f = Open("1"))
+            {
+                var box = F<TextBox>(f, "txtbarcode");
+                int next = Convert.ToInt32(F<string>(f, "maxBillNo"));
+                Dialogs.Run(() =>
+                {
+                    box.Text = p.barcode;
+                    box.Text = "";
+                    Invoke(f, "txtbarcode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                });
+                Assert.Equal(80d, Convert.ToDouble(Scalar("SELECT Finalbillamt FROM Bill WHERE BillNo=@p0 AND TableNo='COUNTER 1' AND Billid IN (SELECT Billid FROM BillDtls WHERE Itemname=@p1)", next, p.item)));
+                Assert.Equal(1d, Convert.ToDouble(Scalar("SELECT qty FROM BillDtls WHERE Itemname=@p0 AND BillNo=@p1", p.item, next)));
+                Assert.Empty(Rows(F<DataGridView>(f, "dgvKotCounter1")));
+                Assert.Equal((next + 1).ToString(), F<string>(f, "maxBillNo"));
+            }
+        }
+
+        [Fact]
+        public void BillInvoiceConfig_Update_WritesAFlagThatReadsBack()
+        {
+            TestDb.Ensure();
+            string tag = Tag();
+            using (var f = new BillInvoiceConfig())
+            {
+                Dialogs.Run(() => { f.Show(); Application.DoEvents(); });
+                Assert.Equal("&UPDATE", F<Button>(f, "btnEdit").Text);
+                var tnc = F<CheckBox>(f, "chbShowTNC");
+                bool wanted = !tnc.Checked;
+                tnc.Checked = wanted;
+                F<TextBox>(f, "txtBarcodePrintBill").Text = "PB" + tag;
+                F<TextBox>(f, "txtBarcodeSaveBill").Text = "SB" + tag;
+                var shown = Dialogs.Run(() => F<Button>(f, "btnEdit").PerformClick());
+                Assert.Contains("Record updated successfully", shown);
+                string fy = new DataAccessLayer.DataAccessClass().FYearId;
+                Assert.Equal(wanted, Convert.ToBoolean(Scalar("SELECT ShowTNC FROM BillConfig WHERE FyearID=@p0", fy)));
+                Assert.Equal("SB" + tag, Convert.ToString(Scalar("SELECT BarcodeForSaveBill FROM BillConfig WHERE FyearID=@p0", fy)));
+            }
+        }
+
+        static class Dialogs
+        {
+            // Closes every message box the action opens and returns their texts.
+            internal static List<string> Run(Action action)
+            {
+                var texts = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                try { action(); }
+                finally { timer.Stop(); timer.Dispose(); }
+                return texts;
+            }
+        }
+    }
+}
