@@ -118,7 +118,8 @@ namespace HotelAndBar_V1
                 }
                 if (this.btnadd.Text == "SAVE")
                 {
-                    this.str = "insert into MenuMaster(ManuName,Parentid,Formname)values(@ManuName,@Parentid,@Formname)";
+                    // Menuid is no identity: the new row takes the highest id + 1.
+                    this.str = "insert into MenuMaster(Menuid,ManuName,Parentid,Formname) select isnull(max(Menuid),0)+1,@ManuName,@Parentid,@Formname from MenuMaster";
                     if (ParamQuery.InsertUpdateDeleteData(this.str, new SqlParameter("@ManuName", menuName), new SqlParameter("@Parentid", parentId), new SqlParameter("@Formname", this.txtFormName.Text.Trim())) <= 0)
                     {
                         MessageBox.Show(MsgListClass.notSaved);

@@ -33,14 +33,11 @@ namespace HotelAndBar_V1
             try
             {
                 // Years are listed newest first; the open year (IsActive) is preselected.
-                dtFYear = objdal.GetDataTable("select FYearId,StartDt,EndDt,IsActive from FinancialYear order by StartDt desc");
-                dtFYear.Columns.Add("FYear", typeof(string));
+                dtFYear = objdal.GetDataTable("select FYearId,FYear,StartDate,EndDate,IsActive from FinancialYear order by StartDate desc");
                 int activeIndex = 0;
                 for (int i = 0; i < dtFYear.Rows.Count; i++)
                 {
-                    DataRow dr = dtFYear.Rows[i];
-                    dr["FYear"] = Convert.ToDateTime(dr["StartDt"]).Year.ToString() + " - " + Convert.ToDateTime(dr["EndDt"]).Year.ToString();
-                    if (IsActiveYear(dr))
+                    if (IsActiveYear(dtFYear.Rows[i]))
                     {
                         activeIndex = i;
                     }
@@ -112,12 +109,12 @@ namespace HotelAndBar_V1
 
                 DataRow year = dtFYear.Rows[cbFYear.SelectedIndex];
                 DataAccessClass._UserId = userId;
-                DataAccessClass._startdt = Convert.ToDateTime(year["StartDt"]);
-                DataAccessClass._enddt = Convert.ToDateTime(year["EndDt"]);
+                DataAccessClass._startdt = Convert.ToDateTime(year["StartDate"]);
+                DataAccessClass._enddt = Convert.ToDateTime(year["EndDate"]);
                 DataAccessClass._IsActive = IsActiveYear(year) ? "True" : "False";
                 DataAccessClass._CName = objCU.getvalue("select top 1 CName from CompanyDtls");
-                // DataAccessClass has no static for the year id yet; its instances are to copy
-                // FYearId from the year chosen here (FinancialYear.FYearId = year["FYearId"]).
+                // The year id (year["FYearId"]) is to go to DataAccessClass's static year id once
+                // it has one; its instances copy FYearId from there.
                 CommonUtility.UId = Convert.ToInt32(userId);
                 counterno = cbBillCounter.Text;
                 new DataAccessClass().UpdaterUserIdAndDateTime();
