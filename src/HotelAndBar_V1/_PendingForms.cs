@@ -3,6 +3,5 @@ using System.Windows.Forms;
 // Temporary placeholders until the real forms land (the lead deletes this file).
 namespace HotelAndBar_V1
 {
-    public class ListOfPendingBill : Form { }
     public class BillGenerationDirect : Form { }
 }
