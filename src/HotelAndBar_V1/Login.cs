@@ -113,8 +113,8 @@ namespace HotelAndBar_V1
                 DataAccessClass._enddt = Convert.ToDateTime(year["EndDate"]);
                 DataAccessClass._IsActive = IsActiveYear(year) ? "True" : "False";
                 DataAccessClass._CName = objCU.getvalue("select top 1 CName from CompanyDtls");
-                // The year id (year["FYearId"]) is to go to DataAccessClass's static year id once
-                // it has one; its instances copy FYearId from there.
+                // DataAccessClass instances copy FYearId from here.
+                DataAccessClass._FYearId = Convert.ToString(year["FYearId"]);
                 CommonUtility.UId = Convert.ToInt32(userId);
                 counterno = cbBillCounter.Text;
                 new DataAccessClass().UpdaterUserIdAndDateTime();

@@ -27,6 +27,7 @@ namespace HotelAndBar_V1.Tests
             string name = Unique("login");
             int userId = AddUser(name, "Pa55word", "User");
             string savedUser = DataAccessClass._UserId;
+            string savedYear = DataAccessClass._FYearId;
             try
             {
                 using (Login frm = new Login())
@@ -39,9 +40,10 @@ namespace HotelAndBar_V1.Tests
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                     Assert.Equal(userId.ToString(), DataAccessClass._UserId);
                     Assert.Equal(userId, CommonUtility.UId);
-                    DataTable year = Query("select StartDt,EndDt from FinancialYear where IsActive=1");
-                    Assert.Equal(Convert.ToDateTime(year.Rows[0]["StartDt"]), DataAccessClass._startdt);
-                    Assert.Equal(Convert.ToDateTime(year.Rows[0]["EndDt"]), DataAccessClass._enddt);
+                    DataTable year = Query("select FYearId,StartDate,EndDate from FinancialYear where IsActive=1");
+                    Assert.Equal(year.Rows[0]["FYearId"].ToString(), new DataAccessClass().FYearId);
+                    Assert.Equal(Convert.ToDateTime(year.Rows[0]["StartDate"]), DataAccessClass._startdt);
+                    Assert.Equal(Convert.ToDateTime(year.Rows[0]["EndDate"]), DataAccessClass._enddt);
                     Assert.Equal("True", DataAccessClass._IsActive);
                     Assert.Equal(Convert.ToString(Query("select top 1 CName from CompanyDtls").Rows[0][0]), DataAccessClass._CName);
                 }
@@ -49,7 +51,9 @@ namespace HotelAndBar_V1.Tests
             finally
             {
                 DataAccessClass._UserId = savedUser;
-                CommonUtility.UId = Convert.ToInt32(savedUser);
+                DataAccessClass._FYearId = savedYear;
+                int uid;
+                CommonUtility.UId = int.TryParse(savedUser, out uid) ? uid : 0;
             }
         }
 
