@@ -1,12 +1,14 @@
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace HotelAndBar_V1.Tests
 {
     /// <summary>
     /// The database the tests share: created once through the program's own first-run path on the
-    /// SQL Server stand-in that .ci/run starts.
+    /// SQL Server stand-in that .ci/run starts, then signed in as the seeded admin through Login.
     /// </summary>
     public static class TestDb
     {
@@ -17,11 +19,23 @@ namespace HotelAndBar_V1.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
             lock (gate)
             {
-                if (CommonUtility.sDecrpt != string.Empty) return;
+                if (DataAccessLayer.DataAccessClass._UserId != "") return;
                 // The first run takes the branch for an existing data folder (directory ACLs need Windows).
                 Directory.CreateDirectory("/renroDor/DB");
                 Program.CreateDatabaseOnFirstRun();
+                using (Login login = new Login())
+                {
+                    login.Show();
+                    Control(login, "txtUserName").Text = "admin";
+                    Control(login, "txtPassword").Text = "admin123";
+                    typeof(Login).GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, System.EventArgs.Empty });
+                }
             }
+        }
+
+        static Control Control(Form form, string name)
+        {
+            return (Control)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }
