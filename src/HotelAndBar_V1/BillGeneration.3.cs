@@ -441,12 +441,12 @@ namespace HotelAndBar_V1
 
                                 dgvKot["GST", e.RowIndex].Value = dt.Rows[0]["GstRate"].ToString();
 
-                                dgvKot["UomDesc", e.RowIndex].Value = Convert.ToString(dt.Rows[0]["UomDesc"]);
+                                dgvKot["uomDesc", e.RowIndex].Value = Convert.ToString(dt.Rows[0]["UomDesc"]);
                             }
 
                             else
                             {
-                                dgvKot["UomDesc", e.RowIndex].Value = "";
+                                dgvKot["uomDesc", e.RowIndex].Value = "";
                             }
 
                         }
@@ -821,9 +821,12 @@ namespace HotelAndBar_V1
                 for (int i = 0; i < dgvKot.Rows.Count; i++)
                 {
 
-                    if (EditableFinalAmount != "True")
+                    // Mono raises CellValueChanged on an equal value too and keeps no value in the new row:
+                    // set the amount only on a real row and only when it changes (else endless recursion).
+                    if (EditableFinalAmount != "True" && !dgvKot.Rows[i].IsNewRow)
                     {
-                        dgvKot.Rows[i].Cells["Taxableamt"].Value = Convert.ToDouble(Convert.ToDouble(dgvKot.Rows[i].Cells["Qty"].Value) * Convert.ToDouble(dgvKot.Rows[i].Cells["mrp"].Value));
+                        object amt = Convert.ToDouble(Convert.ToDouble(dgvKot.Rows[i].Cells["Qty"].Value) * Convert.ToDouble(dgvKot.Rows[i].Cells["mrp"].Value));
+                        if (!Equals(dgvKot.Rows[i].Cells["Taxableamt"].Value, amt)) dgvKot.Rows[i].Cells["Taxableamt"].Value = amt;
                     }
 
                     double qty4 = 0;
