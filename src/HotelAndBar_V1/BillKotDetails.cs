@@ -935,7 +935,7 @@ namespace HotelAndBar_V1
                 Email = dt.Rows[0]["Email"].ToString();
                 Caddress = dt.Rows[0]["Caddress"].ToString();
                 GSTIN = dt.Rows[0]["GSTIN"].ToString();
-                if (dt.Rows[0]["image"] != null)
+                if (dt.Rows[0]["image"] != DBNull.Value)
                 {
                     photo_aray = (byte[])dt.Rows[0]["image"];
                     if (photo_aray.Length > 4)

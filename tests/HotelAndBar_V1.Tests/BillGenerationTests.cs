@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -32,9 +33,9 @@ namespace HotelAndBar_V1.Tests
             return o == null || o is DBNull ? 0 : Convert.ToDouble(o);
         }
 
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static void Call(object o, string name) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(o, null);
+        static void Call(object o, string name, params object[] args) => o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 
         // A fresh table and a food item (rate 50) for one test.
         static (string table, string item) NewTableAndItem()
@@ -43,7 +44,7 @@ namespace HotelAndBar_V1.Tests
             int n = ++seq;
             string table = "BT" + n, item = "BG ITEM " + n;
             Scalar("INSERT INTO TableDtls (TableNo,IsGst,GstRate) VALUES (@p0,'No',0)", table);
-            Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,CatagoryName,UnitCode,CounterRate,Flag) VALUES (@p0,@p1,@p2,'Restaurant',1,50,'A')", 900000 + n, "BG" + n, item);
+            Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,CatagoryName,UnitCode,CounterRate,Flag) SELECT ISNULL(MAX(GoodsCode),0)+1,@p0,@p1,'Restaurant',1,50,'A' FROM ProductDtls", "BG" + n, item);
             return (table, item);
         }
 
@@ -75,6 +76,17 @@ namespace HotelAndBar_V1.Tests
             AddKotRow(f, item, qty);
             F<Button>(f, "btnKotWithoutPrint").PerformClick();
         }
+
+        static void Key(BillGeneration f, Keys k) => typeof(BillGeneration).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(f, new object[] { new Message(), k });
+
+        // Runs a handler of a dialog once, the first time the dialog is open and shown.
+        static Action<Form> Once<T>(Action<T> act) where T : Form
+        {
+            bool done = false;
+            return d => { if (!done && d is T t && t.Visible) { done = true; act(t); } };
+        }
+
+        static string RunningBill(string table) => Convert.ToString(Scalar("SELECT Billid FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
 
         [Fact]
         public void KotIsSavedForTheTableWithItsRunningBill()
@@ -184,6 +196,149 @@ namespace HotelAndBar_V1.Tests
             finally
             {
                 closer.Dispose();
+                Scalar("UPDATE SMSConfig SET KotCancelOtpEnabled=0 WHERE FormName='Bill'");
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void TableGstDiscountAndPaymentSplitMakeTheBillAmounts()
+        {
+            var (table, item) = NewTableAndItem();
+            Scalar("UPDATE TableDtls SET IsGst='Yes',GstRate=5 WHERE TableNo=@p0", table);
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                F<TextBox>(f, "txtTableNo").Text = table;
+                F<TextBox>(f, "txtcashdiscount").Text = "20";
+                F<ComboBox>(f, "cbBIllType").Text = "PARTIAL PAYMENT";
+                F<TextBox>(f, "txtRcvdCash").Text = "50";
+                F<TextBox>(f, "txtRcvdCard").Text = "30";
+                F<Button>(f, "btnSave").PerformClick();
+                // 100 - 20 discount = 80, + 5% table GST = 84; 80 paid of it.
+                Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=1 AND Totalbillamt=100 AND Billdiscount=20 AND Finalbillamt=84 AND CashPaid=50 AND CardPaid=30 AND Billpaid=80 AND Billdue=4 AND PaymentMode='PARTIAL PAYMENT'", table));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void WaitingForPaymentThenSettledFromThePaidGrid()
+        {
+            var (table, item) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                F<TextBox>(f, "txtTableNo").Text = table;
+                Dialogs.Run(() => Key(f, Keys.F9), "No");
+                Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=0 AND WaitForPayment=1", table));
+                var paid = F<DataGridView>(f, "dgvPaidTable");
+                int row = paid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["TABLE NO"].Value) == table).Index;
+                Dialogs.Run(() => Call(f, "dgvPaidTable_CellClick", paid, new DataGridViewCellEventArgs(paid.Columns["PRINT"].Index, row)), "No");
+                Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=1 AND BillNo>0 AND Finalbillamt=100", table));
+                Assert.Equal(2, Num("SELECT SUM(Qty) FROM BillDtls WHERE TableNo=@p0", table));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void TableTransferMovesTheRunningBillAndItsKots()
+        {
+            var (from, item) = NewTableAndItem();
+            var (to, _) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, from, item, 2);
+                string bill = RunningBill(from);
+                F<TextBox>(f, "txtTableNo").Text = from;
+                Dialogs.Run(() => Key(f, Keys.F8), null, Once<TableTransfer>(d =>
+                {
+                    F<ComboBox>(d, "ddltable").Text = to;
+                    F<Button>(d, "btnTransfer").PerformClick();
+                    d.Close();
+                }));
+                Assert.Equal(bill, RunningBill(to));
+                Assert.Equal(2, Num("SELECT SUM(Qty) FROM KotDtls WHERE TableNo=@p0 AND Billid=@p1", to, bill));
+                Assert.Equal(0, Num("SELECT COUNT(*) FROM KotDtls WHERE TableNo=@p0", from));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void MergeTablesPutsBothBillsOnTheTargetTable()
+        {
+            var (a, item) = NewTableAndItem();
+            var (b, _) = NewTableAndItem();
+            var (target, _) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, a, item, 1);
+                Kot(f, b, item, 2);
+                string billA = RunningBill(a), billB = RunningBill(b);
+                Call(f, "ButtonClick", new Button { Text = a }, EventArgs.Empty);
+                Call(f, "ButtonClick", new Button { Text = b }, EventArgs.Empty);
+                F<TextBox>(f, "txtTableNoMain").Text = target;
+                Dialogs.Run(() => Call(f, "ButtonClickMergeTables", F<Button>(f, "btnMergeMultiTable"), EventArgs.Empty), "Yes");
+                string kept = Math.Max(int.Parse(billA), int.Parse(billB)).ToString();
+                Assert.Equal(kept, RunningBill(target));
+                Assert.Equal(150, Num("SELECT Finalbillamt FROM Bill WHERE TableNo=@p0 AND IsPaid=0", target));
+                Assert.Equal(3, Num("SELECT SUM(Qty) FROM KotDtls WHERE TableNo=@p0 AND Billid=@p1", target, kept));
+                Assert.Equal(0, Num("SELECT COUNT(*) FROM Bill WHERE TableNo IN (@p0,@p1) AND IsPaid=0", a, b));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void SplitBillBillsTheCheckedKotApart()
+        {
+            var (table, item) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                Kot(f, table, item, 1);
+                F<TextBox>(f, "txtTableNo").Text = table;
+                Dialogs.Run(() => Call(f, "dgvRunningTable_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), "No", Once<BillKotDetails>(d =>
+                {
+                    var g = F<DataGridView>(d, "dgvSplitTable");
+                    g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Qty"].Value) == "2").Cells["chkChkAcc"].Value = true;
+                    F<Button>(d, "btnSplitBill").PerformClick();
+                    d.Close();
+                }));
+                Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=1 AND Finalbillamt=100", table));
+                Assert.Equal(50, Num("SELECT Finalbillamt FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
+                Assert.Equal(2, Num("SELECT SUM(Qty) FROM BillDtls WHERE TableNo=@p0", table));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void KotCancelGoesThroughWithTheOtpSent()
+        {
+            var (table, item) = NewTableAndItem();
+            Scalar("DELETE FROM SMSConfig WHERE FormName='Bill'");
+            Scalar("INSERT INTO SMSConfig (FormName,ApiKey,SenderId,EntityId,OtpTemplateId,SelfContNo,IsActive,KotCancelOtpEnabled) VALUES ('Bill','k','s','e','t','9999999999','ACTIVE',1)");
+            string sms = System.IO.Path.Combine(Environment.GetEnvironmentVariable("SMS_DIR") ?? "/tmp/tableflow-sms", "messages.jsonl");
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                F<TextBox>(f, "txtTableNo").Text = table;
+                AddKotRow(f, item, 1);
+                Dialogs.Run(() => F<Button>(f, "btnCancelKot").PerformClick(), null, Once<KotCancelOtpPopup>(d =>
+                {
+                    string last = System.IO.File.ReadAllLines(sms).Last();
+                    d.Controls.OfType<TextBox>().First().Text = System.Text.RegularExpressions.Regex.Match(last, @"OTP is (\d+)").Groups[1].Value;
+                    d.Controls.OfType<Button>().First(x => x.Text == "Verify OTP").PerformClick();
+                }));
+                Assert.Equal(1, Num("SELECT SUM(Qty) FROM KotDtls WHERE TableNo=@p0 AND Reason='R'", table));
+                Assert.Equal(50, Num("SELECT Finalbillamt FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
+            }
+            finally
+            {
                 Scalar("UPDATE SMSConfig SET KotCancelOtpEnabled=0 WHERE FormName='Bill'");
                 f.Close();
             }
