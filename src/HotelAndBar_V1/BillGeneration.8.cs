@@ -451,7 +451,7 @@ namespace HotelAndBar_V1
             e.Graphics.DrawString(headkot, new Font("Times New Roman", 14, FontStyle.Bold), Brushes.Black, new Point(180, y - 5));
             y += 15;
             e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy") + "     TIME: " + DateTime.Now.ToString("hh:mm tt"), font10B, Brushes.Black, new Point(5, y));
-            if (txtWaiterName.Text.Trim() != string.Empty) { y += 15; e.Graphics.DrawString("Waiter : " + txtWaiterName.Text.Trim(), font10R, Brushes.Black, new Point(5, y)); }
+            if (txtWaiterName.Text.Trim() != string.Empty && txtWaiterName.Text != "--Select--") { y += 15; e.Graphics.DrawString("Waiter : " + txtWaiterName.Text.Trim(), font10R, Brushes.Black, new Point(5, y)); }
             if (ShowCustNameOnKot == "True" && txtCustomerName.Text.Trim() != string.Empty) { y += 15; e.Graphics.DrawString("Name : " + txtCustomerName.Text.Trim(), font10R, Brushes.Black, new Point(5, y)); }
             if (currentKotCategory != string.Empty) { y += 15; e.Graphics.DrawString(currentKotCategory, font10B, Brushes.Black, new Point(5, y)); }
             y += 15;
