@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace HotelAndBar_V1.Tests
+{
+    /// <summary>
+    /// Runs a UI action and answers every dialog it opens, so a click that ends in a modal window
+    /// does not wait for a person: a message box (Mono's MessageBoxForm) is closed, or answered
+    /// Yes when yes is set, and its text is returned; any other modal form goes to answer.
+    /// </summary>
+    static class Dialogs
+    {
+        internal static List<string> Run(Action action, Action<Form> answer = null, bool yes = false)
+        {
+            var texts = new List<string>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
+                        Button b = yes ? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes") : null;
+                        if (b != null) b.PerformClick(); else f.Close();
+                    }
+                    else if (answer != null && f.Modal && !before.Contains(f))
+                    {
+                        answer(f);
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}

@@ -1,0 +1,273 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using BarcodeBilling_V1;
+using Ionic.Zip;
+using Xunit;
+
+namespace HotelAndBar_V1.Tests
+{
+    [CollectionDefinition("Whole database", DisableParallelization = true)]
+    public class WholeDatabaseCollection { }
+
+    /// <summary>
+    /// SMS config, database triggers, purchase payment, backup/restore and Update Now, each through
+    /// the form as the program opens it. They run alone: triggers on every table and a restore
+    /// touch the whole database.
+    /// </summary>
+    [Collection("Whole database")]
+    public class OtherFormsTests
+    {
+        [Fact]
+        public void SmsConfig_SavesReadsBackAndSendsTestSmsToTheGateway()
+        {
+            TestDb.Ensure();
+            Exec("DELETE FROM SMSConfig WHERE FormName='BILL'");
+            string tag = Tag(), mobile = "98" + new Random().Next(10000000, 99999999);
+            var form = new SMSConfig();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); }, d =>
+            {
+                d.Controls.OfType<TextBox>().Single().Text = "YOUR_SMS_CONFIG_PASSWORD";
+                d.Controls.OfType<Button>().Single().PerformClick();
+            });
+            try
+            {
+                Ctl<TextBox>(form, "txtApiKey").Text = "K" + tag;
+                Ctl<TextBox>(form, "txtSenderId").Text = "TFLOW";
+                Ctl<TextBox>(form, "txtEntityId").Text = "E" + tag;
+                Ctl<TextBox>(form, "txtTemplateId").Text = "BT" + tag;
+                Ctl<TextBox>(form, "txtOtpTemplateId").Text = "OT" + tag;
+                Ctl<TextBox>(form, "txtSendOnSelfContact").Text = mobile;
+                Ctl<CheckBox>(form, "chkKotCancelOtp").Checked = true;
+                Assert.Contains("Record saved successfully.", Dialogs.Run(() => Ctl<Button>(form, "btnSubmit").PerformClick()));
+
+                // Read back into the editor by clicking the saved row, then update it.
+                var grid = Ctl<DataGridView>(form, "dgvSms");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["FormName"].Value) == "BILL").Index;
+                Call(form, "dgvSms_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                Assert.Equal("&UPDATE", Ctl<Button>(form, "btnSubmit").Text);
+                Assert.Equal("K" + tag, Ctl<TextBox>(form, "txtApiKey").Text);
+                Assert.Equal("OT" + tag, Ctl<TextBox>(form, "txtOtpTemplateId").Text);
+                Assert.True(Ctl<CheckBox>(form, "chkKotCancelOtp").Checked);
+                Ctl<TextBox>(form, "txtSenderId").Text = "TFLOW2";
+                Assert.Contains("Record updated successfully.", Dialogs.Run(() => Ctl<Button>(form, "btnSubmit").PerformClick()));
+                DataTable saved = Query("SELECT ApiKey,SenderId,EntityId,TemplateId,OtpTemplateId,SelfContNo,KotCancelOtpEnabled FROM SMSConfig WHERE FormName='BILL'");
+                Assert.Equal(new object[] { "K" + tag, "TFLOW2", "E" + tag, "BT" + tag, "OT" + tag, mobile, true }, saved.Rows.Cast<DataRow>().Single().ItemArray);
+                Assert.True(new KotCancelOtpService().IsKotCancelOtpEnabled());
+
+                // Test business SMS and test OTP SMS go to the gateway with their template ids.
+                Call(form, "dgvSms_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                Assert.Contains(Dialogs.Run(() => Ctl<Button>(form, "btnTestSms").PerformClick()), t => t.StartsWith("Test SMS sent successfully to " + mobile));
+                Assert.Contains(Dialogs.Run(() => Ctl<Button>(form, "btnTestOtpSms").PerformClick()), t => t.StartsWith("Test OTP SMS sent to " + mobile));
+                string[] sent = File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("SMS_DIR") ?? "/tmp/tableflow-sms", "messages.jsonl")).Where(l => l.Contains(mobile)).ToArray();
+                Assert.Contains(sent, l => l.Contains("\"templateId\": \"BT" + tag + "\"") && l.Contains("Your today's business at TableFlow Restaurant"));
+                Assert.Contains(sent, l => l.Contains("\"templateId\": \"OT" + tag + "\"") && l.Contains("for order Number TEST"));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void DatabaseTrigger_CreatedOnEveryTableLogsAnUpdateUntilDisabled()
+        {
+            TestDb.Ensure();
+            string tag = Tag();
+            Exec("INSERT INTO PaymentType (PaymentType, Gst, Status) VALUES (@t, 0, 'Enable')", "@t", tag);
+            CreateLogTables();
+            var form = new DatabaseTriggerForm();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                Assert.Contains("Trigger Created successfully.", Dialogs.Run(() => Ctl<Button>(form, "btnCreateTrigger").PerformClick(), yes: true));
+                Exec("UPDATE PaymentType SET Status='Disable' WHERE PaymentType=@t", "@t", tag);
+                DataTable log = Query("SELECT Status, ActionType FROM PaymentTypeLog WHERE PaymentType=@t", "@t", tag);
+                Assert.Equal(new object[] { "Enable", "Update" }, log.Rows.Cast<DataRow>().Single().ItemArray);
+
+                // Disabling the one trigger picked in the list stops the logging.
+                var grid = Ctl<DataGridView>(form, "dgvTrigger");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Name"].Value) == "trg_PaymentType").Index;
+                Call(form, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                Assert.Contains("Trigger : trg_PaymentType disabled successfully.", Dialogs.Run(() => Ctl<Button>(form, "btnDisbleTrigger").PerformClick()));
+                Exec("UPDATE PaymentType SET Status='Enable' WHERE PaymentType=@t", "@t", tag);
+                Assert.Single(Query("SELECT ActionType FROM PaymentTypeLog WHERE PaymentType=@t", "@t", tag).Rows);
+            }
+            finally
+            {
+                Dialogs.Run(() => Ctl<Button>(form, "btnDisableTriggerAll").PerformClick(), yes: true);
+                form.Close();
+            }
+            Assert.Empty(Query("SELECT NAME FROM sys.triggers WHERE IS_DISABLED=0").Rows);
+        }
+
+        [Fact]
+        public void PurchasePayment_PaysAPurchaseAndPrintsTheReceipt()
+        {
+            TestDb.Ensure();
+            string tag = Tag();
+            Exec("INSERT INTO SupplierMaster (StoreName, Contno) VALUES (@n, '9800000000')", "@n", "Sup " + tag);
+            object store = Query("SELECT StoreId FROM SupplierMaster WHERE StoreName=@n", "@n", "Sup " + tag).Rows[0][0];
+            Exec("INSERT INTO SupplierOpening (StoreId, OpeningBal, Advance, FYearId) VALUES (@s, 0, 0, @f)", "@s", store, "@f", DataAccessLayer.DataAccessClass._FYearId);
+            int ppid = Convert.ToInt32(Query("SELECT ISNULL(MAX(PPId),0)+1 FROM PurchaseProduct").Rows[0][0]);
+            Exec("INSERT INTO PurchaseProduct (PPId, StoreId, FinalPurAmt, PurPaid, PurDue, Flag, FYearId) VALUES (@p, @s, 1000, 0, 1000, 'A', @f)", "@p", ppid, "@s", store, "@f", DataAccessLayer.DataAccessClass._FYearId);
+
+            var form = new PurchasePayment();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                Assert.Equal("PURCHASE ID", Ctl<ComboBox>(form, "dropDownSearchBy").Text);
+                Ctl<ComboBox>(form, "cbSearchParam").Text = ppid.ToString();
+                Dialogs.Run(() => Ctl<Button>(form, "btnSearch").PerformClick());
+                Assert.Equal("Sup " + tag, Ctl<TextBox>(form, "txtCustomerName").Text);
+                Ctl<TextBox>(form, "txtPaymentNow").Text = "400";
+                Assert.Equal("600", Ctl<TextBox>(form, "txtCurrPending").Text);
+                Assert.Empty(Dialogs.Run(() => Ctl<Button>(form, "btnUpdateRecord").PerformClick()));
+            }
+            finally { form.Close(); }
+            DataRow pp = Query("SELECT PurPaid, PurDue FROM PurchaseProduct WHERE PPId=@p", "@p", ppid).Rows[0];
+            Assert.Equal(400m, Convert.ToDecimal(pp["PurPaid"]));
+            Assert.Equal(600m, Convert.ToDecimal(pp["PurDue"]));
+            DataRow rec = Query("SELECT PurPaid, StoreId, PaymentMode, Receptdate FROM PurReceiptDtls WHERE PPId=@p", "@p", ppid).Rows.Cast<DataRow>().Single();
+            Assert.Equal(400m, Convert.ToDecimal(rec["PurPaid"]));
+            Assert.Equal("CASH", rec["PaymentMode"]);
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(rec["Receptdate"]).Date);
+
+            // The receipt is shown in the report viewer with its data.
+            var viewer = Application.OpenForms.OfType<ReportViewer>().Last();
+            try
+            {
+                var shown = viewer.Controls.Find("crystalReportViewer1", true).Single();
+                Assert.EndsWith("PurCashReceipt.rpt", shown.Controls.OfType<TextBox>().Single().Lines[0]);
+                var pages = shown.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().ToList();
+                var receipt = (DataTable)pages.Single(p => p.Text == "PurReceiptDtls").Controls.OfType<DataGridView>().Single().DataSource;
+                Assert.Equal(400m, Convert.ToDecimal(receipt.Rows.Cast<DataRow>().Single()["PurPaid"]));
+                Assert.Contains(pages, p => p.Text == "SupplierMaster");
+            }
+            finally { viewer.Close(); }
+        }
+
+        [Fact]
+        public void DatabaseBackup_BackupNowZipsTheDatabaseAndRestoreBringsBackADeletedRow()
+        {
+            TestDb.Ensure();
+            string tag = Tag();
+            Exec("INSERT INTO PaymentType (PaymentType, Gst, Status) VALUES (@t, 0, 'Enable')", "@t", tag);
+            var form = new DatabaseBackup();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                Dialogs.Run(() => Ctl<Button>(form, "btndbbackup").PerformClick());
+                string[] label = form.lblDbBackup.Text.Split('\n');
+                Assert.Equal("Backup completed successfully.", label[0]);
+                string package = label[1];
+                Assert.EndsWith(".tfbackup.zip", package);
+                using (ZipFile zip = ZipFile.Read(package))
+                {
+                    zip.Password = new DatabaseBackupService().GetBackupPassword();
+                    Assert.Contains(zip.EntryFileNames, n => n == "backup-manifest.json");
+                    var bak = new MemoryStream();
+                    zip.Single(en => en.FileName.EndsWith(".bak")).Extract(bak);
+                    // The database copy holds the row written before the backup.
+                    Assert.Contains(tag, Encoding.UTF8.GetString(bak.ToArray()));
+                }
+
+                Exec("DELETE FROM PaymentType WHERE PaymentType=@t", "@t", tag);
+                var shown = Dialogs.Run(() => Ctl<Button>(form, "btnRestoreBackup").PerformClick(), d =>
+                {
+                    if (d is AdminPermission)
+                    {
+                        Ctl<TextBox>(d, "txtPassword").Text = "admin123";
+                        Ctl<Button>(d, "btnOk").PerformClick();
+                    }
+                    else
+                    {
+                        // The file dialog: type the package's path and open it.
+                        AllControls(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = package;
+                        AllControls(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    }
+                }, yes: true);
+                Assert.StartsWith("Restore completed successfully.", form.lblDbBackup.Text);
+            }
+            finally { form.Close(); }
+            SqlConnection.ClearAllPools();
+            Assert.Single(Query("SELECT PaymentType FROM PaymentType WHERE PaymentType=@t", "@t", tag).Rows);
+        }
+
+        [Fact]
+        public void UpdateNow_RefusesTheUnsignedFeed()
+        {
+            var form = new OtaUpdateForm();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                var shown = Dialogs.Run(() => Ctl<Button>(form, "_checkButton").PerformClick());
+                Assert.Equal(new[] { "OTA manifest signature is missing." }, shown);
+                Assert.Equal("Update check failed: OTA manifest signature is missing.", Ctl<Label>(form, "_status").Text);
+                Assert.False(Ctl<Button>(form, "_downloadInstallButton").Enabled);
+            }
+            finally { form.Close(); }
+        }
+
+        // ---------- helpers ----------
+
+        /// <summary>
+        /// The log table the trigger form asks for beside each table: the same columns, all
+        /// nullable, plus ActionType.
+        /// </summary>
+        static void CreateLogTables()
+        {
+            DataTable cols = Query("SELECT c.TABLE_NAME, c.COLUMN_NAME, c.DATA_TYPE, c.CHARACTER_MAXIMUM_LENGTH FROM INFORMATION_SCHEMA.COLUMNS c INNER JOIN INFORMATION_SCHEMA.TABLES t ON t.TABLE_NAME=c.TABLE_NAME WHERE t.TABLE_NAME NOT LIKE '%Log' ORDER BY c.TABLE_NAME, c.ORDINAL_POSITION");
+            foreach (var table in cols.Rows.Cast<DataRow>().GroupBy(r => (string)r["TABLE_NAME"]))
+            {
+                if (Query("SELECT 1 FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@n", "@n", table.Key + "Log").Rows.Count > 0) continue;
+                string defs = string.Join(", ", table.Select(r =>
+                {
+                    string len = r["CHARACTER_MAXIMUM_LENGTH"] == DBNull.Value ? "" : Convert.ToInt32(r["CHARACTER_MAXIMUM_LENGTH"]) < 0 ? "(max)" : "(" + r["CHARACTER_MAXIMUM_LENGTH"] + ")";
+                    return "[" + r["COLUMN_NAME"] + "] " + r["DATA_TYPE"] + ((string)r["DATA_TYPE"] == "decimal" ? "(18,2)" : len) + " NULL";
+                }));
+                Exec("CREATE TABLE [" + table.Key + "Log] (" + defs + ", ActionType nvarchar(10) NULL)");
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+        static string Tag() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+
+        static T Ctl<T>(object form, string name) where T : class =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        static void Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        static DataTable Query(string sql, params object[] nameValues)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
+            using (SqlCommand cmd = Command(sql, con, nameValues))
+                new SqlDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
+        static void Exec(string sql, params object[] nameValues)
+        {
+            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
+            using (SqlCommand cmd = Command(sql, con, nameValues))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static SqlCommand Command(string sql, SqlConnection con, object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql, con);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
+            return cmd;
+        }
+    }
+}
