@@ -18,7 +18,7 @@ namespace HotelAndBar_V1.Tests
     {
         public UserFormsTests()
         {
-            TestDb.Ensure();
+            Run(TestDb.Ensure);
         }
 
         [Fact]
@@ -32,7 +32,7 @@ namespace HotelAndBar_V1.Tests
             {
                 using (Login frm = new Login())
                 {
-                    frm.Show();
+                    Run(() => frm.Show());
                     Field<TextBox>(frm, "txtUserName").Text = name;
                     Field<TextBox>(frm, "txtPassword").Text = "Pa55word";
                     Click(frm, "btnLogin_Click");
@@ -65,7 +65,7 @@ namespace HotelAndBar_V1.Tests
             string savedUser = DataAccessClass._UserId;
             using (Login frm = new Login())
             {
-                frm.Show();
+                Run(() => frm.Show());
                 Field<TextBox>(frm, "txtUserName").Text = name;
                 Field<TextBox>(frm, "txtPassword").Text = "pa55word";
                 Click(frm, "btnLogin_Click");
@@ -87,7 +87,7 @@ namespace HotelAndBar_V1.Tests
             AdminPermission.Permission = "No";
             using (AdminPermission frm = new AdminPermission("UserMaster"))
             {
-                frm.Show();
+                Run(() => frm.Show());
                 Field<TextBox>(frm, "txtPassword").Text = userPwd;
                 Click(frm, "btnOk_Click");
                 Assert.Equal("No", AdminPermission.Permission);
@@ -106,7 +106,7 @@ namespace HotelAndBar_V1.Tests
             string name = Unique("waiter");
             using (UserMaster frm = new UserMaster())
             {
-                frm.Show();
+                Run(() => frm.Show());
                 for (int i = 0; i < 2; i++)
                 {
                     Field<TextBox>(frm, "txtUserName").Text = name;
@@ -134,7 +134,7 @@ namespace HotelAndBar_V1.Tests
 
             using (UserAccess frm = new UserAccess())
             {
-                frm.Show();
+                Run(() => frm.Show());
                 ComboBox users = Field<ComboBox>(frm, "cbUser");
                 users.SelectedIndex = users.Items.Cast<DataRowView>().ToList().FindIndex(r => r["UserName"].ToString() == name);
                 DataGridView grid = Field<DataGridView>(frm, "dgvUserAccess");
@@ -156,7 +156,7 @@ namespace HotelAndBar_V1.Tests
             string menu = Unique("REPORTS");
             using (FunctionMaster frm = new FunctionMaster())
             {
-                frm.Show();
+                Run(() => frm.Show());
                 Field<TextBox>(frm, "txtMenuName").Text = menu;
                 Field<TextBox>(frm, "txtFormName").Text = "BillCounterMaster";
                 Field<ComboBox>(frm, "cbParent").SelectedIndex = 0;
@@ -181,7 +181,7 @@ namespace HotelAndBar_V1.Tests
 
             using (ListOfPendingBill frm = new ListOfPendingBill())
             {
-                frm.Show();
+                Run(() => frm.Show());
                 Field<CheckBox>(frm, "chkAllDates").Checked = true;
                 DataGridView grid = Field<DataGridView>(frm, "dgvPendingBill");
                 string[] bills = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Billid"].Value)).ToArray();
@@ -214,19 +214,32 @@ namespace HotelAndBar_V1.Tests
         /// </summary>
         static void Click(Form frm, string handler)
         {
+            Run(() => frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Runs the action; message boxes it opens are closed as they appear (their text goes to
+        /// the test output), so it returns as it would after the user pressed OK.
+        /// </summary>
+        static void Run(Action action)
+        {
             Timer closer = new Timer { Interval = 50 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (open.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Console.WriteLine("MessageBox: " + (text == null ? open.Text : Convert.ToString(text.GetValue(open))));
                         open.Close();
+                    }
                 }
             };
             closer.Start();
             try
             {
-                frm.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                action();
                 Application.DoEvents();
             }
             finally
