@@ -350,7 +350,7 @@ namespace DataAccessLayer
         ///</summary>
         public DateTime GetBusinessTime(string setBusinessTime, string fromTime, string toTime)
         {
-            string set = Convert.ToString(setBusinessTime).Trim();
+            string set = (setBusinessTime ?? "").Trim();
             if (set.Equals("True", StringComparison.OrdinalIgnoreCase) || set == "1")
             {
                 TimeSpan to, from;
