@@ -12,15 +12,10 @@ using Xunit;
 
 namespace HotelAndBar_V1.Tests
 {
-    [CollectionDefinition("Whole database", DisableParallelization = true)]
-    public class WholeDatabaseCollection { }
-
     /// <summary>
     /// SMS config, database triggers, purchase payment, backup/restore and Update Now, each through
-    /// the form as the program opens it. They run alone: triggers on every table and a restore
-    /// touch the whole database.
+    /// the form as the program opens it.
     /// </summary>
-    [Collection("Whole database")]
     public class OtherFormsTests
     {
         [Fact]
