@@ -531,7 +531,10 @@ namespace HotelAndBar_V1
                     }
                     if (IsBarcode)
                     {
+                        // Selected like the item-code box, so the next scan replaces the space
+                        // (a print or save barcode must arrive without it).
                         txtbarcode.Text = " ";
+                        txtbarcode.SelectAll();
                     }
                 }
             }

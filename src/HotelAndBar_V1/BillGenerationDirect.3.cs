@@ -93,21 +93,6 @@ namespace HotelAndBar_V1
             return row.Table.Columns.Contains(column) ? Convert.ToString(row[column]) : string.Empty;
         }
 
-        private DataTable GetTable(string sql, params SqlParameter[] parameters)
-        {
-            DataTable table = new DataTable();
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            {
-                cmd.Parameters.AddRange(parameters);
-                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-                {
-                    da.Fill(table);
-                }
-            }
-            return table;
-        }
-
         private void BillGenerationDirect_Load(object sender, EventArgs e)
         {
             try
@@ -115,7 +100,7 @@ namespace HotelAndBar_V1
                 FYearId = objdal.FYearId;
                 UserId = objdal.UserId;
                 counterno = Login.counterno;
-                DataTable cfg = GetTable("select * from BillConfig where FyearID=@FYearId", new SqlParameter("@FYearId", FYearId ?? string.Empty));
+                DataTable cfg = ParamQuery.GetDataTable("select * from BillConfig where FyearID=@FYearId", new SqlParameter("@FYearId", FYearId ?? string.Empty));
                 if (cfg.Rows.Count > 0)
                 {
                     DataRow r = cfg.Rows[0];
@@ -147,11 +132,11 @@ namespace HotelAndBar_V1
                     FocusOn = CfgText(r, "Focus");
                 }
                 BillTimeDate = objdal.GetBusinessTime(SetBusinessTime, FromTime, ToTime);
-                DataTable user = GetTable("SELECT UserName FROM UserMaster WHERE UserId=@UserId", new SqlParameter("@UserId", UserId ?? string.Empty));
+                DataTable user = ParamQuery.GetDataTable("SELECT UserName FROM UserMaster WHERE UserId=@UserId", new SqlParameter("@UserId", UserId ?? string.Empty));
                 UserName = user.Rows.Count > 0 ? Convert.ToString(user.Rows[0][0]) : "";
                 GetCpdtls();
 
-                DataTable counters = GetTable("select CounterNo from CounterMaster order by CounterId");
+                DataTable counters = ParamQuery.GetDataTable("select CounterNo from CounterMaster order by CounterId");
                 cbCounterNo.Items.Clear();
                 foreach (DataRow r in counters.Rows) cbCounterNo.Items.Add(Convert.ToString(r["CounterNo"]));
                 if (cbCounterNo.Items.Count > 0) cbCounterNo.SelectedIndex = 0;
@@ -160,7 +145,7 @@ namespace HotelAndBar_V1
                     DisplayKotCounterGrid();
                     ColumnVisibility();
                 }
-                DataTable waiters = GetTable("select WaiterName from WaiterDtls");
+                DataTable waiters = ParamQuery.GetDataTable("select WaiterName from WaiterDtls");
                 foreach (DataRow r in waiters.Rows) txtWaiterName.Items.Add(Convert.ToString(r["WaiterName"]));
 
                 BindMaxBillNo();
@@ -208,7 +193,7 @@ namespace HotelAndBar_V1
         /// <summary>The next bill number of the business date (1 on a day without bills).</summary>
         private void BindMaxBillNo()
         {
-            DataTable t = GetTable("select isnull(Max(Billno),0)+1 from Bill where Billdate=Convert(datetime,@BillDate,103)",
+            DataTable t = ParamQuery.GetDataTable("select isnull(Max(Billno),0)+1 from Bill where Billdate=Convert(datetime,@BillDate,103)",
                 new SqlParameter("@BillDate", BillTimeDate.ToString()));
             maxBillNo = t.Rows.Count > 0 ? Convert.ToInt32(t.Rows[0][0]).ToString() : "1";
             lblMaxBillNo.Text = maxBillNo;
@@ -315,10 +300,10 @@ namespace HotelAndBar_V1
             string code = Convert.ToString(grid[ColumnItemCode, e.RowIndex].EditedFormattedValue).Trim();
             if (code == string.Empty || code == Convert.ToString(grid[ColumnItemCode, e.RowIndex].Value) && Convert.ToString(grid[ColumnItemName, e.RowIndex].Value) != string.Empty) return;
 
-            DataTable item = GetTable("select goodsCode,ItemCode,ShortName,Itemname,UomDesc,CatagoryName,CounterRate,CounterName from ProductDtls where Flag='A' and (ItemCode=@Code or Barcode=@Code)",
+            DataTable item = ParamQuery.GetDataTable("select goodsCode,ItemCode,ShortName,Itemname,UomDesc,CatagoryName,CounterRate,CounterName from ProductDtls where Flag='A' and (ItemCode=@Code or Barcode=@Code)",
                 new SqlParameter("@Code", code));
             if (item.Rows.Count == 0) return;
-            DataTable unit = GetTable("select CAST(um.UnitName AS FLOAT) AS UnitName from ratemaster rm inner join UnitMaster um on um.UnitCode=rm.UnitCode where rm.GoodsCode=@GoodsCode ORDER BY DefaultUom DESC",
+            DataTable unit = ParamQuery.GetDataTable("select CAST(um.UnitName AS FLOAT) AS UnitName from ratemaster rm inner join UnitMaster um on um.UnitCode=rm.UnitCode where rm.GoodsCode=@GoodsCode ORDER BY DefaultUom DESC",
                 new SqlParameter("@GoodsCode", Convert.ToString(item.Rows[0]["GoodsCode"])));
             double rate = Math.Round(Convert.ToDouble(item.Rows[0]["CounterRate"]), 2);
             double qty;
@@ -495,7 +480,7 @@ namespace HotelAndBar_V1
         private bool MaxBillDate()
         {
             BillTimeDate = objdal.GetBusinessTime(SetBusinessTime, FromTime, ToTime);
-            DataTable t = GetTable("select max(Billdate) from Bill");
+            DataTable t = ParamQuery.GetDataTable("select max(Billdate) from Bill");
             if (t.Rows.Count > 0 && t.Rows[0][0] != DBNull.Value)
             {
                 DateTime last = Convert.ToDateTime(t.Rows[0][0]);
@@ -621,7 +606,7 @@ namespace HotelAndBar_V1
             BillTimeDate = objdal.GetBusinessTime(SetBusinessTime, FromTime, ToTime);
             string billDate = BillTimeDate.ToString();
             BindMaxBillNo();
-            DataTable t = GetTable("select isnull(Max(Billid),0)+1 from Bill where Billdate=Convert(datetime,@BillDate,103)", new SqlParameter("@BillDate", billDate));
+            DataTable t = ParamQuery.GetDataTable("select isnull(Max(Billid),0)+1 from Bill where Billdate=Convert(datetime,@BillDate,103)", new SqlParameter("@BillDate", billDate));
             int billId = Convert.ToInt32(t.Rows[0][0]);
             string time = DateTime.Now.ToString("hh:mm tt");
             string tableNo = "COUNTER " + cbCounterNo.Text;

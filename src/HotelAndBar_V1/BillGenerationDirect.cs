@@ -445,9 +445,10 @@ namespace HotelAndBar_V1
                     }
                     e.Graphics.DrawString("PARCEL ", font10R, Brushes.Black, new Point(ParcelX, BillHeaderY1));
                     e.Graphics.DrawString("Bill No : " + maxBillNo, font10R, Brushes.Black, new Point(BillNoX, BillHeaderY1));
-                    // "hh" is the 12-hour clock, paired with "tt" for AM/PM.
+                    // BillTimeDate is the business date (no time of day); the time is the clock's, as
+                    // saved in Bill.Time. "hh" is the 12-hour clock, paired with "tt" for AM/PM.
                     e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy"), font10R, Brushes.Black, new Point(DateX, BillHeaderY2));
-                    e.Graphics.DrawString("TIME : " + BillTimeDate.ToString("hh:mm tt"), font10R, Brushes.Black, new Point(TimeX, BillHeaderY2));
+                    e.Graphics.DrawString("TIME : " + DateTime.Now.ToString("hh:mm tt"), font10R, Brushes.Black, new Point(TimeX, BillHeaderY2));
                     e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, BillHeaderY3));
                     e.Graphics.DrawString("Sr ", font10B, Brushes.Black, new Point(2, BillHeaderY4));
                     e.Graphics.DrawString("Item Name    ", font10B, Brushes.Black, new Point(ItemNameX, BillHeaderY4));

@@ -95,21 +95,6 @@ namespace HotelAndBar_V1
             dtpToTime.CustomFormat = "hh:mm tt";
         }
 
-        private DataTable GetBillConfigOfYear()
-        {
-            DataTable table = new DataTable();
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = new SqlCommand("select * from BillConfig where FyearID=@FYearId", con))
-            {
-                cmd.Parameters.AddWithValue("@FYearId", FYearId ?? string.Empty);
-                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
-                {
-                    da.Fill(table);
-                }
-            }
-            return table;
-        }
-
         private static bool IsSet(DataRow row, string column)
         {
             if (!row.Table.Columns.Contains(column)) return false;
@@ -130,7 +115,7 @@ namespace HotelAndBar_V1
         {
             try
             {
-                dt = GetBillConfigOfYear();
+                dt = ParamQuery.GetDataTable("select * from BillConfig where FyearID=@FYearId", new SqlParameter("@FYearId", FYearId ?? string.Empty));
                 dgvBillConfig.DataSource = dt;
                 if (dt.Rows.Count == 0)
                 {

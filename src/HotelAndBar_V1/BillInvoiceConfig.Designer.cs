@@ -34,7 +34,7 @@ namespace HotelAndBar_V1
                 str = "Select * from ProductDtls where Barcode='" + SqlText(txtBarcodePrintBill.Text) + "'";
                 System.Data.DataTable dt = objdal.GetDataTable(str);
 
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 0 && txtBarcodePrintBill.Text != string.Empty)
                 {
                     MessageBox.Show("Barcode for Print Bill already exist.");
                     return;
@@ -45,7 +45,7 @@ namespace HotelAndBar_V1
                 str = "Select * from ProductDtls where Barcode='" + SqlText(txtBarcodeSaveBill.Text) + "'";
                 dt = objdal.GetDataTable(str);
 
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 0 && txtBarcodeSaveBill.Text != string.Empty)
                 {
                     MessageBox.Show("Barcode for Save Bill already exist.");
                     return;
@@ -275,7 +275,7 @@ namespace HotelAndBar_V1
                     else { CategorySet = ""; }
                 }
 
-                cbCompanyNameFont.Text = System.Convert.ToString(dt.Rows[0]["CompanyNameFont"]);
+                if (dt.Rows.Count > 0) cbCompanyNameFont.Text = System.Convert.ToString(dt.Rows[0]["CompanyNameFont"]);
             }
             catch (Exception ex)
             {
