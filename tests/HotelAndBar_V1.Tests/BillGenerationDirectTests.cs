@@ -133,6 +133,53 @@ namespace HotelAndBar_V1.Tests
         }
 
         [Fact]
+        public void SaveBarcodeAfterAnItem_SavesTheBill()
+        {
+            var p = NewProduct(65);
+            string save = "SV" + Tag();
+            Scalar("UPDATE BillConfig SET BarcodeForSaveBill=@p0, ScanAndSave=0", save);
+            using (var f = Open("1"))
+            {
+                var box = F<TextBox>(f, "txtbarcode");
+                int next = Convert.ToInt32(F<string>(f, "maxBillNo"));
+                // The scan replaces the box's text as it is left after the item.
+                Dialogs.Run(() => { box.Text = p.barcode; box.SelectedText = save; });
+                Assert.Equal(65d, Convert.ToDouble(Scalar("SELECT Finalbillamt FROM Bill WHERE BillNo=@p0 AND Billid IN (SELECT Billid FROM BillDtls WHERE Itemname=@p1)", next, p.item)));
+                Assert.Empty(Rows(F<DataGridView>(f, "dgvKotCounter1")));
+            }
+        }
+
+        [Fact]
+        public void BillInvoiceConfig_PreviewPage_DrawsTheHeader()
+        {
+            TestDb.Ensure();
+            using (var f = new BillInvoiceConfig())
+            {
+                Dialogs.Run(() => { f.Show(); Application.DoEvents(); });
+                F<DataGridView>(f, "dgvbilldtls").Rows.Add(1, "ABC", 100, "ML", 100, 1, 100);
+                var header = F<RichTextBox>(f, "rtbBillHeader");
+                Func<int> ink = () =>
+                {
+                    using (var bmp = new System.Drawing.Bitmap(850, 1100))
+                    using (var g = System.Drawing.Graphics.FromImage(bmp))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        var e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                        Invoke(f, "DVPrintDocument_PrintPage", null, e);
+                        Assert.False(e.HasMorePages);
+                        int dark = 0;
+                        for (int y = 0; y < 300; y++) for (int x = 0; x < 300; x++) if (bmp.GetPixel(x, y).R < 128) dark++;
+                        return dark;
+                    }
+                };
+                header.Text = "";
+                int without = ink();
+                header.Text = "SHOP 4, STATION ROAD\nGSTIN 27ABCDE1234F1Z5";
+                Assert.True(ink() > without + 200);
+            }
+        }
+
+        [Fact]
         public void BillInvoiceConfig_Update_WritesAFlagThatReadsBack()
         {
             TestDb.Ensure();
@@ -144,10 +191,14 @@ namespace HotelAndBar_V1.Tests
                 var tnc = F<CheckBox>(f, "chbShowTNC");
                 bool wanted = !tnc.Checked;
                 tnc.Checked = wanted;
-                F<TextBox>(f, "txtBarcodePrintBill").Text = "PB" + tag;
+                // An empty print barcode is no duplicate of a product without a barcode.
+                Scalar("UPDATE ProductDtls SET Barcode='' WHERE Itemname=@p0", NewProduct(10).item);
+                F<TextBox>(f, "txtBarcodePrintBill").Text = "";
                 F<TextBox>(f, "txtBarcodeSaveBill").Text = "SB" + tag;
+                object noRow = Scalar("SELECT COUNT(*) FROM ErrorLog WHERE Message LIKE 'There is no row at position 0%'");
                 var shown = Dialogs.Run(() => F<Button>(f, "btnEdit").PerformClick());
                 Assert.Contains("Record updated successfully", shown);
+                Assert.Equal(noRow, Scalar("SELECT COUNT(*) FROM ErrorLog WHERE Message LIKE 'There is no row at position 0%'"));
                 string fy = new DataAccessLayer.DataAccessClass().FYearId;
                 Assert.Equal(wanted, Convert.ToBoolean(Scalar("SELECT ShowTNC FROM BillConfig WHERE FyearID=@p0", fy)));
                 Assert.Equal("SB" + tag, Convert.ToString(Scalar("SELECT BarcodeForSaveBill FROM BillConfig WHERE FyearID=@p0", fy)));
