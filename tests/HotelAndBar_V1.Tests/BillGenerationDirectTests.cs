@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static HotelAndBar_V1.Tests.FormDriver;
 
 namespace HotelAndBar_V1.Tests
 {
@@ -151,32 +152,6 @@ namespace HotelAndBar_V1.Tests
                 string fy = new DataAccessLayer.DataAccessClass().FYearId;
                 Assert.Equal(wanted, Convert.ToBoolean(Scalar("SELECT ShowTNC FROM BillConfig WHERE FyearID=@p0", fy)));
                 Assert.Equal("SB" + tag, Convert.ToString(Scalar("SELECT BarcodeForSaveBill FROM BillConfig WHERE FyearID=@p0", fy)));
-            }
-        }
-
-        static class Dialogs
-        {
-            // Closes every message box the action opens and returns their texts.
-            internal static List<string> Run(Action action)
-            {
-                var texts = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                try { action(); }
-                finally { timer.Stop(); timer.Dispose(); }
-                return texts;
             }
         }
     }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DataAccessLayer;
 using HotelAndBar_V1;
 using Xunit;
+using static HotelAndBar_V1.Tests.FormDriver;
 
 namespace HotelAndBar_V1.Tests
 {
@@ -312,49 +313,6 @@ namespace HotelAndBar_V1.Tests
 
         // ---------- helpers ----------
 
-        static class MsgText
-        {
-            internal const string Saved = "Record saved successfully.";
-            internal const string Updated = "Record updated successfully.";
-        }
-
-        static string Tag()
-        {
-            return Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-        }
-
-        static T Open<T>(T form) where T : Form
-        {
-            // Shown as the program shows it, so Load runs and Visible checks see the controls.
-            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
-            return form;
-        }
-
-        static T Ctl<T>(Form form, string name) where T : class
-        {
-            FieldInfo fi = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            Assert.NotNull(fi);
-            return (T)fi.GetValue(form);
-        }
-
-        static void Call(Form form, string method, params object[] args)
-        {
-            MethodInfo mi = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            Assert.NotNull(mi);
-            Dialogs.Run(() => mi.Invoke(form, args));
-        }
-
-        static void SelectValue(ComboBox cb, object value)
-        {
-            for (int i = 0; i < cb.Items.Count; i++)
-            {
-                cb.SelectedIndex = i;
-                if (Convert.ToString(cb.SelectedValue) == Convert.ToString(value))
-                    return;
-            }
-            Assert.Fail("value " + value + " not in " + cb.Name);
-        }
-
         static void FillProduct(Product form, string code, string name, string shortName, string barcode, int groupId, string unit, string desc, string rate)
         {
             Ctl<TextBox>(form, "txtItemCode").Text = code;
@@ -430,67 +388,6 @@ namespace HotelAndBar_V1.Tests
             Exec("insert into ProductDtls(GoodsCode,ItemCode,ItemName,ShortName,Barcode,CatagoryName,ProGroupId,ProComId,UnitCode,UOM,UomDesc,CounterRate,PricePerUnit,GstRate,Stock,Flag) values(@g,@c,@n,'','','Bar',@grp,@com,@u,'750','ML',@r,@r,0,0,'A')",
                 "@g", goodsCode, "@c", "S" + tag, "@n", "Item " + tag, "@grp", groupId, "@com", (object)companyId ?? DBNull.Value, "@u", unit, "@r", counterRate);
             return goodsCode;
-        }
-
-        static DataTable Query(string sql, params object[] nameValues)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            {
-                for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            return dt;
-        }
-
-        static void Exec(string sql, params object[] nameValues)
-        {
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = new SqlCommand(sql, con))
-            {
-                for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>
-        /// Runs a UI action and closes every message box it shows (Mono's MessageBoxForm), returning
-        /// their texts, so a click that ends in MessageBox.Show does not wait for a person.
-        /// </summary>
-        static class Dialogs
-        {
-            internal static List<string> Run(Action action)
-            {
-                var texts = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                }
-                return texts;
-            }
         }
     }
 }

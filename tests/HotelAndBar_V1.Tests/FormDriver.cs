@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace HotelAndBar_V1.Tests
+{
+    /// <summary>
+    /// What the form tests share: opening a form as the program shows it, reaching its controls
+    /// and handlers, answering its message boxes and file dialogs, and reading the test database.
+    /// </summary>
+    internal static class FormDriver
+    {
+        internal static class MsgText
+        {
+            internal const string Saved = "Record saved successfully.";
+            internal const string Updated = "Record updated successfully.";
+        }
+
+        internal static string Tag()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+        }
+
+        internal static T Open<T>(T form) where T : Form
+        {
+            // Shown as the program shows it, so Load runs and Visible checks see the controls.
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        internal static T Ctl<T>(Form form, string name) where T : class
+        {
+            FieldInfo fi = form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Assert.NotNull(fi);
+            return (T)fi.GetValue(form);
+        }
+
+        internal static List<string> Call(Form form, string method, params object[] args)
+        {
+            MethodInfo mi = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Assert.NotNull(mi);
+            return Dialogs.Run(() => mi.Invoke(form, args));
+        }
+
+        internal static void SelectValue(ComboBox cb, object value)
+        {
+            for (int i = 0; i < cb.Items.Count; i++)
+            {
+                cb.SelectedIndex = i;
+                if (Convert.ToString(cb.SelectedValue) == Convert.ToString(value))
+                    return;
+            }
+            Assert.Fail("value " + value + " not in " + cb.Name);
+        }
+
+        internal static DataTable Query(string sql, params object[] nameValues)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
+            using (SqlCommand cmd = Command(sql, con, nameValues))
+            {
+                new SqlDataAdapter(cmd).Fill(dt);
+            }
+            return dt;
+        }
+
+        internal static void Exec(string sql, params object[] nameValues)
+        {
+            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
+            using (SqlCommand cmd = Command(sql, con, nameValues))
+            {
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static SqlCommand Command(string sql, SqlConnection con, object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql, con);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
+            return cmd;
+        }
+
+        /// <summary>
+        /// Runs a UI action and closes every message box it shows (Mono's MessageBoxForm), returning
+        /// their texts, so a click that ends in MessageBox.Show does not wait for a person. With a
+        /// file name, an open or save file dialog gets that name typed in and its Open/Save button
+        /// clicked.
+        /// </summary>
+        internal static class Dialogs
+        {
+            internal static List<string> Run(Action action, string fileName = null)
+            {
+                var texts = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
+                            f.Close();
+                        }
+                        else if (fileName != null && f.Visible && f.GetType().Name == "DialogForm"
+                            && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is FileDialog fd)
+                        {
+                            Private<ComboBox>(fd, "fileNameComboBox").Text = fileName;
+                            Private<Button>(fd, "openSaveButton").PerformClick();
+                        }
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+                return texts;
+            }
+
+            static T Private<T>(FileDialog fd, string name)
+            {
+                return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
+            }
+        }
+    }
+}
