@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static HotelAndBar_V1.Tests.FormDriver;
 
 namespace HotelAndBar_V1.Tests
 {
