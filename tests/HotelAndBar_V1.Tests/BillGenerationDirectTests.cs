@@ -153,31 +153,5 @@ namespace HotelAndBar_V1.Tests
                 Assert.Equal("SB" + tag, Convert.ToString(Scalar("SELECT BarcodeForSaveBill FROM BillConfig WHERE FyearID=@p0", fy)));
             }
         }
-
-        static class Dialogs
-        {
-            // Closes every message box the action opens and returns their texts.
-            internal static List<string> Run(Action action)
-            {
-                var texts = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                try { action(); }
-                finally { timer.Stop(); timer.Dispose(); }
-                return texts;
-            }
-        }
     }
 }

@@ -456,41 +456,5 @@ namespace HotelAndBar_V1.Tests
                 cmd.ExecuteNonQuery();
             }
         }
-
-        /// <summary>
-        /// Runs a UI action and closes every message box it shows (Mono's MessageBoxForm), returning
-        /// their texts, so a click that ends in MessageBox.Show does not wait for a person.
-        /// </summary>
-        static class Dialogs
-        {
-            internal static List<string> Run(Action action)
-            {
-                var texts = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                }
-                return texts;
-            }
-        }
     }
 }
