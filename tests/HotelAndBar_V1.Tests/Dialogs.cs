@@ -9,11 +9,17 @@ namespace HotelAndBar_V1.Tests
     /// <summary>
     /// Runs a UI action and answers every dialog it opens, so a click that ends in a modal window
     /// does not wait for a person: a message box (Mono's MessageBoxForm) is closed, or answered
-    /// Yes when yes is set, and its text is returned; any other modal form goes to answer.
+    /// Yes when yes is set, and its text is returned; a file dialog gets fileName typed in and its
+    /// Open/Save button clicked; any other modal form goes to answer.
     /// </summary>
     static class Dialogs
     {
-        internal static List<string> Run(Action action, Action<Form> answer = null, bool yes = false)
+        internal static List<string> Run(Action action, string fileName)
+        {
+            return Run(action, null, false, fileName);
+        }
+
+        internal static List<string> Run(Action action, Action<Form> answer = null, bool yes = false, string fileName = null)
         {
             var texts = new List<string>();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -29,6 +35,12 @@ namespace HotelAndBar_V1.Tests
                         Button b = yes ? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == "Yes") : null;
                         if (b != null) b.PerformClick(); else f.Close();
                     }
+                    else if (fileName != null && f.Visible && f.GetType().Name == "DialogForm"
+                        && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is FileDialog fd)
+                    {
+                        Private<ComboBox>(fd, "fileNameComboBox").Text = fileName;
+                        Private<Button>(fd, "openSaveButton").PerformClick();
+                    }
                     else if (answer != null && f.Modal && !before.Contains(f))
                     {
                         answer(f);
@@ -39,6 +51,11 @@ namespace HotelAndBar_V1.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        static T Private<T>(FileDialog fd, string name)
+        {
+            return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
         }
     }
 }

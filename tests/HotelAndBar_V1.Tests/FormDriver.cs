@@ -86,54 +86,5 @@ namespace HotelAndBar_V1.Tests
                 cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
             return cmd;
         }
-
-        /// <summary>
-        /// Runs a UI action and closes every message box it shows (Mono's MessageBoxForm), returning
-        /// their texts, so a click that ends in MessageBox.Show does not wait for a person. With a
-        /// file name, an open or save file dialog gets that name typed in and its Open/Save button
-        /// clicked.
-        /// </summary>
-        internal static class Dialogs
-        {
-            internal static List<string> Run(Action action, string fileName = null)
-            {
-                var texts = new List<string>();
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                            f.Close();
-                        }
-                        else if (fileName != null && f.Visible && f.GetType().Name == "DialogForm"
-                            && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is FileDialog fd)
-                        {
-                            Private<ComboBox>(fd, "fileNameComboBox").Text = fileName;
-                            Private<Button>(fd, "openSaveButton").PerformClick();
-                        }
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    action();
-                }
-                finally
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                }
-                return texts;
-            }
-
-            static T Private<T>(FileDialog fd, string name)
-            {
-                return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
-            }
-        }
     }
 }
