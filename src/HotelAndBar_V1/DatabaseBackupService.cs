@@ -179,6 +179,13 @@ namespace HotelAndBar_V1
                 // The ".tfbackup.zip" suffix is what retention matches, so other names are never
                 // pruned.
                 string packagePath = Path.Combine(settings.BackupFolder, fileBase + ".tfbackup.zip");
+                // Names go down to the second, so a second backup in the same second (a restore's
+                // safety backup right after the chosen package was made) takes "_2", "_3", ...
+                // instead of being saved over that package.
+                for (int n = 2; File.Exists(packagePath); n++)
+                {
+                    packagePath = Path.Combine(settings.BackupFolder, fileBase + "_" + n + ".tfbackup.zip");
+                }
                 CreatePasswordZip(packagePath, workFolder, GetBackupPassword());
                 // Mirror failures are only logged, so the backup still reports success.
                 MirrorBackup(settings, packagePath);
