@@ -231,11 +231,11 @@ namespace HotelAndBar_V1.Tests
             {
                 Kot(f, table, item, 2);
                 F<TextBox>(f, "txtTableNo").Text = table;
-                Dialogs.Run(() => Key(f, Keys.F9), "No");
+                Dialogs.Run(() => Key(f, Keys.F9), press: "No");
                 Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=0 AND WaitForPayment=1", table));
                 var paid = F<DataGridView>(f, "dgvPaidTable");
                 int row = paid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["TABLE NO"].Value) == table).Index;
-                Dialogs.Run(() => Call(f, "dgvPaidTable_CellClick", paid, new DataGridViewCellEventArgs(paid.Columns["PRINT"].Index, row)), "No");
+                Dialogs.Run(() => Call(f, "dgvPaidTable_CellClick", paid, new DataGridViewCellEventArgs(paid.Columns["PRINT"].Index, row)), press: "No");
                 Assert.Equal(1, Num("SELECT COUNT(*) FROM Bill WHERE TableNo=@p0 AND IsPaid=1 AND BillNo>0 AND Finalbillamt=100", table));
                 Assert.Equal(2, Num("SELECT SUM(Qty) FROM BillDtls WHERE TableNo=@p0", table));
             }
@@ -253,7 +253,7 @@ namespace HotelAndBar_V1.Tests
                 Kot(f, from, item, 2);
                 string bill = RunningBill(from);
                 F<TextBox>(f, "txtTableNo").Text = from;
-                Dialogs.Run(() => Key(f, Keys.F8), null, Once<TableTransfer>(d =>
+                Dialogs.Run(() => Key(f, Keys.F8), Once<TableTransfer>(d =>
                 {
                     F<ComboBox>(d, "ddltable").Text = to;
                     F<Button>(d, "btnTransfer").PerformClick();
@@ -281,7 +281,7 @@ namespace HotelAndBar_V1.Tests
                 Call(f, "ButtonClick", new Button { Text = a }, EventArgs.Empty);
                 Call(f, "ButtonClick", new Button { Text = b }, EventArgs.Empty);
                 F<TextBox>(f, "txtTableNoMain").Text = target;
-                Dialogs.Run(() => Call(f, "ButtonClickMergeTables", F<Button>(f, "btnMergeMultiTable"), EventArgs.Empty), "Yes");
+                Dialogs.Run(() => Call(f, "ButtonClickMergeTables", F<Button>(f, "btnMergeMultiTable"), EventArgs.Empty), yes: true);
                 string kept = Math.Max(int.Parse(billA), int.Parse(billB)).ToString();
                 Assert.Equal(kept, RunningBill(target));
                 Assert.Equal(150, Num("SELECT Finalbillamt FROM Bill WHERE TableNo=@p0 AND IsPaid=0", target));
@@ -301,7 +301,7 @@ namespace HotelAndBar_V1.Tests
                 Kot(f, table, item, 2);
                 Kot(f, table, item, 1);
                 F<TextBox>(f, "txtTableNo").Text = table;
-                Dialogs.Run(() => Call(f, "dgvRunningTable_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), "No", Once<BillKotDetails>(d =>
+                Dialogs.Run(() => Call(f, "dgvRunningTable_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), press: "No", answer: Once<BillKotDetails>(d =>
                 {
                     var g = F<DataGridView>(d, "dgvSplitTable");
                     g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Qty"].Value) == "2").Cells["chkChkAcc"].Value = true;
@@ -328,7 +328,7 @@ namespace HotelAndBar_V1.Tests
                 Kot(f, table, item, 2);
                 F<TextBox>(f, "txtTableNo").Text = table;
                 AddKotRow(f, item, 1);
-                Dialogs.Run(() => F<Button>(f, "btnCancelKot").PerformClick(), null, Once<KotCancelOtpPopup>(d =>
+                Dialogs.Run(() => F<Button>(f, "btnCancelKot").PerformClick(), Once<KotCancelOtpPopup>(d =>
                 {
                     string last = System.IO.File.ReadAllLines(sms).Last();
                     d.Controls.OfType<TextBox>().First().Text = System.Text.RegularExpressions.Regex.Match(last, @"OTP is (\d+)").Groups[1].Value;

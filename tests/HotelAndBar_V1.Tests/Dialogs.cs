@@ -4,24 +4,26 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-// One test at a time: Mono's WinForms shares one X connection and Application.OpenForms across
-// threads, so forms of test classes run in parallel crash in the X11 driver (SIGSEGV) or have
-// their message boxes answered by another test's timer.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace HotelAndBar_V1.Tests
 {
     /// <summary>
-    /// Runs a UI action and answers every message box it shows (Mono's MessageBoxForm), returning
-    /// their texts, so a click that ends in MessageBox.Show does not wait for a person. A box is
-    /// answered with the button named <paramref name="answer"/> when it has one, else closed; any
-    /// other dialog the action opens is handed to <paramref name="other"/>.
+    /// Runs a UI action and answers every dialog it opens, so a click that ends in a modal window
+    /// does not wait for a person: a message box (Mono's MessageBoxForm) is closed, or answered
+    /// Yes when yes is set (or with the button named press), and its text is returned; a file dialog
+    /// gets fileName typed in and its Open/Save button clicked; any other modal form goes to answer,
+    /// later and off the tick, so the timer keeps answering the boxes that answer opens.
     /// </summary>
     static class Dialogs
     {
-        internal static List<string> Run(Action action, string answer = null, Action<Form> other = null)
+        internal static List<string> Run(Action action, string fileName)
+        {
+            return Run(action, null, false, fileName);
+        }
+
+        internal static List<string> Run(Action action, Action<Form> answer = null, bool yes = false, string fileName = null, string press = null)
         {
             var texts = new List<string>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -31,17 +33,31 @@ namespace HotelAndBar_V1.Tests
                     {
                         FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => answer != null && x.Text.Replace("&", "") == answer);
+                        string name = yes ? "Yes" : press;
+                        Button b = name != null ? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == name) : null;
                         if (b != null) b.PerformClick(); else f.Close();
                     }
-                    // Later, off the tick, so the timer keeps answering boxes the handler opens.
-                    else if (other != null && f.Modal) f.BeginInvoke(other, f);
+                    else if (fileName != null && f.Visible && f.GetType().Name == "DialogForm"
+                        && f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f) is FileDialog fd)
+                    {
+                        Private<ComboBox>(fd, "fileNameComboBox").Text = fileName;
+                        Private<Button>(fd, "openSaveButton").PerformClick();
+                    }
+                    else if (answer != null && f.Modal && !before.Contains(f))
+                    {
+                        f.BeginInvoke(answer, f);
+                    }
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        static T Private<T>(FileDialog fd, string name)
+        {
+            return (T)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
         }
     }
 }
