@@ -79,7 +79,7 @@ namespace HotelAndBar_V1
             try
             {
                 dataGridViewProduct.Rows.Clear();
-                dt = ProductSql.GetDataTable("select pd.GoodsCode,pd.ItemCode,pd.ItemName,pd.ShortName,pd.Barcode,pd.CatagoryName,pgm.ProGroupName,u.UnitName,pd.UomDesc,pd.CounterRate,pd.GstRate,pd.CounterName from ProductDtls pd left join ProGroupMaster pgm on pd.ProGroupId=pgm.ProGroupId left join UnitMaster u on u.UnitCode=pd.UnitCode where pd.Flag='A' and (pd.ItemName like @search or pd.ShortName like @search or pd.ItemCode like @search or pd.Barcode like @search) order by pd.ItemName", "@search", "%" + search + "%");
+                dt = ParamQuery.GetDataTable("select pd.GoodsCode,pd.ItemCode,pd.ItemName,pd.ShortName,pd.Barcode,pd.CatagoryName,pgm.ProGroupName,u.UnitName,pd.UomDesc,pd.CounterRate,pd.GstRate,pd.CounterName from ProductDtls pd left join ProGroupMaster pgm on pd.ProGroupId=pgm.ProGroupId left join UnitMaster u on u.UnitCode=pd.UnitCode where pd.Flag='A' and (pd.ItemName like @search or pd.ShortName like @search or pd.ItemCode like @search or pd.Barcode like @search) order by pd.ItemName", "@search", "%" + search + "%");
                 lblTotalRecords.Text = dt.Rows.Count.ToString();
                 int i = 1;
                 foreach (DataRow drw in dt.Rows)
@@ -118,12 +118,12 @@ namespace HotelAndBar_V1
             string key = unitName + "\n" + unitDesc;
             if (newUnits.ContainsKey(key))
                 return newUnits[key];
-            DataTable dtUnit = ProductSql.GetDataTable("select UnitCode from UnitMaster where UnitName=@unitName and UnitDesc=@unitDesc", "@unitName", unitName, "@unitDesc", unitDesc);
+            DataTable dtUnit = ParamQuery.GetDataTable("select UnitCode from UnitMaster where UnitName=@unitName and UnitDesc=@unitDesc", "@unitName", unitName, "@unitDesc", unitDesc);
             if (dtUnit.Rows.Count > 0)
                 return Convert.ToInt32(dtUnit.Rows[0]["UnitCode"]);
             int unitCode = objdal.GetMaxId("UnitCode", "UnitMaster") + newUnits.Count;
             newUnits.Add(key, unitCode);
-            commands.Add(ProductSql.Command("Insert into UnitMaster(UnitCode,UnitName,UnitDesc,FyearId,UserId)values(@unitCode,@unitName,@unitDesc,@fyearId,@userId)", "@unitCode", unitCode, "@unitName", unitName, "@unitDesc", unitDesc, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
+            commands.Add(ParamQuery.Command("Insert into UnitMaster(UnitCode,UnitName,UnitDesc,FyearId,UserId)values(@unitCode,@unitName,@unitDesc,@fyearId,@userId)", "@unitCode", unitCode, "@unitName", unitName, "@unitDesc", unitDesc, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
             return unitCode;
         }
 
@@ -207,13 +207,13 @@ namespace HotelAndBar_V1
                 // Item name and item code are unique over every product row, whatever its Flag;
                 // the product being edited is left out.
                 int exceptCode = btnadd.Text == "SAVE" ? 0 : srid;
-                if (ProductSql.GetDataTable("select GoodsCode from ProductDtls where ItemName=@itemName and GoodsCode<>@goodsCode", "@itemName", itemName, "@goodsCode", exceptCode).Rows.Count > 0)
+                if (ParamQuery.GetDataTable("select GoodsCode from ProductDtls where ItemName=@itemName and GoodsCode<>@goodsCode", "@itemName", itemName, "@goodsCode", exceptCode).Rows.Count > 0)
                 {
                     MessageBox.Show("Item Name already exist.");
                     txtItemName.Focus();
                     return;
                 }
-                if (ProductSql.GetDataTable("select GoodsCode from ProductDtls where ItemCode=@itemCode and GoodsCode<>@goodsCode", "@itemCode", itemCode, "@goodsCode", exceptCode).Rows.Count > 0)
+                if (ParamQuery.GetDataTable("select GoodsCode from ProductDtls where ItemCode=@itemCode and GoodsCode<>@goodsCode", "@itemCode", itemCode, "@goodsCode", exceptCode).Rows.Count > 0)
                 {
                     MessageBox.Show("Item Code already exist.");
                     txtItemCode.Focus();
@@ -234,29 +234,29 @@ namespace HotelAndBar_V1
                     "@stock", stock, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId) };
                 if (btnadd.Text == "SAVE")
                 {
-                    commands.Add(ProductSql.Command("Insert into ProductDtls(GoodsCode,ItemCode,ItemName,ShortName,Barcode,HSN,CatagoryName,ProGroupId,ProComId,CounterId,CounterName,GstRate,CGST,SGST,IGST,UnitCode,UOM,UomDesc,CounterRate,PricePerUnit,Stock,Flag,FyearId,UserId)" +
+                    commands.Add(ParamQuery.Command("Insert into ProductDtls(GoodsCode,ItemCode,ItemName,ShortName,Barcode,HSN,CatagoryName,ProGroupId,ProComId,CounterId,CounterName,GstRate,CGST,SGST,IGST,UnitCode,UOM,UomDesc,CounterRate,PricePerUnit,Stock,Flag,FyearId,UserId)" +
                         "values(@goodsCode,@itemCode,@itemName,@shortName,@barcode,@hsn,@catagoryName,@proGroupId,@proComId,@counterId,@counterName,@gstRate,@cgst,@sgst,@igst,@unitCode,@uom,@uomDesc,@rate,@rate,@stock,'A',@fyearId,@userId)", productValues));
                 }
                 else
                 {
                     // Stock is left as billing and purchases keep it; only a new product takes the
                     // opening stock.
-                    commands.Add(ProductSql.Command("update ProductDtls set ItemCode=@itemCode,ItemName=@itemName,ShortName=@shortName,Barcode=@barcode,HSN=@hsn,CatagoryName=@catagoryName,ProGroupId=@proGroupId,ProComId=@proComId,CounterId=@counterId,CounterName=@counterName,GstRate=@gstRate,CGST=@cgst,SGST=@sgst,IGST=@igst,UnitCode=@unitCode,UOM=@uom,UomDesc=@uomDesc,CounterRate=@rate,PricePerUnit=@rate " + DataAccessClass.UpdateUserIdDtTime + " where GoodsCode=@goodsCode", productValues));
+                    commands.Add(ParamQuery.Command("update ProductDtls set ItemCode=@itemCode,ItemName=@itemName,ShortName=@shortName,Barcode=@barcode,HSN=@hsn,CatagoryName=@catagoryName,ProGroupId=@proGroupId,ProComId=@proComId,CounterId=@counterId,CounterName=@counterName,GstRate=@gstRate,CGST=@cgst,SGST=@sgst,IGST=@igst,UnitCode=@unitCode,UOM=@uom,UomDesc=@uomDesc,CounterRate=@rate,PricePerUnit=@rate " + DataAccessClass.UpdateUserIdDtTime + " where GoodsCode=@goodsCode", productValues));
                     // Billing reads every RateMaster row of the product, so the old rates are
                     // removed, not flagged, before the edited ones are written.
-                    commands.Add(ProductSql.Command("delete from RateMaster where GoodsCode=@goodsCode", "@goodsCode", goodsCode));
+                    commands.Add(ParamQuery.Command("delete from RateMaster where GoodsCode=@goodsCode", "@goodsCode", goodsCode));
                 }
                 // The base unit is the default unit (DefaultUom 1, listed first by billing).
                 // StockML is the ml held by one unit of stock, the base unit's size.
                 string rateInsert = "Insert into RateMaster(GoodsCode,Rate,UnitCode,DefaultUom,StockML,Flag,FyearId,UserId)values(@goodsCode,@rate,@unitCode,@defaultUom,@stockML,'A',@fyearId,@userId)";
-                commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", rate, "@unitCode", unitCode, "@defaultUom", 1, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
+                commands.Add(ParamQuery.Command(rateInsert, "@goodsCode", goodsCode, "@rate", rate, "@unitCode", unitCode, "@defaultUom", 1, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
                 foreach (object[] other in otherRates)
                 {
                     int otherUnitCode = UnitCodeFor((string)other[0], (string)other[1], commands, newUnits);
-                    commands.Add(ProductSql.Command(rateInsert, "@goodsCode", goodsCode, "@rate", other[2], "@unitCode", otherUnitCode, "@defaultUom", 0, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
+                    commands.Add(ParamQuery.Command(rateInsert, "@goodsCode", goodsCode, "@rate", other[2], "@unitCode", otherUnitCode, "@defaultUom", 0, "@stockML", unitSize, "@fyearId", Session(FYearId), "@userId", Session(objdal.UserId)));
                 }
 
-                if (ProductSql.Execute(commands) <= 0)
+                if (ParamQuery.Execute(commands) <= 0)
                 {
                     MessageBox.Show(btnadd.Text == "SAVE" ? MsgListClass.notSaved : MsgListClass.notUpdated);
                     return;
@@ -283,7 +283,7 @@ namespace HotelAndBar_V1
                 if (e.RowIndex < 0)
                     return;
                 int goodsCode = Convert.ToInt32(dataGridViewProduct.Rows[e.RowIndex].Cells["GoodsCode"].Value);
-                DataTable dtItem = ProductSql.GetDataTable("select pd.*,u.UnitName from ProductDtls pd left join UnitMaster u on u.UnitCode=pd.UnitCode where pd.GoodsCode=@goodsCode", "@goodsCode", goodsCode);
+                DataTable dtItem = ParamQuery.GetDataTable("select pd.*,u.UnitName from ProductDtls pd left join UnitMaster u on u.UnitCode=pd.UnitCode where pd.GoodsCode=@goodsCode", "@goodsCode", goodsCode);
                 if (dtItem.Rows.Count == 0)
                     return;
                 clear();
@@ -310,7 +310,7 @@ namespace HotelAndBar_V1
                 // The base unit's own rate row is shown in the boxes above, so one row with that
                 // unit and rate is left out of the grid.
                 bool baseSkipped = false;
-                DataTable dtRates = ProductSql.GetDataTable("select r.Rate,r.UnitCode,u.UnitName,u.UnitDesc from RateMaster r inner join UnitMaster u on u.UnitCode=r.UnitCode where r.GoodsCode=@goodsCode order by r.DefaultUom desc", "@goodsCode", goodsCode);
+                DataTable dtRates = ParamQuery.GetDataTable("select r.Rate,r.UnitCode,u.UnitName,u.UnitDesc from RateMaster r inner join UnitMaster u on u.UnitCode=r.UnitCode where r.GoodsCode=@goodsCode order by r.DefaultUom desc", "@goodsCode", goodsCode);
                 foreach (DataRow drRate in dtRates.Rows)
                 {
                     double rowRate = Convert.ToDouble(drRate["Rate"]);

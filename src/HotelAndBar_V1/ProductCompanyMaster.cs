@@ -68,7 +68,7 @@ namespace HotelAndBar_V1
             try
             {
                 dataGridViewCompany.Rows.Clear();
-                dt = ProductSql.GetDataTable("select ProComId,ProComName from ProComMaster where Flag='A' and ProComName like @search order by ProComName", "@search", "%" + search + "%");
+                dt = ParamQuery.GetDataTable("select ProComId,ProComName from ProComMaster where Flag='A' and ProComName like @search order by ProComName", "@search", "%" + search + "%");
                 lblTotalRecords.Text = dt.Rows.Count.ToString();
                 int i = 1;
                 foreach (DataRow drw in dt.Rows)
@@ -99,7 +99,7 @@ namespace HotelAndBar_V1
                 // renames the row held in srid. A name is refused when any other row has it,
                 // whatever its Flag.
                 int exceptId = btnadd.Text == "SAVE" ? 0 : srid;
-                DataTable dtCheck = ProductSql.GetDataTable("select ProComId from ProComMaster where ProComName=@name and ProComId<>@id", "@name", companyName, "@id", exceptId);
+                DataTable dtCheck = ParamQuery.GetDataTable("select ProComId from ProComMaster where ProComName=@name and ProComId<>@id", "@name", companyName, "@id", exceptId);
                 if (dtCheck.Rows.Count > 0)
                 {
                     MessageBox.Show("Company Name already exist.");
@@ -108,8 +108,8 @@ namespace HotelAndBar_V1
                 List<SqlCommand> commands = new List<SqlCommand>();
                 if (btnadd.Text == "SAVE")
                 {
-                    commands.Add(ProductSql.Command("Insert into ProComMaster(ProComName,Flag)values(@name,'A')", "@name", companyName));
-                    if (ProductSql.Execute(commands) <= 0)
+                    commands.Add(ParamQuery.Command("Insert into ProComMaster(ProComName,Flag)values(@name,'A')", "@name", companyName));
+                    if (ParamQuery.Execute(commands) <= 0)
                     {
                         MessageBox.Show(MsgListClass.notSaved);
                         return;
@@ -118,8 +118,8 @@ namespace HotelAndBar_V1
                 }
                 else
                 {
-                    commands.Add(ProductSql.Command("update ProComMaster set ProComName=@name " + DataAccessClass.UpdateUserIdDtTime + " where ProComId=@id", "@name", companyName, "@id", srid));
-                    if (ProductSql.Execute(commands) <= 0)
+                    commands.Add(ParamQuery.Command("update ProComMaster set ProComName=@name " + DataAccessClass.UpdateUserIdDtTime + " where ProComId=@id", "@name", companyName, "@id", srid));
+                    if (ParamQuery.Execute(commands) <= 0)
                     {
                         MessageBox.Show(MsgListClass.notUpdated);
                         return;

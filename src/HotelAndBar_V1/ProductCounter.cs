@@ -57,7 +57,7 @@ namespace HotelAndBar_V1
             try
             {
                 dgvProducts.Rows.Clear();
-                dt = ProductSql.GetDataTable("select GoodsCode,ItemCode,ItemName,CatagoryName,CounterId,CounterName from ProductDtls where Flag='A' and ItemName like @search order by ItemName", "@search", "%" + search + "%");
+                dt = ParamQuery.GetDataTable("select GoodsCode,ItemCode,ItemName,CatagoryName,CounterId,CounterName from ProductDtls where Flag='A' and ItemName like @search order by ItemName", "@search", "%" + search + "%");
                 lblTotalRecords.Text = dt.Rows.Count.ToString();
                 foreach (DataRow drw in dt.Rows)
                 {
@@ -111,7 +111,7 @@ namespace HotelAndBar_V1
                 {
                     if (Convert.ToBoolean(row.Cells["SELECT"].Value))
                     {
-                        commands.Add(ProductSql.Command("update ProductDtls set CounterId=@counterId,CounterName=@counterName " + DataAccessClass.UpdateUserIdDtTime + " where GoodsCode=@goodsCode", "@counterId", counterId, "@counterName", counterName, "@goodsCode", Convert.ToInt32(row.Cells["GoodsCode"].Value)));
+                        commands.Add(ParamQuery.Command("update ProductDtls set CounterId=@counterId,CounterName=@counterName " + DataAccessClass.UpdateUserIdDtTime + " where GoodsCode=@goodsCode", "@counterId", counterId, "@counterName", counterName, "@goodsCode", Convert.ToInt32(row.Cells["GoodsCode"].Value)));
                     }
                 }
                 if (commands.Count == 0)
@@ -119,7 +119,7 @@ namespace HotelAndBar_V1
                     MessageBox.Show(MsgListClass.selectRecord);
                     return;
                 }
-                if (ProductSql.Execute(commands) > 0)
+                if (ParamQuery.Execute(commands) > 0)
                 {
                     MessageBox.Show(MsgListClass.saved);
                     DisplayData(txtSearch.Text.Trim());

@@ -68,7 +68,7 @@ namespace HotelAndBar_V1
             try
             {
                 dataGridViewGroup.Rows.Clear();
-                dt = ProductSql.GetDataTable("select ProGroupId,ProGroupName from ProGroupMaster where Flag='A' and ProGroupName like @search order by ProGroupName", "@search", "%" + search + "%");
+                dt = ParamQuery.GetDataTable("select ProGroupId,ProGroupName from ProGroupMaster where Flag='A' and ProGroupName like @search order by ProGroupName", "@search", "%" + search + "%");
                 lblTotalRecords.Text = dt.Rows.Count.ToString();
                 int i = 1;
                 foreach (DataRow drw in dt.Rows)
@@ -99,7 +99,7 @@ namespace HotelAndBar_V1
                 // renames the row held in srid. A name is refused when any other row has it,
                 // whatever its Flag.
                 int exceptId = btnadd.Text == "SAVE" ? 0 : srid;
-                DataTable dtCheck = ProductSql.GetDataTable("select ProGroupId from ProGroupMaster where ProGroupName=@name and ProGroupId<>@id", "@name", groupName, "@id", exceptId);
+                DataTable dtCheck = ParamQuery.GetDataTable("select ProGroupId from ProGroupMaster where ProGroupName=@name and ProGroupId<>@id", "@name", groupName, "@id", exceptId);
                 if (dtCheck.Rows.Count > 0)
                 {
                     MessageBox.Show("Group Name already exist.");
@@ -108,8 +108,8 @@ namespace HotelAndBar_V1
                 List<SqlCommand> commands = new List<SqlCommand>();
                 if (btnadd.Text == "SAVE")
                 {
-                    commands.Add(ProductSql.Command("Insert into ProGroupMaster(ProGroupName,Flag)values(@name,'A')", "@name", groupName));
-                    if (ProductSql.Execute(commands) <= 0)
+                    commands.Add(ParamQuery.Command("Insert into ProGroupMaster(ProGroupName,Flag)values(@name,'A')", "@name", groupName));
+                    if (ParamQuery.Execute(commands) <= 0)
                     {
                         MessageBox.Show(MsgListClass.notSaved);
                         return;
@@ -118,8 +118,8 @@ namespace HotelAndBar_V1
                 }
                 else
                 {
-                    commands.Add(ProductSql.Command("update ProGroupMaster set ProGroupName=@name " + DataAccessClass.UpdateUserIdDtTime + " where ProGroupId=@id", "@name", groupName, "@id", srid));
-                    if (ProductSql.Execute(commands) <= 0)
+                    commands.Add(ParamQuery.Command("update ProGroupMaster set ProGroupName=@name " + DataAccessClass.UpdateUserIdDtTime + " where ProGroupId=@id", "@name", groupName, "@id", srid));
+                    if (ParamQuery.Execute(commands) <= 0)
                     {
                         MessageBox.Show(MsgListClass.notUpdated);
                         return;

@@ -43,7 +43,7 @@ namespace HotelAndBar_V1
                 lblItem.Text = "UOM : " + Uom;
                 // The same rows the caller counted: the item's rates for that unit name, default
                 // unit first.
-                dt = ProductSql.GetDataTable("select r.Rate,u.UnitName,u.UnitDesc from RateMaster r inner join UnitMaster u on u.UnitCode=r.UnitCode where u.UnitName=@uom and r.GoodsCode=@goodsCode order by r.DefaultUom desc", "@uom", Uom, "@goodsCode", GoodsCode);
+                dt = ParamQuery.GetDataTable("select r.Rate,u.UnitName,u.UnitDesc from RateMaster r inner join UnitMaster u on u.UnitCode=r.UnitCode where u.UnitName=@uom and r.GoodsCode=@goodsCode order by r.DefaultUom desc", "@uom", Uom, "@goodsCode", GoodsCode);
                 dgvRate.Rows.Clear();
                 int i = 1;
                 foreach (DataRow drw in dt.Rows)
