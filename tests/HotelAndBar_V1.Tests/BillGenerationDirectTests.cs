@@ -16,19 +16,6 @@ namespace HotelAndBar_V1.Tests
     /// </summary>
     public class BillGenerationDirectTests
     {
-        static object Scalar(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(CommonUtility.sDecrpt))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-
         static void Invoke(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static HotelAndBar_V1.Tests.FormDriver;
 
 namespace HotelAndBar_V1.Tests
 {
@@ -16,24 +17,11 @@ namespace HotelAndBar_V1.Tests
     {
         static int seq = Environment.TickCount % 100000;
 
-        static object Scalar(string sql, params object[] v)
-        {
-            using (var cn = new SqlConnection(CommonUtility.sDecrpt))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         static double Num(string sql, params object[] v)
         {
             object o = Scalar(sql, v);
             return o == null || o is DBNull ? 0 : Convert.ToDouble(o);
         }
-
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
 

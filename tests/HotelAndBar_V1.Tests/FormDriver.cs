@@ -58,6 +58,22 @@ namespace HotelAndBar_V1.Tests
             Assert.Fail("value " + value + " not in " + cb.Name);
         }
 
+        /// <summary>
+        /// Runs a statement whose values travel as @p0, @p1, ... and returns its first value.
+        /// </summary>
+        internal static object Scalar(string sql, params object[] v)
+        {
+            using (var cn = new SqlConnection(CommonUtility.sDecrpt))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < v.Length; i++) cmd.Parameters.AddWithValue("@p" + i, v[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        internal static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
         internal static DataTable Query(string sql, params object[] nameValues)
         {
             DataTable dt = new DataTable();

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using BarcodeBilling_V1;
 using Ionic.Zip;
 using Xunit;
+using static HotelAndBar_V1.Tests.FormDriver;
 
 namespace HotelAndBar_V1.Tests
 {
@@ -230,39 +231,10 @@ namespace HotelAndBar_V1.Tests
         static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
 
-        static string Tag() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-
         static T Ctl<T>(object form, string name) where T : class =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
         static void Call(object form, string method, params object[] args) =>
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-
-        static DataTable Query(string sql, params object[] nameValues)
-        {
-            DataTable dt = new DataTable();
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = Command(sql, con, nameValues))
-                new SqlDataAdapter(cmd).Fill(dt);
-            return dt;
-        }
-
-        static void Exec(string sql, params object[] nameValues)
-        {
-            using (SqlConnection con = new SqlConnection(CommonUtility.sDecrpt))
-            using (SqlCommand cmd = Command(sql, con, nameValues))
-            {
-                con.Open();
-                cmd.ExecuteNonQuery();
-            }
-        }
-
-        static SqlCommand Command(string sql, SqlConnection con, object[] nameValues)
-        {
-            SqlCommand cmd = new SqlCommand(sql, con);
-            for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
-            return cmd;
-        }
     }
 }
