@@ -22,22 +22,21 @@ namespace HotelAndBar_V1
             return new KeyValuePair<string, object[]>(sql, values);
         }
 
-        private static SqlCommand SqlCmd(SqlConnection cn, SqlTransaction tr, string sql, object[] values)
+        // The values travel as @p0, @p1 ... through ParamQuery.
+        private static object[] Named(object[] values)
         {
-            SqlCommand cmd = new SqlCommand(sql, cn, tr);
-            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-            return cmd;
+            object[] pairs = new object[values.Length * 2];
+            for (int i = 0; i < values.Length; i++)
+            {
+                pairs[2 * i] = "@p" + i;
+                pairs[2 * i + 1] = values[i];
+            }
+            return pairs;
         }
 
         private DataTable SqlTable(string sql, params object[] values)
         {
-            DataTable t = new DataTable();
-            using (SqlConnection cn = new SqlConnection(con))
-            using (SqlDataAdapter da = new SqlDataAdapter(SqlCmd(cn, null, sql, values)))
-            {
-                da.Fill(t);
-            }
-            return t;
+            return ParamQuery.GetDataTable(sql, Named(values));
         }
 
         private string SqlValue(string sql, params object[] values)
@@ -49,22 +48,15 @@ namespace HotelAndBar_V1
         // Runs the statements in one transaction; false (nothing kept) when one fails.
         private bool SqlBatch(List<KeyValuePair<string, object[]>> batch)
         {
-            using (SqlConnection cn = new SqlConnection(con))
+            try
             {
-                cn.Open();
-                SqlTransaction tr = cn.BeginTransaction();
-                try
-                {
-                    foreach (var q in batch) SqlCmd(cn, tr, q.Key, q.Value).ExecuteNonQuery();
-                    tr.Commit();
-                    return true;
-                }
-                catch (Exception ex)
-                {
-                    tr.Rollback();
-                    DataAccessClass.SendExcepToDB(ex);
-                    return false;
-                }
+                ParamQuery.Execute(batch.Select(q => ParamQuery.Command(q.Key, Named(q.Value))).ToList());
+                return true;
+            }
+            catch (Exception ex)
+            {
+                DataAccessClass.SendExcepToDB(ex);
+                return false;
             }
         }
 
