@@ -218,35 +218,12 @@ namespace HotelAndBar_V1.Tests
         }
 
         /// <summary>
-        /// Runs the action; message boxes it opens are closed as they appear (their text goes to
-        /// the test output), so it returns as it would after the user pressed OK.
+        /// Runs the action; message boxes it opens are closed as they appear, so it returns as it
+        /// would after the user pressed OK.
         /// </summary>
         static void Run(Action action)
         {
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (open.GetType().Name.Contains("MessageBox"))
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Console.WriteLine("MessageBox: " + (text == null ? open.Text : Convert.ToString(text.GetValue(open))));
-                        open.Close();
-                    }
-                }
-            };
-            closer.Start();
-            try
-            {
-                action();
-                Application.DoEvents();
-            }
-            finally
-            {
-                closer.Stop();
-                closer.Dispose();
-            }
+            Dialogs.Run(() => { action(); Application.DoEvents(); });
         }
 
         static SqlCommand Command(SqlConnection con, string sql, object[] values)
