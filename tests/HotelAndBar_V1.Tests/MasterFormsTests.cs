@@ -112,6 +112,9 @@ namespace HotelAndBar_V1.Tests
             string tag = Tag();
             string code = new Random().Next(900000, 999999).ToString();
             string path = Path.Combine(Path.GetTempPath(), "upload-" + tag + ".xlsx");
+            // Mono's file dialogs open on the Desktop folder and stop on a message box inside the
+            // dialog when it is missing, as on a fresh machine.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop"));
             using (var form = Open(new ExcelUploadProductList()))
             {
                 // The sample row, edited as a user edits the downloaded sheet.
