@@ -547,7 +547,7 @@ namespace HotelAndBar_V1
                         }
                         else
                         {
-                            dgvMultpleTableCol.Rows.Add(tableName, COLUMN_NAME, data_Type == "NVARCHAR" ? data_Type + "(250)" : data_Type, cbAllowsNulls.Text == "NO" ? "NULL" : "NOT NULL", COLUMN_DEFAULT);
+                            dgvMultpleTableCol.Rows.Add(tableName, COLUMN_NAME, data_Type == "NVARCHAR" ? data_Type + "(250)" : data_Type, cbAllowsNulls.Text == "NO" ? "NOT NULL" : "NULL", COLUMN_DEFAULT);
                         }
                     }
                 }
@@ -705,7 +705,7 @@ namespace HotelAndBar_V1
                 // Gives values such as "Status", "NVARCHAR(250)" and "CONSTRAINT
                 // [DF_PutTableName_Status]  DEFAULT (N'x')". The positions must match the headers
                 // set in adddgvAlterColumnsHeaders.
-                dgvAlterColumns.Rows.Add(COLUMN_NAME, (DATA_TYPE == "NVARCHAR" ? DATA_TYPE + "(250)" : DATA_TYPE), (cbAllowsNulls.Text == "NO" ? "NULL" : "NOT NULL"), (DefaultValue == "" ? "" : "CONSTRAINT [DF_" + PutTableName + "_" + COLUMN_NAME.Replace("]", "]]") + "]  DEFAULT (" + DefaultValue + ")"));
+                dgvAlterColumns.Rows.Add(COLUMN_NAME, (DATA_TYPE == "NVARCHAR" ? DATA_TYPE + "(250)" : DATA_TYPE), (cbAllowsNulls.Text == "NO" ? "NOT NULL" : "NULL"), (DefaultValue == "" ? "" : "CONSTRAINT [DF_" + PutTableName + "_" + COLUMN_NAME.Replace("]", "]]") + "]  DEFAULT (" + DefaultValue + ")"));
             }
             catch (Exception ex)
             {

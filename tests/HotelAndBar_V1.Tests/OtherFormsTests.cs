@@ -73,7 +73,6 @@ namespace HotelAndBar_V1.Tests
             TestDb.Ensure();
             string tag = Tag();
             Exec("INSERT INTO PaymentType (PaymentType, Gst, Status) VALUES (@t, 0, 'Enable')", "@t", tag);
-            CreateLogTables();
             var form = new DatabaseTriggerForm();
             Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
             try
@@ -97,6 +96,37 @@ namespace HotelAndBar_V1.Tests
                 form.Close();
             }
             Assert.Empty(Query("SELECT NAME FROM sys.triggers WHERE IS_DISABLED=0").Rows);
+        }
+
+        [Fact]
+        public void DatabaseTrigger_AddColumnWithAllowNullsNoGivesANotNullColumn()
+        {
+            TestDb.Ensure();
+            string table = "Cols" + Tag();
+            Exec("CREATE TABLE [" + table + "] (Id int NULL)");
+            Exec("INSERT INTO [" + table + "] (Id) VALUES (1)");
+            var form = new DatabaseTriggerForm();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                // The bulk action goes over every listed table: the list is narrowed to the scratch table.
+                var tables = (DataTable)Ctl<DataGridView>(form, "dgvTableName").DataSource;
+                foreach (DataRow r in tables.Rows.Cast<DataRow>().Where(r => (string)r["TABLE_NAME"] != table).ToList()) tables.Rows.Remove(r);
+                Ctl<TextBox>(form, "txtColumnName").Text = "Qty";
+                Ctl<ComboBox>(form, "cbDataType").Text = "INT";
+                Ctl<TextBox>(form, "txtDefaultValues").Text = "5";
+                Ctl<ComboBox>(form, "cbAllowsNulls").Text = "NO";
+                Dialogs.Run(() => Ctl<Button>(form, "button1").PerformClick());
+                Dialogs.Run(() => Ctl<Button>(form, "btnAddColumn").PerformClick());
+                Assert.Contains("Column added.", Dialogs.Run(() => Ctl<Button>(form, "btnModifyTable").PerformClick(), yes: true));
+                Assert.Equal("NO", Query("SELECT IS_NULLABLE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME=@t AND COLUMN_NAME='Qty'", "@t", table).Rows[0][0]);
+                Assert.Equal(5, Convert.ToInt32(Query("SELECT Qty FROM [" + table + "]").Rows[0][0]));
+            }
+            finally
+            {
+                form.Close();
+                Exec("DROP TABLE [" + table + "]");
+            }
         }
 
         [Fact]
@@ -208,25 +238,6 @@ namespace HotelAndBar_V1.Tests
         }
 
         // ---------- helpers ----------
-
-        /// <summary>
-        /// The log table the trigger form asks for beside each table: the same columns, all
-        /// nullable, plus ActionType.
-        /// </summary>
-        static void CreateLogTables()
-        {
-            DataTable cols = Query("SELECT c.TABLE_NAME, c.COLUMN_NAME, c.DATA_TYPE, c.CHARACTER_MAXIMUM_LENGTH FROM INFORMATION_SCHEMA.COLUMNS c INNER JOIN INFORMATION_SCHEMA.TABLES t ON t.TABLE_NAME=c.TABLE_NAME WHERE t.TABLE_NAME NOT LIKE '%Log' ORDER BY c.TABLE_NAME, c.ORDINAL_POSITION");
-            foreach (var table in cols.Rows.Cast<DataRow>().GroupBy(r => (string)r["TABLE_NAME"]))
-            {
-                if (Query("SELECT 1 FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME=@n", "@n", table.Key + "Log").Rows.Count > 0) continue;
-                string defs = string.Join(", ", table.Select(r =>
-                {
-                    string len = r["CHARACTER_MAXIMUM_LENGTH"] == DBNull.Value ? "" : Convert.ToInt32(r["CHARACTER_MAXIMUM_LENGTH"]) < 0 ? "(max)" : "(" + r["CHARACTER_MAXIMUM_LENGTH"] + ")";
-                    return "[" + r["COLUMN_NAME"] + "] " + r["DATA_TYPE"] + ((string)r["DATA_TYPE"] == "decimal" ? "(18,2)" : len) + " NULL";
-                }));
-                Exec("CREATE TABLE [" + table.Key + "Log] (" + defs + ", ActionType nvarchar(10) NULL)");
-            }
-        }
 
         static System.Collections.Generic.IEnumerable<Control> AllControls(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
