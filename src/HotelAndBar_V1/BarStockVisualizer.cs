@@ -39,6 +39,7 @@ namespace HotelAndBar_V1
             pnlTop = new Panel();
             pnlTop.Height = 80;
             pnlTop.Dock = DockStyle.Top;
+            pnlTop.Width = this.ClientSize.Width; // before the right-anchored search controls are added
             pnlTop.BackColor = Color.White;
             pnlTop.Padding = new Padding(20);
 

@@ -80,7 +80,7 @@ namespace HotelAndBar_V1
                         {
                             BillNoNewTable = maxid = (Convert.ToInt32(maxid) + 1).ToString();
                         }
-                        str = "Insert into bill (Billid,tableno,finalBillamt,BillDue,WaiterName,Billdate,Time,PaymentMode) values(" + maxid + ",N'" + EscapeSqlText(NewTableNo) + "','" + lblSubTotal.Text.Trim() + "','" + lblSubTotal.Text.Trim() + "',N'" + EscapeSqlText(txtWaiterName.Text.Trim()) + "',Convert(dateTIME,'" + BillTimeDate.ToString() + "',103),'" + DateTime.Now.ToString("hh:mm tt") + "','" + BillType + "')";
+                        str = "Insert into bill (Billid,tableno,finalBillamt,BillDue,WaiterName,Billdate,Time,PaymentMode) values(" + maxid + ",N'" + EscapeSqlText(NewTableNo) + "','" + lblSubTotal.Text.Trim() + "','" + lblSubTotal.Text.Trim() + "',N'" + EscapeSqlText(WaiterName) + "',Convert(dateTIME,'" + BillTimeDate.ToString() + "',103),'" + DateTime.Now.ToString("hh:mm tt") + "','" + BillType + "')";
                         dtTransaction.Rows.Add(str);
                     }
                     string BillAmtUpdateQryCurrentTable = "UPDATE  bill SET finalBillamt-=" + lblSubTotal.Text.Trim() + ",BillDue-=" + lblSubTotal.Text.Trim() + ",time='" + DateTime.Now.ToString("hh:mm tt") + "' " + DataAccessLayer.DataAccessClass.UpdateUserIdDtTime + " WHERE tableno=N'" + EscapeSqlText(CurrentTableNo) + "' AND billid='" + BillNoCurrentTable + "' AND ispaid=0 AND Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";

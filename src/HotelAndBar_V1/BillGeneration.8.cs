@@ -16,6 +16,9 @@ namespace HotelAndBar_V1
         private List<string[]> _kotLines = new List<string[]>();
         private string _kotTableNo = "";
 
+        // The waiter box's "--Select--" placeholder stands for no waiter.
+        private string WaiterName => txtWaiterName.Text == "--Select--" ? "" : txtWaiterName.Text.Trim();
+
         #region SQL with parameters (@p0, @p1 ...)
         private static KeyValuePair<string, object[]> Q(string sql, params object[] values)
         {
@@ -346,7 +349,7 @@ namespace HotelAndBar_V1
                 int.TryParse(SqlValue("SELECT Max(Billid) FROM Bill WHERE Billdate=Convert(datetime,@p0,103)", date), out billId);
                 billId++;
                 q.Add(Q("INSERT INTO Bill (Billid,TableNo,Finalbillamt,BillDue,WaiterName,Billdate,Time,PaymentMode,Flag,IsPaid,WaitForPayment,FYearId,UserId) VALUES (@p0,@p1,@p2,@p2,@p3,Convert(datetime,@p4,103),@p5,@p6,'A',0,0,@p7,@p8)",
-                    billId, tbl, amt, txtWaiterName.Text.Trim(), date, time, BillType, FYearId, UserId));
+                    billId, tbl, amt, WaiterName, date, time, BillType, FYearId, UserId));
             }
             else
             {
@@ -443,7 +446,7 @@ namespace HotelAndBar_V1
             e.Graphics.DrawString(headkot, new Font("Times New Roman", 14, FontStyle.Bold), Brushes.Black, new Point(180, y - 5));
             y += 15;
             e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy") + "     TIME: " + DateTime.Now.ToString("hh:mm tt"), font10B, Brushes.Black, new Point(5, y));
-            if (txtWaiterName.Text.Trim() != string.Empty && txtWaiterName.Text != "--Select--") { y += 15; e.Graphics.DrawString("Waiter : " + txtWaiterName.Text.Trim(), font10R, Brushes.Black, new Point(5, y)); }
+            if (WaiterName != string.Empty) { y += 15; e.Graphics.DrawString("Waiter : " + WaiterName, font10R, Brushes.Black, new Point(5, y)); }
             if (ShowCustNameOnKot == "True" && txtCustomerName.Text.Trim() != string.Empty) { y += 15; e.Graphics.DrawString("Name : " + txtCustomerName.Text.Trim(), font10R, Brushes.Black, new Point(5, y)); }
             if (currentKotCategory != string.Empty) { y += 15; e.Graphics.DrawString(currentKotCategory, font10B, Brushes.Black, new Point(5, y)); }
             y += 15;
@@ -569,7 +572,7 @@ namespace HotelAndBar_V1
                 maxBillNo, DataAccessClass.MaxBatchNo, BillType, tbl, BillNo, date));
             q.Add(Q("UPDATE Bill SET Custid=@p0,Totalbillamt=@p1,Billdiscount=@p2,Finalbillamt=@p3,Billpaid=@p4,Billdue=@p5,Flag='A',IsPaid=1,Time=@p6,BillNo=@p7,FYearId=@p8,UserId=@p9,PaymentMode=@p10,CashPaid=@p11,CardPaid=@p12,ChequePaid=@p13,NEFTPaid=@p14,PayementTxnNo=@p15,WaiterName=@p16 " + DataAccessClass.UpdateUserIdDtTime +
                 " WHERE Billid=@p17 AND TableNo=@p18 AND IsPaid=0 AND Billdate=Convert(datetime,@p19,103)",
-                CustId == string.Empty ? "1" : CustId, sub, dis, final, paid, Math.Round(final - paid, 2), time, maxBillNo, FYearId, UserId, BillType, cash, card, cheque, neft, txtRefNo.Text.Trim(), txtWaiterName.Text.Trim(), BillNo, tbl, date));
+                CustId == string.Empty ? "1" : CustId, sub, dis, final, paid, Math.Round(final - paid, 2), time, maxBillNo, FYearId, UserId, BillType, cash, card, cheque, neft, txtRefNo.Text.Trim(), WaiterName, BillNo, tbl, date));
             if (!SqlBatch(q))
             {
                 MessageBox.Show(MsgListClass.somethingWentWrong);

@@ -86,6 +86,9 @@ namespace HotelAndBar_V1.Tests
                 Kot(f, table, item, 2);
                 Assert.Equal(2, Num("SELECT SUM(Qty) FROM KotDtls WHERE TableNo=@p0 AND ItemName=@p1 AND Reason='A' AND BillNo IS NULL", table, item));
                 Assert.Equal(100, Num("SELECT Finalbillamt FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
+                // No waiter picked: the box's "--Select--" placeholder is not saved as the waiter.
+                Assert.Equal("--Select--", F<ComboBox>(f, "txtWaiterName").Text);
+                Assert.Equal("", Scalar("SELECT WaiterName FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
                 Assert.Equal(0, F<DataGridView>(f, "dgvKot").Rows.Count - (F<DataGridView>(f, "dgvKot").AllowUserToAddRows ? 1 : 0));
             }
             finally { f.Close(); }
