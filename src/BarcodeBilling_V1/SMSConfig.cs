@@ -737,21 +737,9 @@ namespace BarcodeBilling_V1
                     return;
                 }
 
-                string storeName = objCU.getvalue("SELECT TOP 1 CName FROM CompanyDtls");
-                if (string.IsNullOrEmpty(storeName)) storeName = "Store";
-
-                // This sums only bills flagged 'A' whose date part is today. ISNULL returns 0 when
-                // there are none.
-                string todaySale = objCU.getvalue("SELECT ISNULL(SUM(Finalbillamt), 0) FROM bill WHERE Flag='A' AND CAST(billdate AS date) = CAST(GETDATE() AS date)");
-                if (string.IsNullOrEmpty(todaySale)) todaySale = "0";
-
-                // The latest bill is the one with the highest BillId, not the latest bill date.
-                string lastBillNo = objCU.getvalue("SELECT TOP 1 BillNo FROM bill WHERE Flag='A' ORDER BY BillId DESC");
-                if (string.IsNullOrEmpty(lastBillNo)) lastBillNo = "N/A";
-
                 // The wording is sent together with dlttemplateid, so it is paired with the
                 // business template ID entered above.
-                string testMsg = "Hello dear, Your today's business at " + storeName + " is Rs " + todaySale + " and last bill number was " + lastBillNo + ",Thank you.-GALRIVIO";
+                string testMsg = objdal.BusinessSmsText();
 
                 // Every value goes into the query string of a GET request.
                 string url = System.Configuration.ConfigurationManager.AppSettings["SmsGatewayUrl"] + "?APIKey=" + txtApiKey.Text + "&senderid=" + txtSenderId.Text + "&channel=2&DCS=0&flashsms=0&number=" + txtSendOnSelfContact.Text + "&text=" + testMsg + "&route=1&EntityId=" + txtEntityId.Text + "&dlttemplateid=" + txtTemplateId.Text;

@@ -428,15 +428,7 @@ namespace DataAccessLayer
                 DataTable dt = GetDataTable(SmsConfigSql);
                 if (dt.Rows.Count == 0) return;
                 DataRow row = dt.Rows[0];
-                CommonUtility objCU = new CommonUtility();
-
-                string storeName = objCU.getvalue("SELECT TOP 1 CName FROM CompanyDtls");
-                if (string.IsNullOrEmpty(storeName)) storeName = "Store";
-                string todaySale = objCU.getvalue("SELECT ISNULL(SUM(Finalbillamt), 0) FROM bill WHERE Flag='A' AND CAST(billdate AS date) = CAST(GETDATE() AS date)");
-                if (string.IsNullOrEmpty(todaySale)) todaySale = "0";
-                string lastBillNo = objCU.getvalue("SELECT TOP 1 BillNo FROM bill WHERE Flag='A' ORDER BY BillId DESC");
-                if (string.IsNullOrEmpty(lastBillNo)) lastBillNo = "N/A";
-                string msg = "Hello dear, Your today's business at " + storeName + " is Rs " + todaySale + " and last bill number was " + lastBillNo + ",Thank you.-GALRIVIO";
+                string msg = BusinessSmsText();
 
                 string gateway = ConfigurationManager.AppSettings["SmsGatewayUrl"];
                 if (string.IsNullOrWhiteSpace(gateway)) gateway = "https://www.smsgatewayhub.com/api/mt/SendSMS";
@@ -458,6 +450,28 @@ namespace DataAccessLayer
             {
                 SendExcepToDB(ex);
             }
+        }
+
+        ///<summary>
+        /// The owner's business SMS: today's sale and the last bill number. SendSMS and
+        /// SMSConfig's test SMS send this text.
+        ///</summary>
+        public string BusinessSmsText()
+        {
+            CommonUtility objCU = new CommonUtility();
+            string storeName = objCU.getvalue("SELECT TOP 1 CName FROM CompanyDtls");
+            if (string.IsNullOrEmpty(storeName)) storeName = "Store";
+
+            // This sums only bills flagged 'A' whose date part is today. ISNULL returns 0 when
+            // there are none.
+            string todaySale = objCU.getvalue("SELECT ISNULL(SUM(Finalbillamt), 0) FROM bill WHERE Flag='A' AND CAST(billdate AS date) = CAST(GETDATE() AS date)");
+            if (string.IsNullOrEmpty(todaySale)) todaySale = "0";
+
+            // The latest bill is the one with the highest BillId, not the latest bill date.
+            string lastBillNo = objCU.getvalue("SELECT TOP 1 BillNo FROM bill WHERE Flag='A' ORDER BY BillId DESC");
+            if (string.IsNullOrEmpty(lastBillNo)) lastBillNo = "N/A";
+
+            return "Hello dear, Your today's business at " + storeName + " is Rs " + todaySale + " and last bill number was " + lastBillNo + ",Thank you.-GALRIVIO";
         }
 
         private static string Field(DataRow row, string column)
