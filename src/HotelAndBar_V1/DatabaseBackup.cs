@@ -59,14 +59,14 @@ namespace HotelAndBar_V1
         {
             try
             {
-                // The previous message is cleared first. A thrown exception is only logged here,
-                // so the label stays empty rather than showing stale text.
+                // The previous message is cleared first, so the label never shows stale text.
                 this.lblDbBackup.Text = "";
                 backupfile();
             }
             catch (Exception ex)
             {
                 DataAccessClass.SendExcepToDB(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -255,6 +255,8 @@ namespace HotelAndBar_V1
         {
             try
             {
+                if (!RequireRestoreAdmin())
+                    return;
                 // The password is shown so staff can record it alongside the client's backup
                 // records.
                 MessageBox.Show("Restore password for this PC:\n\n" + backupService.GetBackupPassword() + "\n\nKeep this safely with the client backup records.", "TableFlow Restore Password", MessageBoxButtons.OK, MessageBoxIcon.Information);

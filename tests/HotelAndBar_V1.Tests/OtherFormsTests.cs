@@ -223,6 +223,27 @@ namespace HotelAndBar_V1.Tests
         }
 
         [Fact]
+        public void DatabaseBackup_ShowRestorePasswordAsksForAnAdmin()
+        {
+            TestDb.Ensure();
+            string password = new DatabaseBackupService().GetBackupPassword();
+            var form = new DatabaseBackup();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                var shown = Dialogs.Run(() => Ctl<Button>(form, "btnShowPassword").PerformClick(), d => Ctl<Button>(d, "btnCancel").PerformClick());
+                Assert.DoesNotContain(shown, t => t.Contains(password));
+                shown = Dialogs.Run(() => Ctl<Button>(form, "btnShowPassword").PerformClick(), d =>
+                {
+                    Ctl<TextBox>(d, "txtPassword").Text = "admin123";
+                    Ctl<Button>(d, "btnOk").PerformClick();
+                });
+                Assert.Contains(shown, t => t.Contains(password));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void UpdateNow_RefusesTheUnsignedFeed()
         {
             var form = new OtaUpdateForm();
