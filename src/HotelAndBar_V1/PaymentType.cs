@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DataAccessLayer;
@@ -39,9 +41,8 @@ namespace HotelAndBar_V1
             DataTable dt = objdal.GetDataTable(str);
             foreach (DataRow dr in dt.Rows)
             {
-                // Only SrNo, BillType and Gst are filled here. Status starts null until the user
-                // clicks it.
-                dgvPaymetType.Rows.Add(dr["PayId"].ToString(), dr["PaymentType"].ToString(), dr["Gst"].ToString());
+                // Status shows the stored state, so a save keeps the types the user did not touch.
+                dgvPaymetType.Rows.Add(dr["PayId"].ToString(), dr["PaymentType"].ToString(), dr["Gst"].ToString(), dr["Status"].ToString() == "Enable");
             }
 
             foreach (DataGridViewRow row in dgvPaymetType.Rows)
@@ -71,12 +72,11 @@ namespace HotelAndBar_V1
             try
             {
                 string strid = "";
-                string str1 = "";
+                List<SqlCommand> commands = new List<SqlCommand>();
                 for (int i = 0; i < dgvPaymetType.Rows.Count; i++)
                 {
-                    // A row whose check box was never touched has a null Status and is skipped
-                    // entirely. It gets no GST update and no insert, and the blanket disable turns
-                    // it off.
+                    // A new row whose check box was never touched has a null Status and is skipped
+                    // entirely.
                     if (dgvPaymetType.Rows[i].Cells["Status"].Value != null)
                     {
                         if (Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value) != string.Empty)
@@ -100,13 +100,18 @@ namespace HotelAndBar_V1
                                 // statement.
                                 if (int.TryParse(Convert.ToString(dgvPaymetType.Rows[i].Cells["SrNo"].Value), out payId))
                                 {
-                                    str1 += " Update PaymentType set Gst=" + dgvPaymetType.Rows[i].Cells["Gst"].Value + " where PayId=" + payId + " ";
+                                    commands.Add(ParamQuery.Command("Update PaymentType set Gst=@Gst where PayId=@PayId", "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@PayId", payId));
                                 }
 
                             }
+                            else if (int.TryParse(Convert.ToString(dgvPaymetType.Rows[i].Cells["SrNo"].Value), out int renamedId))
+                            {
+                                // An existing row under a new name is renamed, not added again.
+                                commands.Add(ParamQuery.Command("Update PaymentType set PaymentType=@PaymentType, Gst=@Gst where PayId=@PayId", "@PaymentType", Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value), "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@PayId", renamedId));
+                            }
                             else
                             {
-                                str1 += " Insert into PaymentType(PaymentType,Gst,Status)values(N'" + billType + "'," + dgvPaymetType.Rows[i].Cells["Gst"].Value + ",'" + status + "') ";
+                                commands.Add(ParamQuery.Command("Insert into PaymentType(PaymentType,Gst,Status)values(@PaymentType,@Gst,@Status)", "@PaymentType", Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value), "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@Status", status));
 
                             }
 
@@ -140,12 +145,12 @@ namespace HotelAndBar_V1
                 // are inserted after the disable, so they keep the status from their own check
                 // box.
                 str = "Update PaymentType set Status='Disable'";
-                objdal.dtTransaction.Rows.Add(str);
+                commands.Insert(0, ParamQuery.Command(str));
 
-                str = str1 + " Update PaymentType set Status='Enable' where PayId in (" + strid + ") ";
-                objdal.dtTransaction.Rows.Add(str);
+                str = " Update PaymentType set Status='Enable' where PayId in (" + strid + ") ";
+                commands.Add(ParamQuery.Command(str));
 
-                if (objdal.InsertUpdateDeleteData(objdal.dtTransaction) > 0)
+                if (ParamQuery.Execute(commands) > 0)
                 {
 
                     MessageBox.Show("Record Saved successfully.");

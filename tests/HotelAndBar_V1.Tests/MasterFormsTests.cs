@@ -21,16 +21,18 @@ namespace HotelAndBar_V1.Tests
         {
             TestDb.Ensure();
             string tag = Tag();
-            Exec("insert into PaymentType(PaymentType,Gst,Status) values(@a,0,'Disable'),(@b,0,'Enable')", "@a", "WALLET " + tag, "@b", "OLD " + tag);
-            var enabled = Query("select PaymentType from PaymentType where Status='Enable' and PaymentType<>@b", "@b", "OLD " + tag).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+            Exec("insert into PaymentType(PaymentType,Gst,Status) values(@a,0,'Disable'),(@b,0,'Enable'),(@c,0,'Enable')", "@a", "WALLET " + tag, "@b", "OLD " + tag, "@c", "RENAME " + tag);
+            int renameId = Convert.ToInt32(Query("select PayId from PaymentType where PaymentType=@c", "@c", "RENAME " + tag).Rows[0][0]);
             using (var form = Open(new PaymentType()))
             {
                 var grid = Ctl<DataGridView>(form, "dgvPaymetType");
                 foreach (DataGridViewRow row in grid.Rows)
                 {
                     string type = Convert.ToString(row.Cells["BillType"].Value);
-                    if (enabled.Contains(type) || type == "WALLET " + tag) row.Cells["Status"].Value = true;
-                    if (type == "WALLET " + tag) row.Cells["Gst"].Value = "12";
+                    // Types left untouched keep their stored status.
+                    if (type == "OLD " + tag) row.Cells["Status"].Value = false;
+                    if (type == "WALLET " + tag) { row.Cells["Status"].Value = true; row.Cells["Gst"].Value = "12"; }
+                    if (type == "RENAME " + tag) row.Cells["BillType"].Value = "RENAMED " + tag;
                 }
                 DataGridViewRow blank = grid.Rows[grid.Rows.Count - 1];
                 blank.Cells["BillType"].Value = "UPI " + tag;
@@ -47,6 +49,8 @@ namespace HotelAndBar_V1.Tests
             Assert.Equal("Enable 5", state("UPI " + tag));
             Assert.Equal("Disable 0", state("OLD " + tag));
             Assert.Equal("Enable 0", state("CASH"));
+            Assert.Equal("Enable 0", state("RENAMED " + tag));
+            Assert.Equal(renameId, Convert.ToInt32(Query("select PayId from PaymentType where PaymentType like @c", "@c", "RENAME% " + tag).Rows.Cast<DataRow>().Single()[0]));
         }
 
         [Fact]
