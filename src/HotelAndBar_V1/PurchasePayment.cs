@@ -63,7 +63,7 @@ namespace HotelAndBar_V1
         {
             try
             {
-                if (dropDownSearchBy.SelectedItem.ToString() == "--Select--"&&cbSearchParam.Text=="--Select--")
+                if (dropDownSearchBy.SelectedItem.ToString() == "--Select--"||cbSearchParam.Text=="--Select--")
                 {
                     MessageBox.Show("Please select PURCHASE NO or SUPPLIER NAME.");
                 }
@@ -950,16 +950,16 @@ Description   : Calculate the all pending amount from the pending amount and the
                                             {
                                                 temp = currentPayment;
                                             }
-                                            purrec = "update PurchaseProduct set PurPaid=  '" + (Convert.ToDouble(txtBillPaid.Text.Trim()) + Convert.ToDouble(temp)).ToString() + "',PurDue='" + txtCurrPending.Text.Trim() + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPid=" + txtBillId.Text + " ";
+                                            purrec = "update PurchaseProduct set PurPaid=  '" + (Convert.ToDouble(txtBillPaid.Text.Trim()) + Convert.ToDouble(temp)).ToString() + "',PurDue='" + txtCurrPending.Text.Trim() + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPid=" + Convert.ToInt32(txtBillId.Text) + " ";
                                             objdal.dtTransaction.Rows.Add(purrec);
-                                            purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + txtBillId.Text + "','" + StoreId + "','" + temp.ToString() + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
+                                            purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + Convert.ToInt32(txtBillId.Text) + "','" + StoreId + "','" + temp.ToString() + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
                                             objdal.dtTransaction.Rows.Add(purrec);
                                         }
                                         else
                                         {
                                             if (Convert.ToDouble(txtPaymentNow.Text) > 0)
                                             {
-                                                purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls, FYearId,UserId) values('" + PurId + "','" + txtBillId.Text + "','" + StoreId + "','" + txtPaymentNow.Text + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
+                                                purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls, FYearId,UserId) values('" + PurId + "','" + Convert.ToInt32(txtBillId.Text) + "','" + StoreId + "','" + txtPaymentNow.Text + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
                                                 objdal.dtTransaction.Rows.Add(purrec);
                                             }
                                         }
@@ -1162,8 +1162,8 @@ Description   : Calculate the all pending amount from the pending amount and the
                 DataTable dt1 = new DataTable();
                 dt1.Clear();
                 string exeFolder = Application.StartupPath;
-                dt = objdal.GetDataTable("SELECT * FROM PurchaseProduct pp inner join SupplierMaster sm on pp.StoreId=sm.StoreId full OUTER JOIN  CompanyDtls cp ON pp.PPId  <>cp.Id   full OUTER JOIN PurchaseProductDtls pd  on pd.PPId=pp.PPId full outer join ProductDtls p on pd.Itemname=p.Itemname where pp.PPID=N'"+txtBillId.Text+"'  AND pd.FLAG='A' AND pp.FLAG='A' AND pp.FYEARID="+FYearId+" AND pd.FYEARID="+FYearId);
-                dt1 = objdal.GetDataTable("SELECT distinct  pd.PPId, pd.HSN,pd.taxableAmt ,case WHEN p.StateType='IN STATE' THEN GSTrate/2 END AS CGSTrate,case WHEN p.StateType='IN STATE' THEN sum(pd.GSTamt)/2 END AS CGSTamt,case WHEN p.StateType='IN STATE' THEN GSTrate/2 END AS SGSTrate,case WHEN p.StateType='IN STATE' THEN sum(pd.GSTamt)/2 END AS SGSTamt ,case WHEN p.StateType='OUT STATE' THEN isnull(GSTrate,0) END AS IGSTrate,case WHEN p.StateType='OUT STATE' THEN sum(pd.GSTamt) END AS IGSTamt,sum(GSTamt) as Total,GSTrate as Rate,sum(taxableAmt) as Totalamt FROM PurchaseProduct p left  outer  join PurchaseProductDtls pd on p.PPId=pd.PPId where  p.FYearId=" + FYearId + " and pd.FYearId=" + FYearId + " and p.Flag='A' and pd.Flag='A' and pd.PPId=N'" + txtBillId.Text + "' group by pd.PPId, GSTrate,p.StateType,pd.HSN,pd.TaxableAmt");
+                dt = ParamQuery.GetDataTable("SELECT * FROM PurchaseProduct pp inner join SupplierMaster sm on pp.StoreId=sm.StoreId full OUTER JOIN  CompanyDtls cp ON pp.PPId  <>cp.Id   full OUTER JOIN PurchaseProductDtls pd  on pd.PPId=pp.PPId full outer join ProductDtls p on pd.Itemname=p.Itemname where pp.PPID=@PPId  AND pd.FLAG='A' AND pp.FLAG='A' AND pp.FYEARID="+FYearId+" AND pd.FYEARID="+FYearId, "@PPId", txtBillId.Text);
+                dt1 = ParamQuery.GetDataTable("SELECT distinct  pd.PPId, pd.HSN,pd.taxableAmt ,case WHEN p.StateType='IN STATE' THEN GSTrate/2 END AS CGSTrate,case WHEN p.StateType='IN STATE' THEN sum(pd.GSTamt)/2 END AS CGSTamt,case WHEN p.StateType='IN STATE' THEN GSTrate/2 END AS SGSTrate,case WHEN p.StateType='IN STATE' THEN sum(pd.GSTamt)/2 END AS SGSTamt ,case WHEN p.StateType='OUT STATE' THEN isnull(GSTrate,0) END AS IGSTrate,case WHEN p.StateType='OUT STATE' THEN sum(pd.GSTamt) END AS IGSTamt,sum(GSTamt) as Total,GSTrate as Rate,sum(taxableAmt) as Totalamt FROM PurchaseProduct p left  outer  join PurchaseProductDtls pd on p.PPId=pd.PPId where  p.FYearId=" + FYearId + " and pd.FYearId=" + FYearId + " and p.Flag='A' and pd.Flag='A' and pd.PPId=@PPId group by pd.PPId, GSTrate,p.StateType,pd.HSN,pd.TaxableAmt", "@PPId", txtBillId.Text);
                 string filename = "";
                     filename = System.IO.Path.Combine(exeFolder, "Report\\PurchaseGenerateStandard.rpt");
                 rd.Load(filename);
