@@ -529,6 +529,12 @@ namespace HotelAndBar_V1
                                         dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value) * rate1, 2);
 
                                     }
+                                    else
+                                    {
+                                        rate1 = Convert.ToDouble(dtrate.Rows[0]["rate"]);
+                                        dgvKot["mrp", e.RowIndex].Value = rate1;
+                                        dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value) * rate1, 2);
+                                    }
                                 }
                             }
                             sumOfGridColumn();

@@ -334,5 +334,31 @@ namespace HotelAndBar_V1.Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void ChangingTheUnitOfAFoodItemTakesThatUnitsOnlyRate()
+        {
+            var (_, item) = NewTableAndItem();
+            object goods = Scalar("SELECT GoodsCode FROM ProductDtls WHERE Itemname=@p0", item);
+            Scalar("IF NOT EXISTS (SELECT 1 FROM UnitMaster WHERE UnitName='2') INSERT INTO UnitMaster (UnitCode,UnitName,UnitDesc) SELECT MAX(UnitCode)+1,'2','HALF' FROM UnitMaster");
+            object unit2 = Scalar("SELECT MIN(UnitCode) FROM UnitMaster WHERE UnitName='2'");
+            Scalar("INSERT INTO RateMaster (GoodsCode,UnitCode,Rate,DefaultUom) VALUES (@p0,1,50,1)", goods);
+            Scalar("INSERT INTO RateMaster (GoodsCode,UnitCode,Rate,DefaultUom) VALUES (@p0,@p1,80,0)", goods, unit2);
+            var f = OpenForm();
+            try
+            {
+                var g = F<DataGridView>(f, "dgvKot");
+                int i = g.Rows.Add();
+                foreach (var (col, value) in new[] { ("ItemName", item), ("UOM", "2") })
+                {
+                    g.CurrentCell = g.Rows[i].Cells[col];
+                    g.Rows[i].Cells[col].Value = value;
+                    Call(f, "dgvKot_CellLeave", g, new DataGridViewCellEventArgs(g.Columns[col].Index, i));
+                }
+                Assert.Equal(80, Convert.ToDouble(g.Rows[i].Cells["mrp"].Value));
+                Assert.Equal(80, Convert.ToDouble(g.Rows[i].Cells["Taxableamt"].Value));
+            }
+            finally { f.Close(); }
+        }
     }
 }
