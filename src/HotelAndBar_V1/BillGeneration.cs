@@ -498,13 +498,12 @@ namespace HotelAndBar_V1 {
                 }
 
 
-                if (btnFPNLastClicked == "Yes")
+                if (btnFPNLastClicked == "Yes" && lblSubTotalBill.Text != string.Empty && txtcashdiscount.Text != string.Empty)
                 {
-                    // The FPN path skips the empty-text guard below, so an empty subtotal or
-                    // discount makes Convert.ToDecimal throw and the catch logs it without
-                    // updating the final amount. Math.Round with no digits argument rounds to a
-                    // whole number using banker's rounding, so 1250.50 - 0 gives 1250 and 1251.50
-                    // - 0 gives 1252.
+                    // An empty subtotal or discount on the FPN path takes the else branch below,
+                    // which resets the discount to "0". Math.Round with no digits argument rounds
+                    // to a whole number using banker's rounding, so 1250.50 - 0 gives 1250 and
+                    // 1251.50 - 0 gives 1252.
                     lblFinalamt.Text = Math.Round(Convert.ToDecimal(lblSubTotalBill.Text.Trim()) - Convert.ToDecimal(txtcashdiscount.Text.Trim())).ToString();
                 }
                 else

@@ -360,5 +360,23 @@ namespace HotelAndBar_V1.Tests
             }
             finally { f.Close(); }
         }
+
+        [Fact]
+        public void ClearingTheDiscountOnTheFpnPathRestoresTheFinalAmount()
+        {
+            TestDb.Ensure();
+            var f = OpenForm();
+            try
+            {
+                typeof(BillGeneration).GetField("btnFPNLastClicked", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, "Yes");
+                F<Label>(f, "lblSubTotalBill").Text = "100";
+                F<TextBox>(f, "txtcashdiscount").Text = "20";
+                Assert.Equal("80", F<Label>(f, "lblFinalamt").Text);
+                F<TextBox>(f, "txtcashdiscount").Text = "";
+                Assert.Equal("0", F<TextBox>(f, "txtcashdiscount").Text);
+                Assert.Equal("100", F<Label>(f, "lblFinalamt").Text);
+            }
+            finally { f.Close(); }
+        }
     }
 }
