@@ -105,24 +105,35 @@ namespace HotelAndBar_V1
                     // Cleared first so a repeated click does not send the previous statements
                     // again.
                     dtTransaction.Clear();
+
+                    // A bill that is paid (or no longer on this table) is not transferred, so its
+                    // kitchen order rows stay with it.
+                    if (ParamQuery.GetDataTable("SELECT Billid FROM bill WHERE tableno=@tableno AND billid=@billid AND ispaid=0", "@tableno", tableno, "@billid", billno).Rows.Count == 0)
+                    {
+                        MessageBox.Show("Bill no not found");
+                        return;
+                    }
                  
                     // Only moves a bill that is still unpaid and belongs to the current table.
                     String Str = "UPDATE  bill SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "' AND ispaid=0";
                     dtTransaction.Rows.Add(Str);
 
-                    // Kitchen order rows for the bill move without a paid check; both statements
-                    // are sent together in one call below.
+                    // Kitchen order rows for the bill move with it (the paid check is made above);
+                    // both statements are sent together in one call below.
                     String Str1 = "UPDATE  KotDtls SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "'";
                     dtTransaction.Rows.Add(Str1);
                     
                     int I = 0;
                     I = objdal.InsertUpdateDeleteData(dtTransaction);
-                    // The message appears only when the call returns more than zero; otherwise
-                    // nothing is shown.
+                    // The call returns zero when the database update failed (it logs the error).
                     if (I > 0)
                     {
                         MessageBox.Show("Table transfer successfully.");
                         
+                    }
+                    else
+                    {
+                        MessageBox.Show("Something went wrong....");
                     }
                 }
                 else
@@ -132,9 +143,8 @@ namespace HotelAndBar_V1
             }
             catch (Exception ex)
             {
-                // Errors here are logged but not shown to the user.
                 DataAccessClass.SendExcepToDB(ex);
-              
+                MessageBox.Show(ex.Message);
             }
           
         }

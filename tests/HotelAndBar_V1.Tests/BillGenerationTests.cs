@@ -378,5 +378,31 @@ namespace HotelAndBar_V1.Tests
             }
             finally { f.Close(); }
         }
+
+        [Fact]
+        public void TableTransferOfAPaidBillLeavesItsKotsOnTheTable()
+        {
+            var (from, item) = NewTableAndItem();
+            var (to, _) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, from, item, 2);
+                F<TextBox>(f, "txtTableNo").Text = from;
+                F<Button>(f, "btnSave").PerformClick();
+            }
+            finally { f.Close(); }
+            var d = new TableTransfer { billno = Convert.ToString(Scalar("SELECT Billid FROM Bill WHERE TableNo=@p0 AND IsPaid=1", from)) };
+            try
+            {
+                d.txtOldTable.Text = from;
+                FormDriver.Open(d);
+                F<ComboBox>(d, "ddltable").Text = to;
+                Dialogs.Run(() => F<Button>(d, "btnTransfer").PerformClick());
+                Assert.Equal(2, Num("SELECT SUM(Qty) FROM KotDtls WHERE TableNo=@p0", from));
+                Assert.Equal(0, Num("SELECT COUNT(*) FROM KotDtls WHERE TableNo=@p0", to));
+            }
+            finally { d.Close(); }
+        }
     }
 }
