@@ -195,6 +195,7 @@ namespace HotelAndBar_V1
                 if (dgvkotRow.Cells["ItemName"].Value != null && dgvkotRow.Cells["UOM"].Value != null && dgvkotRow.Cells["Qty"].Value != null && dgvkotRow.Cells["mrp"].Value != null && dgvkotRow.Cells["Taxableamt"].Value != null)
                 {
                     flagKotTransfer = "false";
+                    flagKt = "false";
                     string KotItemName = dgvkotRow.Cells["ItemName"].Value.ToString();
                     double KotQty = Convert.ToDouble(dgvkotRow.Cells["Qty"].Value);
                     double KotRate = Convert.ToDouble(dgvkotRow.Cells["mrp"].Value);
@@ -235,6 +236,8 @@ namespace HotelAndBar_V1
                             continue;
                         }
                     }
+                    // An item that is not on the bill stops the transfer.
+                    if (flagKt != "true") break;
                 }
             }
             if (flagKt == "true")

@@ -404,5 +404,26 @@ namespace HotelAndBar_V1.Tests
             }
             finally { d.Close(); }
         }
+
+        [Fact]
+        public void TransferKotIsRefusedWhenAnItemIsNotOnTheBill()
+        {
+            var (from, item) = NewTableAndItem();
+            var (to, other) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, from, item, 3);
+                F<TextBox>(f, "txtTableNo").Text = from;
+                AddKotRow(f, item, 1);
+                AddKotRow(f, other, 1);
+                F<ComboBox>(f, "ddltable").Text = to;
+                var texts = Dialogs.Run(() => F<Button>(f, "btnTransferKot").PerformClick());
+                Assert.Contains(texts, t => t.StartsWith("Kot Transfer"));
+                Assert.Equal(0, Num("SELECT COUNT(*) FROM KotDtls WHERE TableNo=@p0", to));
+                Assert.Equal(0, Num("SELECT COUNT(*) FROM KotDtls WHERE TableNo=@p0 AND Reason='R'", from));
+            }
+            finally { f.Close(); }
+        }
     }
 }
