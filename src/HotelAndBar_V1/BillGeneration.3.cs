@@ -624,7 +624,7 @@ namespace HotelAndBar_V1
                 dtCatgMasterName.Merge(dtCatgMasterName1);
                 var items = new List<string>(dtCatgMasterName.Rows.Count);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
-                    col.Add((String)dr["itemname"]);
+                    if (!(dr["itemname"] is DBNull)) col.Add((String)dr["itemname"]);
 
             }
             catch (Exception ex)
@@ -650,7 +650,7 @@ namespace HotelAndBar_V1
                 dtCatgMasterName.Merge(dtCatgMasterName1);
                 var items = new List<string>(dtCatgMasterName.Rows.Count);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
-                    col.Add((String)dr["ItemCode"]);
+                    if (!(dr["ItemCode"] is DBNull)) col.Add((String)dr["ItemCode"]);
 
             }
             catch (Exception ex)

@@ -425,5 +425,27 @@ namespace HotelAndBar_V1.Tests
             }
             finally { f.Close(); }
         }
+
+        [Fact]
+        public void ItemAutocompleteSkipsProductsWithoutBarcodeOrShortName()
+        {
+            var (_, item) = NewTableAndItem();
+            string code = Convert.ToString(Scalar("SELECT ItemCode FROM ProductDtls WHERE Itemname=@p0", item));
+            var f = OpenForm();
+            try
+            {
+                var names = new AutoCompleteStringCollection();
+                var codes = new AutoCompleteStringCollection();
+                var texts = Dialogs.Run(() =>
+                {
+                    f.addItems(names, null, "itemname");
+                    f.addItemsCode(codes, null, "ItemCode");
+                });
+                Assert.Empty(texts);
+                Assert.Contains(item, names.Cast<string>());
+                Assert.Contains(code, codes.Cast<string>());
+            }
+            finally { f.Close(); }
+        }
     }
 }
