@@ -29,8 +29,7 @@ namespace HotelAndBar_V1
                 {
                     if ((dgvkotrow.Cells["ItemName"].Value != null) && (dgvkotrow.Cells[2].Value != null))
                     {
-                        dtForLinq.Rows.Add(dgvkotrow.Cells["ItemName"].Value);
-                        dtForLinq.Rows.Add(dgvkotrow.Cells[2].Value);
+                        dtForLinq.Rows.Add(dgvkotrow.Cells["ItemName"].Value, dgvkotrow.Cells[2].Value);
                     }
                 }
 
