@@ -57,7 +57,7 @@ namespace HotelAndBar_V1
                     {
                         str = "SELECT Billid FROM bill WHERE tableno=N'" + EscapeSqlText(NewTableNo) + "' AND  ispaid=0 AND Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";
                         BillNoNewTable = clsUti.getvalue(str);
-                        if (BillNoCurrentTable == string.Empty && BillNoNewTable == string.Empty)
+                        if (BillNoCurrentTable == string.Empty || BillNoNewTable == string.Empty)
                         {
                             MessageBox.Show("Bill no not found");
                             return false;
