@@ -99,7 +99,8 @@ namespace HotelAndBar_V1
             }
             catch (Exception ex)
             {
-
+                DataAccessClass.SendExcepToDB(ex);
+                MessageBox.Show(ex.Message);
             }
         }
     }
