@@ -414,10 +414,10 @@ namespace HotelAndBar_V1 {
         private void txtCustomerPhone_TextChanged(object sender, EventArgs e)
         {
             // This runs on every keystroke in the phone box, so each partial number issues a
-            // query. A name and phone pair with no saved record sets the address to whatever
-            // getvalue returns for no row, which overwrites any address typed by hand.
+            // query. A name and phone pair with no saved address leaves the address box as it is,
+            // so an address typed by hand is kept.
             string add = clsUti.getvalue("SELECT Custadd FROM CustomerMaster where Custname=N'" + txtCustomerName.Text.Trim().Replace("'", "''") + "' and Contno='" + txtCustomerPhone.Text.Trim().Replace("'", "''") + "'");
-            txtaddress.Text = add;
+            if (add != string.Empty) txtaddress.Text = add;
         }
 
 
