@@ -117,7 +117,7 @@ namespace HotelAndBar_V1
                 if (elem.Name == "appSettings")
                 {
                     String key = "No";
-                    key = Convert.ToString(elem.FirstChild.Attributes["Key0"]);
+                    key = elem.SelectSingleNode("add[@key='Key0']") == null ? "No" : "Key0";
                     if (key == null || key == "" || key == "No")
                     {
                         XmlElement newAppsetting = doc.CreateElement("add");
@@ -203,7 +203,7 @@ namespace HotelAndBar_V1
                 System.Security.AccessControl.DirectorySecurity sec = dirDbFolder.GetAccessControl();
                 // Using this instead of the "Everyone" string means we work on non-English systems.  
                 SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-                sec.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                sec.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.ReadAndExecute, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                 dirDbFolder.SetAccessControl(sec);
                 File.Copy(sourcefileFullName, destinationFileMdf, true);
                 File.Copy(sourcefilelogldf, destinationFileLdf, true);
