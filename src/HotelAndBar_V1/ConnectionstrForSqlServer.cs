@@ -220,6 +220,11 @@ namespace HotelAndBar_V1
                 DataTable dtser = new DataTable();
                 dtser.Columns.Add("InstanceName", typeof(string));
                 DataTable dt = SqlDataSourceEnumerator.Instance.GetDataSources();
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("No SQL Server instance found.");
+                    return;
+                }
 
                 string s1 = "\\";
                 string s2 = ";";
@@ -314,19 +319,23 @@ namespace HotelAndBar_V1
                 if (!File.Exists(destinationFileMdf) || !File.Exists(destinationFileLdf))
                 {
                     string strsql = "  SELECT COUNT( NAME) FROM sys.databaseS WHERE name=N'" + DbName + "'";
-                    int a = CreateDatabase(strsql);
+                    int a = Convert.ToInt32(getvalue(strsql));
 
-                    if (a <= 0)
+                    // A database that already exists is not created again, but its tables are
+                    // still checked and the connection string is still stored.
                     {
+                        if (a <= 0)
+                        {
                         string DBSt = "IF NOT EXISTS (SELECT NAME FROM sys.databaseS WHERE name=N'" + DbName + "') " +
                             "BEGIN  CREATE DATABASE " + DbName + " ON PRIMARY" +
                     "(Name=" + DbName + "_data, filename = '" + strPath + filenameMdf + "', filegrowth=10%)" +
                     "log on(name=" + DbName + "_log, filename='" + strPath + filenameLdf + "',filegrowth=1) END;";
                         int c = CreateDatabase(DBSt);
-                        string tbl = "SELECT table_name FROM information_schema.tables WHERE table_type = 'base table'";
+                        }
+                        string tbl = "USE " + DbName + " SELECT count( table_name) FROM information_schema.tables WHERE table_type = 'base table'";
                         int isAffected1 = 0;
                       
-                        int b = CreateDatabase(tbl);
+                        int b = Convert.ToInt32(getvalue(tbl));
                         if (b <= 0)
                         {
                             frmscrpt.richTextBox1.Text = frmscrpt.richTextBox1.Text;
@@ -345,6 +354,8 @@ namespace HotelAndBar_V1
                             dtTransaction.Rows.Add(scrptfileName1);
 
                             isAffected1 = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
+                            File.Delete(scrptfileName1);
+                            File.Delete(scrptfileName);
                         }
                         else
                         {
@@ -360,9 +371,6 @@ namespace HotelAndBar_V1
                         }
                         frmscrpt.richTextBox1.Text = "";
                         frmscrpt.richTextBox2.Text = "";
-
-                        File.Delete(scrptfileName1);
-                        File.Delete(scrptfileName);
                     }
                 }
                 else

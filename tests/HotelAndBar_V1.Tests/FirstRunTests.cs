@@ -38,6 +38,19 @@ namespace HotelAndBar_V1.Tests
             again.CreateDbRunScriptCreateConStr();
             Assert.Equal(menus, Count("SELECT COUNT(*) FROM MenuMaster"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM UserMaster WHERE UserName='admin'"));
+
+            // A start that finds the database on the server but its log file gone takes the
+            // database as it is: no script run over its tables, and no error.
+            string log = "/renroDor/DB/HotelAndBar_V1_log.ldf";
+            System.IO.File.Move(log, log + ".away");
+            try
+            {
+                ConnectionstrForSqlServer third = new ConnectionstrForSqlServer();
+                third.ConnectionString = again.ConnectionString;
+                Assert.Empty(Dialogs.Run(() => third.CreateDbRunScriptCreateConStr()));
+            }
+            finally { System.IO.File.Move(log + ".away", log); }
+            Assert.Equal(menus, Count("SELECT COUNT(*) FROM MenuMaster"));
         }
     }
 }
