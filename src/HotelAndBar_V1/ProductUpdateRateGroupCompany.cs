@@ -25,8 +25,8 @@ namespace HotelAndBar_V1
 
 
         /// <summary>
-        /// str and str2 carry SQL between methods. btnEdit_Click or CheckingBill writes the SET
-        /// part, and the WHERE is appended afterwards.
+        /// str and str2 carry SQL between methods. btnEdit_Click writes the SET part, and the
+        /// WHERE is appended afterwards. CheckingBill writes its two deletes whole.
         /// </summary>
         string str = "", str2 = "";
         double ActiveKotCount = 0;
@@ -269,9 +269,10 @@ namespace HotelAndBar_V1
 
         /// <summary>
         /// Asks once, then checks every ticked product against its KOT rows and queues soft-delete
-        /// updates (Flag 'D') on ProductDtls and RateMaster. Returns false when the user answers
-        /// No, or answers Yes to the refusal for a blocked product. Cancel returns true with
-        /// nothing queued, so the caller ends on "Fill all details".
+        /// updates (Flag 'D') on ProductDtls and RateMaster for those not blocked. Returns false
+        /// with nothing queued when the user answers No, or answers Yes to the refusal for a
+        /// blocked product. Cancel returns true with nothing queued, so the caller ends on
+        /// "Fill all details".
         /// </summary>
         public bool CheckingBill()
         {
@@ -294,17 +295,8 @@ namespace HotelAndBar_V1
                             // Converting to int first means only digits reach the IN list built
                             // below.
                             int goodscode = Convert.ToInt32(itemsDataGridView.Rows[row].Cells[idColIndex].Value);                                                      
-                            GoodsCodeList = GoodsCodeList + "," + goodscode.ToString();
                             str = "SELECT ItemName FROM ProductDtls WHERE GoodsCode=N'" + goodscode + "'";
                             string product = objCU.getvalue(str);
-                            if (itemname == "")
-                            {
-                                itemname = product;
-                            }
-                            else
-                            {
-                                itemname = itemname + "," + product;
-                            }
                             // KOT rows are matched by item name, not GoodsCode, so products that
                             // share a name share counts. A product is blocked while its 'A' rows
                             // outnumber its 'R' rows: 3 and 1 blocks it, 2 and 2 does not.
@@ -316,9 +308,10 @@ namespace HotelAndBar_V1
                             CancelKotCount = Convert.ToDouble(cancelcount);
                             if (ActiveKotCount > CancelKotCount)
                             {
-                                DialogResult result4 = MessageBox.Show("You Cannot Delete This '" + itemname + "' Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                DialogResult result4 = MessageBox.Show("You Cannot Delete This '" + product + "' Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 // Yes here makes CheckingBill return false, which stops the whole
-                                // button action. No or Cancel moves on to the next ticked row.
+                                // button action. No or Cancel moves on to the next ticked row,
+                                // leaving this one out of the delete.
                                 if (result4.ToString() == "Yes")
                                 {
                                     check = false;
@@ -326,8 +319,15 @@ namespace HotelAndBar_V1
                             }
                             else
                             {
-                                str = "UPDATE productDtls SET Flag='D' ";
-                                str2 = "UPDATE RateMaster SET Flag='D'  ";
+                                GoodsCodeList = GoodsCodeList + "," + goodscode.ToString();
+                                if (itemname == "")
+                                {
+                                    itemname = product;
+                                }
+                                else
+                                {
+                                    itemname = itemname + "," + product;
+                                }
                             }
                         }
                     }
@@ -335,12 +335,12 @@ namespace HotelAndBar_V1
                 #endregion
 
                 #region saveRecord
-                if (GoodsCodeList != "")
+                if (check && GoodsCodeList != "")
                 {
                     GoodsCodeList = GoodsCodeList.Substring(1);
-                    str = str + " WHERE GoodsCode in (" + GoodsCodeList + ")";
+                    str = "UPDATE productDtls SET Flag='D' WHERE GoodsCode in (" + GoodsCodeList + ")";
                     objdal.dtTransaction.Rows.Add(str);
-                    str2 = str2 + " WHERE GoodsCode in (" + GoodsCodeList + ")";
+                    str2 = "UPDATE RateMaster SET Flag='D' WHERE GoodsCode in (" + GoodsCodeList + ")";
                     objdal.dtTransaction.Rows.Add(str2);
                     MessageBox.Show("The following products : \n " + itemname + " \n  is/are Deleted");
                     check = true;

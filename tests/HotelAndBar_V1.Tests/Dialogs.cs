@@ -9,7 +9,8 @@ namespace HotelAndBar_V1.Tests
     /// <summary>
     /// Runs a UI action and answers every dialog it opens, so a click that ends in a modal window
     /// does not wait for a person: a message box (Mono's MessageBoxForm) is closed, or answered
-    /// Yes when yes is set (or with the button named press), and its text is returned; a file dialog
+    /// Yes when yes is set (or with the button named press; "Yes,No" presses Yes on the first box and
+    /// No on every later one), and its text is returned; a file dialog
     /// gets fileName typed in and its Open/Save button clicked; any other modal form goes to answer,
     /// later and off the tick, so the timer keeps answering the boxes that answer opens.
     /// </summary>
@@ -33,7 +34,8 @@ namespace HotelAndBar_V1.Tests
                     {
                         FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         texts.Add(fi == null ? f.Text : Convert.ToString(fi.GetValue(f)));
-                        string name = yes ? "Yes" : press;
+                        string[] names = (press ?? "").Split(',');
+                        string name = yes ? "Yes" : press == null ? null : names[Math.Min(texts.Count, names.Length) - 1];
                         Button b = name != null ? f.Controls.OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == name) : null;
                         if (b != null) b.PerformClick(); else f.Close();
                     }

@@ -311,6 +311,35 @@ namespace HotelAndBar_V1.Tests
             Assert.Equal(target, Convert.ToInt32(Query("select ProComId from ProductDtls where GoodsCode=@g", "@g", goodsCode).Rows[0][0]));
         }
 
+        [Fact]
+        public void DeleteCustom_LeavesAProductWithOpenKotRowsAlone()
+        {
+            TestDb.Ensure();
+            // (blocked product ticked first?, answers to "Are you sure" and to the refusal)
+            foreach (var (blockedFirst, press) in new[] { (true, "Yes,No"), (false, "Yes,No"), (true, "Yes") })
+            {
+                string tag = Tag();
+                int groupId = SeedGroup("G" + tag);
+                int first = SeedProduct(tag + "a", groupId, null, 100);
+                int second = SeedProduct(tag + "b", groupId, null, 100);
+                int blocked = blockedFirst ? first : second, free = blockedFirst ? second : first;
+                Exec("insert into KotDtls(Billid,TableNo,ItemName,Qty,Reason,TransDt) values(1,@t,@n,1,'A',GETDATE())", "@t", "PD" + tag, "@n", "Item " + tag + (blockedFirst ? "a" : "b"));
+                using (var form = Open(new ProductUpdateRateGroupCompany()))
+                {
+                    var criteria = Ctl<ComboBox>(form, "cbUpdateCriteria");
+                    criteria.SelectedIndex = criteria.Items.Add("DELETE_CUSTOM_PRODUCT");
+                    Tick(form, first);
+                    Tick(form, second);
+                    Dialogs.Run(() => Ctl<Button>(form, "btnEdit").PerformClick(), press: press);
+                }
+                // Yes to the refusal stops the delete; No deletes only the free product.
+                Assert.Equal("A", Flag(blocked));
+                Assert.Equal(press == "Yes" ? "A" : "D", Flag(free));
+            }
+        }
+
+        static string Flag(int goodsCode) => Convert.ToString(Query("select Flag from ProductDtls where GoodsCode=@g", "@g", goodsCode).Rows[0][0]);
+
         // ---------- helpers ----------
 
         static void FillProduct(Product form, string code, string name, string shortName, string barcode, int groupId, string unit, string desc, string rate)
