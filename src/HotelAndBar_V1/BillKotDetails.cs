@@ -742,6 +742,7 @@ namespace HotelAndBar_V1
                 }
 
                 SumRate = 0;
+                BindMaxBillNo();
                 maxid = objCU.getvalue("select Max(Billid) FROM Bill WHERE Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)");
                 if (maxid == string.Empty) maxid = "1"; else maxid = (Convert.ToInt32(maxid) + 1).ToString();
                 CheckCount = 0;

@@ -306,6 +306,39 @@ namespace HotelAndBar_V1.Tests
             finally { f.Close(); }
         }
 
+        // The split form as the running table's double click opens it, shown modeless.
+        static BillKotDetails OpenSplit(string table)
+        {
+            var d = new BillKotDetails();
+            d.lblBillNo.Text = RunningBill(table);
+            d.txtTableNo.Text = table;
+            return Open(d);
+        }
+
+        static void Tick(BillKotDetails d, int row) => F<DataGridView>(d, "dgvSplitTable").Rows[row].Cells["chkChkAcc"].Value = true;
+
+        [Fact]
+        public void SecondSplitInTheSameWindowGetsTheNextBillNumber()
+        {
+            var (table, item) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                Kot(f, table, item, 1);
+                Kot(f, table, item, 3);
+                using (var d = OpenSplit(table))
+                {
+                    Tick(d, 0);
+                    Dialogs.Run(() => F<Button>(d, "btnSplitBill").PerformClick(), press: "No");
+                    Tick(d, 0);
+                    Dialogs.Run(() => F<Button>(d, "btnSplitBill").PerformClick(), press: "No");
+                }
+                Assert.Equal(2, Num("SELECT COUNT(DISTINCT BillNo) FROM Bill WHERE TableNo=@p0 AND IsPaid=1", table));
+            }
+            finally { f.Close(); }
+        }
+
         [Fact]
         public void KotCancelGoesThroughWithTheOtpSent()
         {
