@@ -550,7 +550,7 @@ namespace HotelAndBar_V1
         {
             try
             {
-                if (dgvSplitTable.Rows[0].Cells["chkChkAcc"].Value != null)
+                if (kotPrantableItems())
                 {
                     PrintAllFlg = false;
                     _Line = 0;
@@ -2576,6 +2576,10 @@ namespace HotelAndBar_V1
             // DVPrintDocument
             // 
             this.DVPrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.DVPrintDocument_PrintPage);
+            // 
+            // DVPrintKot
+            // 
+            this.DVPrintKot.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.DVPrintKot_PrintPage);
             // 
             // DVPrintPreviewDialog
             // 

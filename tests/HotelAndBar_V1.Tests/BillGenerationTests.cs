@@ -340,6 +340,40 @@ namespace HotelAndBar_V1.Tests
         }
 
         [Fact]
+        public void KotPrintAndPreviewTakeTheTickedRows()
+        {
+            var (table, item) = NewTableAndItem();
+            var f = OpenForm();
+            try
+            {
+                Kot(f, table, item, 2);
+                Kot(f, table, item, 1);
+                using (var d = OpenSplit(table))
+                {
+                    Tick(d, 1);
+                    // Under Mono the print itself stops on the missing printer.
+                    Assert.DoesNotContain("Please Select Record ", Dialogs.Run(() => F<Button>(d, "btnPrint").PerformClick()));
+                    // The document the preview shows draws the ticked row below the header.
+                    var doc = F<System.Drawing.Printing.PrintDocument>(d, "DVPrintKot");
+                    var page = (System.Drawing.Printing.PrintPageEventHandler)typeof(System.Drawing.Printing.PrintDocument).GetField("PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc);
+                    Assert.NotNull(page);
+                    using (var bmp = new System.Drawing.Bitmap(300, 200))
+                    using (var g = System.Drawing.Graphics.FromImage(bmp))
+                    {
+                        g.Clear(System.Drawing.Color.White);
+                        page(doc, new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 300, 200), new System.Drawing.Rectangle(0, 0, 300, 200), null));
+                        int dark = 0;
+                        for (int y = 90; y < 200; y++) for (int x = 0; x < 300; x++) if (bmp.GetPixel(x, y).R < 128) dark++;
+                        Assert.True(dark > 50);
+                    }
+                }
+                using (var empty = OpenSplit("NO TABLE"))
+                    Assert.Contains("Please Select Record ", Dialogs.Run(() => F<Button>(empty, "btnPrint").PerformClick()));
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void KotCancelGoesThroughWithTheOtpSent()
         {
             var (table, item) = NewTableAndItem();
