@@ -392,11 +392,12 @@ namespace BarcodeBilling_V1
                             if (objdal.InsertUpdateDeleteData(objdal.dtTransaction) > 0)
                             {
                                 // When the financial year's CategorySet is RESTAURANT, RateMaster
-                                // rows are also built from each Flag 'A' product's CounterRate and
-                                // UnitCode. CategorySet is read once, at load.
+                                // rows are also built from the CounterRate and UnitCode of each
+                                // Flag 'A' product that has no rate row yet. CategorySet is read
+                                // once, at load.
                                 if (CategorySet == "RESTAURANT")
                                 {
-                                    str = "select * from productdtls where Flag='A'";
+                                    str = "select * from productdtls where Flag='A' and GoodsCode not in (select GoodsCode from RateMaster)";
                                     dtRate = objdal.GetDataTable(str);
                                     if (dtRate.Rows.Count > 0)
                                     {

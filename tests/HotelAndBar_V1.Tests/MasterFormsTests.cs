@@ -119,6 +119,10 @@ namespace HotelAndBar_V1.Tests
             // Mono's file dialogs open on the Desktop folder and stop on a message box inside the
             // dialog when it is missing, as on a fresh machine.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Desktop"));
+            // A product already in the list with its one rate row.
+            int old = Convert.ToInt32(Query("select ISNULL(MAX(GoodsCode),0)+1 from ProductDtls").Rows[0][0]);
+            Exec("insert into ProductDtls(GoodsCode,ItemCode,Itemname,CatagoryName,UnitCode,CounterRate,Flag) values(@g,@g,@n,'Restaurant',1,90,'A')", "@g", old, "@n", "Dal " + tag);
+            Exec("insert into RateMaster(GoodsCode,Rate,UnitCode,DefaultUom) values(@g,90,1,1)", "@g", old);
             using (var form = Open(new ExcelUploadProductList()))
             {
                 // The sample row, edited as a user edits the downloaded sheet.
@@ -144,6 +148,7 @@ namespace HotelAndBar_V1.Tests
             Assert.Equal(1, Convert.ToInt32(p["UnitCode"]));
             DataRow rate = Query("select Rate,UnitCode from RateMaster where GoodsCode=@g", "@g", code).Rows.Cast<DataRow>().Single();
             Assert.Equal(150d, Convert.ToDouble(rate["Rate"]));
+            Assert.Single(Query("select RateId from RateMaster where GoodsCode=@g", "@g", old).Rows);
         }
     }
 }
