@@ -391,6 +391,8 @@ namespace BarcodeBilling_V1
                         else
                         {
                             alerttext = "Record all ready exist ";
+                            MessageBox.Show(alerttext);
+                            return;
                         }
                     }
                     else
