@@ -245,6 +245,7 @@ namespace HotelAndBar_V1
 			catch (Exception ex)
 			{
 				DataAccessClass.SendExcepToDB(ex);
+				MessageBox.Show(ex.Message.ToString());
 			}
 		}
 
