@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -329,10 +330,9 @@ namespace HotelAndBar_V1
                 string IsSecAva = objCU.getvalue("Select * from SectionDtls");
                 if (IsSecAva == string.Empty)
                 {
-                    // SQL style 103 reads the text as dd/mm/yyyy, so DateTime.Now.ToString() must
-                    // produce a day-first date in the current culture. This matches the format
-                    // that cHANGEDATEFORMATToolStripMenuItem_Click writes.
-                    str = "insert into SectionDtls(secNo,SecName,transDt,FyearID,UserId)values('1','NA',convert(date,'" + System.DateTime.Now.ToString() + "',103),'" + FYearId + "','" + UserId + "')";
+                    // SQL style 103 reads the text as dd/mm/yyyy, so the date is written in that
+                    // order whatever the current culture.
+                    str = "insert into SectionDtls(secNo,SecName,transDt,FyearID,UserId)values('1','NA',convert(date,'" + System.DateTime.Now.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "')";
                     objdal.dtTransaction.Rows.Add(new object[] { str });
                     objdal.InsertUpdateDeleteData(objdal.dtTransaction);
                 } // chk if code exists or not
@@ -366,20 +366,16 @@ namespace HotelAndBar_V1
                     if (dtStockDay.Rows.Count > 0)
                     {
                         DateTime TransDate = Convert.ToDateTime(dtStockDay.Rows[0]["TransDt"]);
-                        // Compares only the date part by cutting the culture-formatted text after
-                        // 11 characters. With a dd/MM/yyyy short date, "dd/MM/yyyy hh:mm:ss"
-                        // becomes "dd/MM/yyyy ". This relies on a 10-character date followed by a
-                        // space. Remove throws when the text is shorter than 11 characters.
-                        if ((Convert.ToString(TransDate).Remove(11)) != (Convert.ToString(BusinessDayStartTime).Remove(11)))
+                        // Compares only the date part with the business day.
+                        if (TransDate.Date != BusinessDayStartTime.Date)
                         {
-                            // TransDt is the clock's current date, while the check above compares
-                            // against BusinessDayStartTime.
-                            str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + System.DateTime.Now.ToString() + "',103),'" + FYearId + "','" + UserId + "') ";
+                            // TransDt is the business day, the date the check above compares with.
+                            str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                         }
                     }
                     else
                     {
-                        str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + System.DateTime.Now.ToString() + "',103),'" + FYearId + "','" + UserId + "') ";
+                        str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                     }
                 }
                 // All queued inserts go to the database as one batch in a single call. Nothing is
@@ -406,14 +402,14 @@ namespace HotelAndBar_V1
                     if (dtStockDay.Rows.Count > 0)
                     {
                         DateTime TransDate = Convert.ToDateTime(dtStockDay.Rows[0]["TransDt"]);
-                        if ((Convert.ToString(TransDate).Remove(11)) != (Convert.ToString(BusinessDayStartTime).Remove(11)))
+                        if (TransDate.Date != BusinessDayStartTime.Date)
                         {
-                            str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + System.DateTime.Now.ToString() + "',103),'" + FYearId + "','" + UserId + "') ";
+                            str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                         }
                     }
                     else
                     {
-                        str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + System.DateTime.Now.ToString() + "',103),'" + FYearId + "','" + UserId + "') ";
+                        str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                     }
                 }
                 if (str1Counter != string.Empty)

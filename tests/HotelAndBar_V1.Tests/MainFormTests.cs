@@ -75,6 +75,52 @@ namespace HotelAndBar_V1.Tests
             Assert.Single(Directory.GetFiles(folder, "*.tfbackup.zip").Except(before));
         }
 
+        // Each load carries every active product's stock into the business day once: loading again
+        // the same day adds no StockDayClosing row, before the day's end time (business day
+        // yesterday) and on a machine whose culture writes dates its own way (Thai: Buddhist years).
+        [Fact]
+        public void LoadingTwiceClosesTheStockOfTheBusinessDayOnce()
+        {
+            string f = DataAccessClass._FYearId;
+            FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=1, FromTime='23:59:59', ToTime='23:59:59' WHERE FyearID=@f", "@f", f);
+            try
+            {
+                Assert.Equal(new[] { DateTime.Today.AddDays(-1) }, StockDaysAfterTwoLoads());
+            }
+            finally
+            {
+                FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=0, FromTime='00:00:00', ToTime='23:59:59' WHERE FyearID=@f", "@f", f);
+            }
+
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Assert.Equal(new[] { DateTime.Today }, StockDaysAfterTwoLoads());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        // A new active product, MainForm loaded twice: the days of its StockDayClosing rows.
+        static DateTime[] StockDaysAfterTwoLoads()
+        {
+            string code = "SD" + FormDriver.Tag();
+            FormDriver.Exec("INSERT INTO ProductDtls (GoodsCode, ItemCode, Itemname, Flag) VALUES ((SELECT ISNULL(MAX(GoodsCode),0)+1 FROM ProductDtls), @c, @c, 'A')", "@c", code);
+            try
+            {
+                Close(Open());
+                Close(Open());
+                return FormDriver.Query("SELECT TransDt FROM StockDayClosing WHERE ItemCode=@c", "@c", code).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDateTime(r[0])).ToArray();
+            }
+            finally
+            {
+                FormDriver.Exec("DELETE FROM StockDayClosing WHERE ItemCode=@c; DELETE FROM StockDayClosingCounter WHERE ItemCode=@c; DELETE FROM ProductDtls WHERE ItemCode=@c", "@c", code);
+            }
+        }
+
         static MainForm Open()
         {
             MainForm main = new MainForm();
