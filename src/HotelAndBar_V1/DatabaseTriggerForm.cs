@@ -363,10 +363,12 @@ namespace HotelAndBar_V1
                     // ActionType column for the text 'Insert', 'Update' or 'Delete'.
                     LogTableName = tableName + "Log";
                     // Each row looks like ",@Name   nvarchar", with LENGTH "(50)" for character
-                    // columns. The LENGTH value is NULL where no maximum length exists, and
-                    // Convert.ToString then gives an empty string.
+                    // columns, "(MAX)" for max columns and "(18,2)" for decimal columns. The LENGTH
+                    // value is NULL where no length exists, and Convert.ToString then gives an
+                    // empty string.
                     str = "select ',@'+convert(varchar(250),column_name) +'   '+convert(varchar(250),DATA_TYPE) AS VariableAndDataType, " +
-                          "'('+CONVERT(VARCHAR(250),CHARACTER_MAXIMUM_LENGTH)+')' AS LENGTH " +
+                          "CASE WHEN CHARACTER_MAXIMUM_LENGTH=-1 THEN '(MAX)' WHEN DATA_TYPE IN ('decimal','numeric') THEN '('+CONVERT(VARCHAR(250),NUMERIC_PRECISION)+','+CONVERT(VARCHAR(250),NUMERIC_SCALE)+')' " +
+                          "ELSE '('+CONVERT(VARCHAR(250),CHARACTER_MAXIMUM_LENGTH)+')' END AS LENGTH " +
                           "from INFORMATION_SCHEMA.columns where TABLE_NAME='" + BaseTableName.Replace("'", "''") + "'";
                     DataTable dtVariableAndDataType = objdal.GetDataTable(str);
                     if (dtVariableAndDataType.Rows.Count > 0)
@@ -454,9 +456,8 @@ namespace HotelAndBar_V1
                         return;
                     }
 
-                    // The variables are filled from inserted and then from deleted. Selecting from
-                    // an empty pseudo-table leaves the variables unchanged, so Insert and Delete
-                    // rows log the row that is present. An Update row logs the values from before
+                    // Every row a statement changed is logged: Insert rows from inserted, Update
+                    // and Delete rows from deleted, so an Update row logs the values from before
                     // the change.
                     str = "CREATE TRIGGER [trg_" + BaseTableName + "] ON [" + BaseTableName + "] AFTER INSERT, UPDATE, DELETE AS " +
                             "BEGIN " +
@@ -464,15 +465,15 @@ namespace HotelAndBar_V1
 
                             "IF EXISTS( SELECT * FROM inserted) AND NOT EXISTS (SELECT * FROM deleted) " +
                             "BEGIN " +
-                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) Values(" + InsertValues + ",'Insert' ) " +
+                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) SELECT " + InsertVariables + ",'Insert' FROM inserted " +
                             "END     " +
                             "IF EXISTS( SELECT * FROM inserted) AND EXISTS (SELECT * FROM deleted) " +
                             "BEGIN " +
-                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) Values(" + InsertValues + ",'Update' ) " +
+                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) SELECT " + InsertVariables + ",'Update' FROM deleted " +
                             "END      " +
                             "IF EXISTS( SELECT * FROM deleted) AND NOT EXISTS (SELECT * FROM inserted) " +
                             "BEGIN " +
-                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) Values(" + InsertValues + ",'Delete' ) " +
+                            "INSERT INTO " + LogTableName + " (" + InsertVariables + ",ActionType) SELECT " + InsertVariables + ",'Delete' FROM deleted " +
                             "END " +
                             "END ";
 

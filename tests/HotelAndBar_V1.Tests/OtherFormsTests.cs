@@ -99,6 +99,35 @@ namespace HotelAndBar_V1.Tests
         }
 
         [Fact]
+        public void DatabaseTrigger_LogsEveryRowAStatementChangesWithMaxAndDecimalColumns()
+        {
+            TestDb.Ensure();
+            string table = "Amt" + Tag();
+            Exec("CREATE TABLE [" + table + "] (Id int NULL, Note nvarchar(max) NULL, Amt decimal(10,2) NULL)");
+            Exec("CREATE TABLE [" + table + "Log] (Id int NULL, Note nvarchar(max) NULL, Amt decimal(10,2) NULL, ActionType nvarchar(10) NULL)");
+            Exec("INSERT INTO [" + table + "] (Id, Note, Amt) VALUES (1, 'a', 12.34)");
+            Exec("INSERT INTO [" + table + "] (Id, Note, Amt) VALUES (2, 'b', 5.5)");
+            var form = new DatabaseTriggerForm();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                var tables = (DataTable)Ctl<DataGridView>(form, "dgvTableName").DataSource;
+                foreach (DataRow r in tables.Rows.Cast<DataRow>().Where(r => (string)r["TABLE_NAME"] != table).ToList()) tables.Rows.Remove(r);
+                Assert.Contains("Trigger Created successfully.", Dialogs.Run(() => Ctl<Button>(form, "btnCreateTrigger").PerformClick(), yes: true));
+                Exec("UPDATE [" + table + "] SET Amt = Amt + 1");
+                var log = Query("SELECT Id, Note, Amt, ActionType FROM [" + table + "Log] ORDER BY Id").Rows.Cast<DataRow>()
+                    .Select(r => r["Id"] + " " + r["Note"] + " " + Convert.ToDecimal(r["Amt"]).ToString("0.00") + " " + r["ActionType"]);
+                Assert.Equal(new[] { "1 a 12.34 Update", "2 b 5.50 Update" }, log);
+            }
+            finally
+            {
+                form.Close();
+                Exec("DROP TABLE [" + table + "]");
+                Exec("DROP TABLE [" + table + "Log]");
+            }
+        }
+
+        [Fact]
         public void DatabaseTrigger_AddColumnWithAllowNullsNoGivesANotNullColumn()
         {
             TestDb.Ensure();
