@@ -272,6 +272,10 @@ namespace HotelAndBar_V1
                     return verify;
                 }
 
+                // Extracted before the safety backup, whose retention may delete the chosen
+                // package from the backup folder.
+                extractFolder = ExtractPackage(packagePath);
+
                 // The safety backup must succeed before anything is touched. Its path is kept so
                 // every later failure message points to it.
                 BackupResult safety = BackupNow("pre-restore");
@@ -281,7 +285,6 @@ namespace HotelAndBar_V1
                 }
                 safetyBackup = safety.FilePath;
 
-                extractFolder = ExtractPackage(packagePath);
                 BackupManifest manifest = ReadManifest(extractFolder);
                 DbInfo db = ReadDbInfo();
 

@@ -251,6 +251,32 @@ namespace HotelAndBar_V1.Tests
             Assert.Single(Query("SELECT PaymentType FROM PaymentType WHERE PaymentType=@t", "@t", tag).Rows);
         }
 
+        // The pre-restore safety backup's retention, kept here to one package, drops the chosen one.
+        [Fact]
+        public void DatabaseBackup_RestoresAPackageTheSafetyBackupsRetentionDrops()
+        {
+            TestDb.Ensure();
+            var service = new DatabaseBackupService();
+            BackupSettings settings = service.LoadSettings();
+            int days = settings.RetentionDays, months = settings.RetentionMonthlyCount;
+            settings.RetentionDays = 1;
+            settings.RetentionMonthlyCount = 1;
+            service.SaveSettings(settings);
+            try
+            {
+                string package = service.BackupNow("test").FilePath;
+                BackupResult restored = service.RestoreBackup(package);
+                Assert.True(restored.Success, restored.Message);
+            }
+            finally
+            {
+                settings.RetentionDays = days;
+                settings.RetentionMonthlyCount = months;
+                service.SaveSettings(settings);
+                SqlConnection.ClearAllPools();
+            }
+        }
+
         [Fact]
         public void DatabaseBackup_ShowRestorePasswordAsksForAnAdmin()
         {
