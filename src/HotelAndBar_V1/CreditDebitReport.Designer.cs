@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -68,8 +69,8 @@ namespace HotelAndBar_V1
 			this.dataGridViewReport.Refresh();
 			string text = this.dateTimePickerFromDate.Text;
 			string text2 = this.dateTimePickerToDate.Text;
-			DateTime d = Convert.ToDateTime(text);
-			DateTime d2 = Convert.ToDateTime(text2);
+			DateTime d = this.dateTimePickerFromDate.Value.Date;
+			DateTime d2 = this.dateTimePickerToDate.Value.Date;
 			if (d > d2)
 			{
 				MessageBox.Show("Please select valid date.");
@@ -80,7 +81,7 @@ namespace HotelAndBar_V1
 				MessageBox.Show("Please select date.");
 				return;
 			}
-			string text3 = "select Dayid,subhead,d.AccType,Amount,Paymode,Remark,BankDtls,ChequeDtls,d.TransDt from DayBook d inner join subhead s on d.SubId=s.SubId where d.Flag='A' and d.TransDt between Convert(date,'" + d + "',103) and Convert(date,'" + d2 + "',103)";
+			string text3 = "select Dayid,subhead,d.AccType,Amount,Paymode,Remark,BankDtls,ChequeDtls,d.TransDt from DayBook d inner join subhead s on d.SubId=s.SubId where d.Flag='A' and d.TransDt between Convert(date,'" + d.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(date,'" + d2.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)";
 			if (this.ddlSubhead.Text != "--Select--")
             {
 				text3 = text3 + " and d.subid=N'" + Convert.ToString(this.ddlSubhead.SelectedValue).Replace("'", "''") + "' ";
@@ -106,7 +107,7 @@ namespace HotelAndBar_V1
 						dataRow["Remark"].ToString()+"",
 						dataRow["BankDtls"].ToString()+"",
 						dataRow["ChequeDtls"].ToString()+"",
-						dataRow["TransDt"].ToString().Remove(11)
+						Convert.ToDateTime(dataRow["TransDt"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)
 					});
 				}
 				string[] alignments = new string[]
@@ -168,6 +169,10 @@ namespace HotelAndBar_V1
 			this.rd.Load(path2);
 			DayBookReport dayBookReport = new DayBookReport();
 			DayBookDataSet dataSource = this.getQuoData();
+			if (dataSource == null)
+			{
+				return;
+			}
 			TextObject textObject = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text2"];
 			textObject.Text = this.dateTimePickerFromDate.Text;
 			TextObject textObject2 = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text6"];
@@ -188,9 +193,9 @@ namespace HotelAndBar_V1
 			{
 				this.fromDate = this.dateTimePickerFromDate.Text;
 				this.toDate = this.dateTimePickerToDate.Text;
-				DateTime dateTime = Convert.ToDateTime(this.dateTimePickerFromDate.Text.ToString());
-				this.OBlDate = Convert.ToString(dateTime.AddDays(-1.0));
-				DateTime dateTime2 = Convert.ToDateTime(this.dateTimePickerToDate.Text.ToString());
+				DateTime dateTime = this.dateTimePickerFromDate.Value.Date;
+				this.OBlDate = dateTime.AddDays(-1.0).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+				DateTime dateTime2 = this.dateTimePickerToDate.Value.Date;
 				string text = dateTime.Month.ToString();
 				string text2 = dateTime.Year.ToString();
 				string text3 = dateTime2.Month.ToString();
@@ -224,6 +229,7 @@ namespace HotelAndBar_V1
 							else
 							{
 								MessageBox.Show(" select Proper financial year.");
+								return null;
 							}
 						}
 					}
@@ -311,11 +317,13 @@ namespace HotelAndBar_V1
 				else
 				{
 					MessageBox.Show("Please select date.");
+					return null;
 				}
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message.ToString());
+				return null;
 			}
 			return this.dsPro;
 		}

@@ -277,6 +277,38 @@ namespace HotelAndBar_V1.Tests
             }
         }
 
+        // On a month-first machine the day-first range still finds its rows; a range across two
+        // financial years prints nothing.
+        [Fact]
+        public void CreditDebitReport_ListsTheRangeOnAMonthFirstMachineAndPrintsNothingAcrossFinancialYears()
+        {
+            TestDb.Ensure();
+            string head = "Head " + Tag();
+            Exec("INSERT INTO SubHead (SubHead) VALUES (@h)", "@h", head);
+            Exec("INSERT INTO DayBook (SubId, AccType, Amount, Paymode, TransDt, Flag) VALUES ((SELECT SubId FROM SubHead WHERE SubHead=@h), 'Credit', 250, 'By Cash', CONVERT(date,'15/01/2026',103), 'A')", "@h", head);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var form = new CreditDebitReport();
+            Dialogs.Run(() => { form.Show(); Application.DoEvents(); });
+            try
+            {
+                Ctl<DateTimePicker>(form, "dateTimePickerFromDate").Value = new DateTime(2026, 1, 13);
+                Ctl<DateTimePicker>(form, "dateTimePickerToDate").Value = new DateTime(2026, 5, 14);
+                Dialogs.Run(() => Ctl<Button>(form, "btnGenerateReport").PerformClick());
+                var grid = Ctl<DataGridView>(form, "dataGridViewReport");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["ACCOUNT NAME"].Value) == head && Convert.ToString(r.Cells["TRANS DATE"].Value) == "15/01/2026");
+
+                int viewers = Application.OpenForms.OfType<ReportViewer>().Count();
+                Assert.Equal(new[] { " select Proper financial year." }, Dialogs.Run(() => Ctl<Button>(form, "btnPrint").PerformClick()));
+                Assert.Equal(viewers, Application.OpenForms.OfType<ReportViewer>().Count());
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void DatabaseBackup_ShowRestorePasswordAsksForAnAdmin()
         {
