@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace HotelAndBar_V1
@@ -113,9 +114,10 @@ namespace HotelAndBar_V1
         private void RenderBottles(string filter)
         {
             flowLayout.SuspendLayout();
-            // Cleared controls are removed but not disposed, so each keystroke leaves the old
-            // bottles alive.
+            // The old bottles are disposed once removed, so a keystroke frees their handles.
+            Control[] oldBottles = flowLayout.Controls.Cast<Control>().ToArray();
             flowLayout.Controls.Clear();
+            foreach (Control oldBottle in oldBottles) oldBottle.Dispose();
 
             // This return skips ResumeLayout, so after a failed load the panel stays suspended.
             if (_stockData == null) return;

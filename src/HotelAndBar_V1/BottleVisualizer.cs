@@ -26,9 +26,8 @@ namespace HotelAndBar_V1
                 // Values outside 0..100 are clamped rather than rejected, so 150 draws a full body
                 // and -5 draws nothing.
                 _fillPercentage = Math.Max(0f, Math.Min(100f, value));
-                // Invalidate repaints the control but not the child panel that does the drawing,
-                // so a new level may not show until that panel repaints.
-                this.Invalidate(); // Trigger repaint
+                // The child panel does the drawing, so it is repainted along with the control.
+                this.Invalidate(true); // Trigger repaint
             }
         }
 

@@ -75,6 +75,37 @@ namespace HotelAndBar_V1.Tests
             Assert.Single(Directory.GetFiles(folder, "*.tfbackup.zip").Except(before));
         }
 
+        // BAR STOCK VISUALIZER: a search rebuilds the bottles and frees the old ones; a new level
+        // repaints the panel that draws the bottle.
+        [Fact]
+        public void BarStockSearchFreesTheOldBottlesAndANewLevelRepaintsTheBottle()
+        {
+            string name = "Rum " + FormDriver.Tag();
+            FormDriver.Exec("INSERT INTO ProductDtls (GoodsCode, ItemCode, Itemname, CatagoryName, Stock, Flag) VALUES ((SELECT ISNULL(MAX(GoodsCode),0)+1 FROM ProductDtls), @n, @n, 'Bar', 2.5, 'A')", "@n", name);
+            FormDriver.Exec("INSERT INTO RateMaster (GoodsCode, UnitCode, Rate, StockML) VALUES ((SELECT GoodsCode FROM ProductDtls WHERE ItemCode=@n), 1, 100, 750)", "@n", name);
+            BarStockVisualizer form = FormDriver.Open(new BarStockVisualizer());
+            try
+            {
+                FlowLayoutPanel flow = FormDriver.F<FlowLayoutPanel>(form, "flowLayout");
+                BottleVisualizer bottle = flow.Controls.OfType<BottleVisualizer>().Single(b => b.ItemName == name);
+                Assert.Equal(50f, bottle.FillPercentage);
+                Panel drawn = FormDriver.F<Panel>(bottle, "pnlBottleArea");
+                bool repainted = false;
+                drawn.Invalidated += (s, e) => repainted = true;
+                bottle.FillPercentage = 80f;
+                Assert.True(repainted);
+
+                FormDriver.F<TextBox>(form, "txtSearch").Text = name;
+                Assert.True(bottle.IsDisposed);
+                Assert.Equal(name, flow.Controls.OfType<BottleVisualizer>().Single().ItemName);
+            }
+            finally
+            {
+                form.Close();
+                FormDriver.Exec("DELETE FROM RateMaster WHERE GoodsCode=(SELECT GoodsCode FROM ProductDtls WHERE ItemCode=@n); DELETE FROM ProductDtls WHERE ItemCode=@n", "@n", name);
+            }
+        }
+
         // Each load carries every active product's stock into the business day once: loading again
         // the same day adds no StockDayClosing row, before the day's end time (business day
         // yesterday) and on a machine whose culture writes dates its own way (Thai: Buddhist years).
