@@ -85,6 +85,9 @@ namespace HotelAndBar_V1
             using (WebClient client = new WebClient())
             {
                 client.Headers[HttpRequestHeader.UserAgent] = "TableFlowOffline-OTA/1.0";
+                // The feed is UTF-8; without a charset header WebClient would use the system code
+                // page and the signed text would no longer match.
+                client.Encoding = Encoding.UTF8;
                 json = client.DownloadString(_feedUrl);
             }
 
