@@ -122,12 +122,13 @@ namespace HotelAndBar_V1
                         MnuStripItem.Text = System.DateTime.Now.ToString("dd/MM/yyyy") + "  " + System.DateTime.Now.ToString("hh:mm:ss tt");
                     }
 
-                    // Hourly sending fires only from a tick that lands in second 59 of minute 59,
-                    // and only when SMSInterval is "HOURS".
+                    // Hourly sending fires from the first tick in minute 59 of each hour, and only
+                    // when SMSInterval is "HOURS".
                     if (System.DateTime.Now.Minute == 59)
                     {
-                        if (System.DateTime.Now.Second == 59)
+                        if (smsLastCheckedHour != System.DateTime.Now.ToString("yyyyMMddHH"))
                         {
+                            smsLastCheckedHour = System.DateTime.Now.ToString("yyyyMMddHH");
                             if (objdal.CheckSmsApi() == true)
                             {
                                 if (SMSInterval == "HOURS")
@@ -144,14 +145,14 @@ namespace HotelAndBar_V1
                         int currentHour = System.DateTime.Now.Hour;
                         int currentMinute = System.DateTime.Now.Minute;
                         int currentSecond = System.DateTime.Now.Second;
-                        // Sends happen only in second 0 of a slot minute. Any other second clears
-                        // the per-second flag, so the next second 0 is allowed again. Two ticks
-                        // landing in the same second 0 send only once.
-                        if (currentSecond != 0)
+                        // Sends happen only in a slot minute (:00 or :30), whichever of its seconds
+                        // a tick lands in. Any other minute clears the flag, so the next slot is
+                        // allowed again. Two ticks in the same slot minute send only once.
+                        if (currentMinute != 0 && currentMinute != 30)
                         {
                             smsAlreadySentThisSecond = false;
                             // This return leaves the whole tick. Any code added after this block
-                            // would be skipped on every non-zero second.
+                            // would be skipped outside the slot minutes.
                             return;
                         }
                         if (smsAlreadySentThisSecond)
@@ -981,13 +982,14 @@ namespace HotelAndBar_V1
 
         #region ##### For Header ImgLogo Mouse Over #####
         /// <summary>
-        /// These are static, so the three-times-a-day state is shared by every MainForm instance.
-        /// It survives closing and reopening the form within the same process.
+        /// These are static, so the three-times-a-day and hourly state is shared by every MainForm
+        /// instance. It survives closing and reopening the form within the same process.
         /// </summary>
         static string smsLastSentDate = "";
         static int smsSentCountToday = 0;
         static string smsLastSentTimeSlot = "";
         static bool smsAlreadySentThisSecond = false;
+        static string smsLastCheckedHour = "";
 
         #endregion //Header
 
