@@ -725,8 +725,9 @@ namespace HotelAndBar_V1
                                             fo = new FunctionMaster();
                                         }
                                         // oldForm is shared with the F3 and F4 shortcuts, which
-                                        // close whatever it points to.
-                                        oldForm = fo;
+                                        // close whatever it points to: the form shown here.
+                                        fo.Dispose();
+                                        oldForm = frm;
                                         frm.Show();
                                         f = 1;
                                         AdminPermission.Permission = "No";
