@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
+using System.Globalization;
 using DataAccessLayer;
 
 namespace HotelAndBar_V1
@@ -651,7 +652,7 @@ namespace HotelAndBar_V1
             string query = "SELECT DISTINCT  PD.CatagoryName " +
                             ",SUM( BD.total )AS TOTAL, " +
                             "0 AS ItemCount FROM billdtls BD INNER JOIN ProductDtls PD ON BD.Itemname=PD.Itemname INNER JOIN UnitMaster um ON pd.UnitCode=um.UnitCode " +
-                            "WHERE BD.BILLDATE BETWEEN Convert(dateTIME,'" + fdate.ToString() + "',103) and Convert(dateTIME,'" + DateTime.Now.ToString() + "',103) " +
+                            "WHERE BD.BILLDATE BETWEEN Convert(dateTIME,'" + fdate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + tdate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) " +
                             "and PaymentMode<>'NC'  AND bd.Flag='A' AND Pd.Flag='A'   GROUP BY CatagoryName    ORDER  BY CatagoryName";
             dtCatName = objdal.GetDataTable(query);
             dtCatName.Columns["ItemCount"].ReadOnly = false;
@@ -662,7 +663,7 @@ namespace HotelAndBar_V1
                             ",SUM( BD.total )AS TOTAL, " +
                            "0 AS ItemCount FROM billdtls BD INNER JOIN ProductDtls PD ON BD.Itemname=PD.Itemname INNER JOIN UnitMaster um ON pd.UnitCode=um.UnitCode  " +
                            "inner join ProGroupMaster pg on pd.ProGroupId=pg.ProGroupId WHERE " +
-                           "BD.BILLDATE BETWEEN Convert(dateTIME,'" + fdate.ToString() + "',103) and Convert(dateTIME,'" + tdate.ToString() + "',103) " +
+                           "BD.BILLDATE BETWEEN Convert(dateTIME,'" + fdate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + tdate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "',103) " +
                            "and PaymentMode<>'NC'  AND bd.Flag='A' AND Pd.Flag='A'   GROUP BY CatagoryName ,ProGroupName   ORDER  BY CatagoryName,ProGroupName";
 
             dtGrName = objdal.GetDataTable(query);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
 using System.Management;
 using System.Management.Instrumentation;
@@ -17,11 +18,11 @@ namespace HotelAndBar_V1
         {
             try
             {
-                 // dt2 and dt3 come from the same text, so both query bounds are the same value.
-                 // Remove(11) keeps the first 11 characters of the current time as the culture
-                 // formats it, so the result depends on the machine's date format.
-                 string dt2 = System.Convert.ToString(DateTime.Now).Remove(11);
-                 string dt3 = System.Convert.ToString(DateTime.Now).Remove(11);
+                 // dt2 and dt3 come from the same text, so both query bounds are the same value:
+                 // today's date, written and read back in the machine's own date format. The SQL
+                 // gets them as dd/MM/yyyy, the order style 103 reads, whatever that format is.
+                 string dt2 = DateTime.Now.ToShortDateString();
+                 string dt3 = DateTime.Now.ToShortDateString();
 
 
                  DateTime dt4 = System.Convert.ToDateTime(dt2);
@@ -37,9 +38,9 @@ namespace HotelAndBar_V1
                  k += "inner join ProductDtls p on bd.Itemname=p.Itemname inner join UnitMaster u on p.UnitCode=u.UnitCode inner join ProGroupMaster pg on p.ProGroupId=pg.ProGroupId    ";
                  // Bills paid with mode 'NC' are left out of both the item totals and the discount
                  // sum.
-                 k += "where bd.Flag='A' and Billdate between Convert(dateTIME,'" + dt4 + "',103) and Convert(dateTIME,'" + dt5 + "',103)  and p.Flag='A' and bd.PaymentMode<>'NC'";
+                 k += "where bd.Flag='A' and Billdate between Convert(dateTIME,'" + dt4.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + dt5.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)  and p.Flag='A' and bd.PaymentMode<>'NC'";
 
-                 string BillDiscount = "select sum(Billdiscount) as BillDis from Bill where Flag='A' and Billdate between Convert(dateTIME,'" + dt4 + "',103) and Convert(dateTIME,'" + dt5 + "',103) and PaymentMode<>'NC' ";
+                 string BillDiscount = "select sum(Billdiscount) as BillDis from Bill where Flag='A' and Billdate between Convert(dateTIME,'" + dt4.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + dt5.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and PaymentMode<>'NC' ";
                  BillDiscount = clsUti.getvalue(BillDiscount);
                  if (BillDiscount == string.Empty)
                  {
@@ -63,8 +64,9 @@ namespace HotelAndBar_V1
                      {
                          // dr[1] is the QTY column. Only rows with a positive quantity raise the
                          // per-category and per-group counters that the printing loop later counts
-                         // down.
-                         if (System.Convert.ToInt32(dr[1]) > 0)
+                         // down. The counters are rebuilt on every page, so only the rows from
+                         // _Line on, the ones still to print, count.
+                         if (System.Convert.ToInt32(dr[1]) > 0 && dt.Rows.IndexOf(dr) >= _Line)
                          {
                              for (int i = 0; i < dtCatName.Rows.Count; i++)
                              {

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -75,6 +79,50 @@ namespace HotelAndBar_V1.Tests
         }
 
         static string RunningBill(string table) => Convert.ToString(Scalar("SELECT Billid FROM Bill WHERE TableNo=@p0 AND IsPaid=0", table));
+
+        // Prints every page of a print handler on 850x1100 paper drawn on a taller sheet (so ink
+        // past the paper's foot stays visible), with the margin's foot at marginBottom.
+        static List<Bitmap> PrintPages(BillGeneration f, string handler, int marginBottom)
+        {
+            typeof(BillGeneration).GetField("_Line", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 0);
+            var pages = new List<Bitmap>();
+            for (bool more = true; more && pages.Count < 20;)
+            {
+                var bmp = new Bitmap(850, 2500);
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    var e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, marginBottom - 100), new Rectangle(0, 0, 850, 1100), null);
+                    Assert.Empty(Dialogs.Run(() => Call(f, handler, null, e)));
+                    more = e.HasMorePages;
+                }
+                pages.Add(bmp);
+            }
+            return pages;
+        }
+
+        static bool Dark(Color c) => c.R < 128;
+
+        // Whether a page shows text, pixel for pixel, as DrawString draws it at a whole-number point.
+        static bool Shows(List<Bitmap> pages, string text, Font font)
+        {
+            using (var t = new Bitmap(400, 40))
+            {
+                using (var g = Graphics.FromImage(t)) { g.Clear(Color.White); g.DrawString(text, font, Brushes.Black, new Point(0, 0)); }
+                var ink = new List<Point>();
+                for (int y = 0; y < t.Height; y++) for (int x = 0; x < t.Width; x++) if (Dark(t.GetPixel(x, y))) ink.Add(new Point(x, y));
+                int x0 = ink.Min(q => q.X), x1 = ink.Max(q => q.X), y1 = ink.Max(q => q.Y);
+                var box = new List<Point>();
+                for (int y = ink[0].Y; y <= y1; y++) for (int x = x0; x <= x1; x++) box.Add(new Point(x, y));
+                Point o = ink[0];
+                foreach (var p in pages)
+                    for (int y = 0; y < 1300; y++)
+                        for (int x = 0; x < p.Width - 400; x++)
+                            if (Dark(p.GetPixel(x + o.X, y + o.Y)) && box.All(q => Dark(p.GetPixel(x + q.X, y + q.Y)) == Dark(t.GetPixel(q.X, q.Y))))
+                                return true;
+            }
+            return false;
+        }
 
         [Fact]
         public void KotIsSavedForTheTableWithItsRunningBill()
@@ -513,6 +561,41 @@ namespace HotelAndBar_V1.Tests
                 Assert.Contains(code, codes.Cast<string>());
             }
             finally { f.Close(); }
+        }
+
+        [Fact]
+        public void DailyItemReportPrintsTheSubtotalOfAGroupSplitOverPagesInAnyDateFormat()
+        {
+            TestDb.Ensure();
+            int n = ++seq;
+            string group = "G" + n, cat = "RC" + n;
+            Scalar("INSERT INTO ProGroupMaster (ProGroupName,Flag) VALUES (@p0,'A')", group);
+            object gid = Scalar("SELECT ProGroupId FROM ProGroupMaster WHERE ProGroupName=@p0", group);
+            for (int i = 0; i < 30; i++)
+            {
+                Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,CatagoryName,UnitCode,CounterRate,ProGroupId,Flag) SELECT ISNULL(MAX(GoodsCode),0)+1,@p0,@p1,@p2,1,50,@p3,'A' FROM ProductDtls", "RP" + n + "_" + i, "RPT " + n + " " + i, cat, gid);
+                Scalar("INSERT INTO BillDtls (Billid,BillNo,Itemname,Qty,UOM,PricePerUnit,Total,Billdate,Flag,PaymentMode) VALUES (-1,0,@p0,1,'1',50,50,@p1,'A','Cash')", "RPT " + n + " " + i, DateTime.Today);
+            }
+            var f = OpenForm();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // 30 rows of the group over pages of about 14 rows: its subtotal (category name in
+                // bold) still prints after its last row.
+                Assert.True(Shows(PrintPages(f, "printDocument1_PrintPage", 300), cat, F<Font>(f, "font10B")));
+                // The same on machines that write dates month first or in the Buddhist era.
+                foreach (string name in new[] { "en-US", "th-TH" })
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+                    Assert.True(Shows(PrintPages(f, "printDocument1_PrintPage", 300), cat, F<Font>(f, "font10B")));
+                }
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                // The category count of a past day holds only that day's bills.
+                Scalar("INSERT INTO BillDtls (Billid,BillNo,Itemname,Qty,UOM,PricePerUnit,Total,Billdate,Flag,PaymentMode) VALUES (-1,0,@p0,1,'1',50,70,@p1,'A','Cash')", "RPT " + n + " 0", DateTime.Today.AddDays(-1));
+                Call(f, "CountCategoryName", DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-1));
+                Assert.Equal(70d, Convert.ToDouble(F<DataTable>(f, "dtCatName").Select("CatagoryName='" + cat + "'")[0]["TOTAL"]));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; f.Close(); }
         }
     }
 }
