@@ -20,6 +20,9 @@ namespace HotelAndBar_V1
     {
         #region Print Handlers
 
+        // A category's running quantity and subtotal, kept from page to page of one bill.
+        double qty = 0; double subTot = 0;
+
         private void BillPrintBarItemFirst(object sender, PrintPageEventArgs e)
         {
             double pageY; int tableRowY, dateRowY, headerLineY, columnHeaderY, columnLineY, itemStartY, headerSeparatorY,
@@ -30,9 +33,10 @@ namespace HotelAndBar_V1
              parcelX, tableNoX, billNoX, dateX, billIdX, leftBarY, rightBarY, topRuleY, bottomRuleY, leftBarX, rightBarX,
              topRuleX, bottomRuleX, netTotalX, counterNoX, cashierX, footerWrapLength, headerWrapLength, timeX, itemRowCount;
 
-            DataTable dt; double qty = 0; double subTot = 0;
+            DataTable dt;
             try
             {
+                if (_Line == 0) { qty = 0; subTot = 0; }
                 pageY = e.MarginBounds.Top + (0);
                 tableRowY = (0); dateRowY = (0); headerLineY = (0); columnHeaderY = (0); columnLineY = (0); itemStartY = (0); headerSeparatorY = (0);
                 customerNameY = (0); customerPhoneY = (0); wrappedItemHeight = (0); itemLineHeight = (0); paperWidth = (0); companyNameOffset = (0); maxItemNameLength = (0);
@@ -489,14 +493,14 @@ namespace HotelAndBar_V1
                 dt = objdal.GetDataTable(categoryQuery);
                 dt.Columns["ItemCount"].ReadOnly = false;
 
-                // Every grid row adds to its category's count, including rows skipped by the
-                // completeness check above. Rows whose CatName matches no listed category add
-                // nothing.
+                // Every grid row still to print (from _Line on; the count is rebuilt on each page)
+                // adds to its category's count, including rows skipped by the completeness check
+                // above. Rows whose CatName matches no listed category add nothing.
                 foreach (DataGridViewRow dgr in dgvbilldtls.Rows)
                 {
                     for (int catIndex = 0; catIndex < dt.Rows.Count; catIndex++)
                     {
-                        if (Convert.ToString(dt.Rows[catIndex]["CatagoryName"]) == Convert.ToString(dgr.Cells["CatName"].Value))
+                        if (dgr.Index >= _Line && Convert.ToString(dt.Rows[catIndex]["CatagoryName"]) == Convert.ToString(dgr.Cells["CatName"].Value))
                         {
                             int ItemValue = Convert.ToInt32(dt.Rows[catIndex]["ItemCount"]) + 1;
                             dt.Rows[catIndex].SetField<int>("ItemCount", ItemValue);
@@ -551,10 +555,9 @@ namespace HotelAndBar_V1
                 for (; _Line < lineCount; _Line = _Line + 1)
                 {
                     srNo = _Line + 1;
-                    // pageY advances a fixed 14.3 per item, whatever height the row actually took.
-                    // A wrapped name or a bar item with a unit line uses more vertical space than
-                    // pageY counts, so the page break follows the item count rather than the real
-                    // ink position.
+                    // pageY is where the next row is drawn: after each row it follows the real
+                    // height the row took (a wrapped name or a bar item with a unit line takes
+                    // more), so the page breaks once rows reach the bottom margin.
                     if (pageY > e.MarginBounds.Bottom)
                     {
                         // Setting flagPrint to "false" makes the next PrintPage call skip the shop
@@ -819,9 +822,8 @@ namespace HotelAndBar_V1
 
                                 // A category's subtotal prints only after all of its rows have
                                 // printed. Its rows therefore need to sit next to each other in
-                                // the grid for the block to follow them. qty and subTot are method
-                                // locals, so on a multi-page bill they restart at 0 on each new
-                                // page.
+                                // the grid for the block to follow them. qty and subTot are fields,
+                                // so on a multi-page bill they carry the rows of earlier pages.
                                 if (dt.Rows[catIndex]["ItemCount"].ToString() == "0" && dt.Rows[catIndex]["CatagoryName"].ToString() == catname)
                                 {
                                     e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + (0) + itemStartY + 9));
@@ -841,9 +843,8 @@ namespace HotelAndBar_V1
                         }
                     }
 
-                    // This is the page-break counter only. The vertical drawing position comes
-                    // from lineOffset.
-                    pageY = pageY + 14.3;
+                    // The page-break position follows the drawing position, lineOffset.
+                    pageY = itemStartY + lineOffset;
                 }
                 // This is reached only after the last row. Totals, tax and footer therefore always
                 // print on the final page, after the items.

@@ -597,5 +597,34 @@ namespace HotelAndBar_V1.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; f.Close(); }
         }
+
+        [Fact]
+        public void CategoryWiseBillOverTwoPagesStaysOnThePaperAndTotalsTheWholeCategory()
+        {
+            var (table, item) = NewTableAndItem();
+            // A short category name, so its subtotal line's name stays clear of the quantity.
+            Scalar("UPDATE ProductDtls SET CatagoryName='X' WHERE Itemname=@p0", item);
+            var f = OpenForm();
+            try
+            {
+                foreach (var v in new[] { ("BillPrintFormat", "CATEGORY WISE"), ("BillItemFont", "12"), ("PrinterForBill", "") })
+                    typeof(BillGeneration).GetField(v.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v.Item2);
+                var g = F<DataGridView>(f, "dgvbilldtls");
+                for (int i = 0; i < 40; i++)
+                    g.Rows.Add();
+                foreach (DataGridViewRow r in g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                    foreach (var c in new[] { ("dgvbilldtlsItemCode", (object)("BG" + item.Substring(8))), ("dgvbilldtlsItemName", item), ("dgvbilldtlsUom", "1"), ("UomDescBill", ""), ("dgvbilldtlsRate", "10"), ("dgvbilldtlsQty", "1"), ("dgvbilldtlsSubTotal", "10"), ("CatName", "X") })
+                        r.Cells[c.Item1].Value = c.Item2;
+                var pages = PrintPages(f, "DVPrintDocument_PrintPage", 1000);
+                // Rows of 30 at font 12 break the page at the bottom margin: nothing past the paper.
+                Assert.True(pages.Count > 1);
+                foreach (var p in pages)
+                    for (int y = 1100; y < p.Height; y += 2) for (int x = 0; x < p.Width; x += 2) Assert.False(Dark(p.GetPixel(x, y)));
+                // The category's subtotal, after its last row, counts the rows of both pages.
+                Assert.True(Shows(pages, "Qty : 40", F<Font>(f, "font10B")));
+                Assert.True(Shows(pages, "Total : 400", F<Font>(f, "font10B")));
+            }
+            finally { f.Close(); }
+        }
     }
 }
