@@ -1077,6 +1077,7 @@ namespace HotelAndBar_V1
             catch (Exception yz)
             {
                 DataAccessLayer.DataAccessClass.SendExcepToDB(yz);
+                MessageBox.Show(yz.Message);
             }
         }
 
