@@ -256,8 +256,8 @@ namespace HotelAndBar_V1
                             headerRows[headerIndex] = headerReader.ReadLine();
                             if (headerRows[headerIndex] == null) { break; }
                             // BillHeader is overwritten line by line, so after this loop it holds
-                            // only the last line, not the configured text. The checks on
-                            // BillHeader further down still see it as non-empty.
+                            // only the last line (its last piece, if wrapped), not the configured
+                            // text. The checks on BillHeader further down still see it as non-empty.
                             BillHeader = headerRows[headerIndex];
 
                             if (BillHeader.Length > headerWrapLength)
@@ -268,8 +268,10 @@ namespace HotelAndBar_V1
                                     string headerPart1 = BillHeader.Substring((0), (headerWrapLength - 1)).ToString();
                                     string headerPart2 = BillHeader.Substring((headerWrapLength - 1)).ToString();
                                     e.Graphics.DrawString(headerPart1, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0)));
-                                    e.Graphics.DrawString(headerPart2, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0) + 15));
-                                    remaining = remaining - headerWrapLength;
+                                    // A rest still too long is split again on the next pass.
+                                    if (headerPart2.Length <= headerWrapLength) { e.Graphics.DrawString(headerPart2, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0) + 15)); }
+                                    BillHeader = headerPart2;
+                                    remaining = BillHeader.Length;
                                     billHeaderY = billHeaderY + 15;
                                 }
                             }
@@ -1035,9 +1037,7 @@ namespace HotelAndBar_V1
                             BillFooter = footerRows[footerIndex];
                             // Lines longer than the wrap length are cut at wrapLength-1. Example:
                             // wrap 40 and a 50-character line give 39 characters, then 11 on the
-                            // next line. For lines of more than twice the limit, the second piece
-                            // still holds everything after character 39, and the loop redraws the
-                            // same two pieces a line lower on each pass.
+                            // next line. A longer rest is cut again, 39 characters a line.
                             if (BillFooter.Length > footerWrapLength)
                             {
                                 int remaining = BillFooter.Length;
@@ -1046,8 +1046,10 @@ namespace HotelAndBar_V1
                                     string footerPart1 = BillFooter.Substring((0), (footerWrapLength - 1)).ToString();
                                     string footerPart2 = BillFooter.Substring((footerWrapLength - 1)).ToString();
                                     e.Graphics.DrawString(footerPart1, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY));
-                                    e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY + 15));
-                                    remaining = remaining - footerWrapLength;
+                                    // A rest still too long is split again on the next pass.
+                                    if (footerPart2.Length <= footerWrapLength) { e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY + 15)); }
+                                    BillFooter = footerPart2;
+                                    remaining = BillFooter.Length;
                                     footerY = footerY + 15;
                                 }
                             }
