@@ -642,8 +642,10 @@ namespace HotelAndBar_V1
                 pd.PrintPage += new PrintPageEventHandler(printDocument1_PrintPage);
                 pd.Print();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DataAccessClass.SendExcepToDB(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 
