@@ -212,12 +212,14 @@ public class CommonUtility
     ///</summary>
     public int getcount(string str)
     {
-        SqlConnection con = new SqlConnection(sDecrpt);
-        SqlCommand cmd = new SqlCommand(str, con);
-        con.Open();
-        int count = Convert.ToInt32(cmd.ExecuteScalar());
-        con.Close();
-        return count;
+        using (SqlConnection con = new SqlConnection(sDecrpt))
+        {
+            SqlCommand cmd = new SqlCommand(str, con);
+            con.Open();
+            int count = Convert.ToInt32(cmd.ExecuteScalar());
+            con.Close();
+            return count;
+        }
     }
 
     ///<summary>
@@ -225,13 +227,15 @@ public class CommonUtility
     ///</summary>
     public string getvalue(string str)
     {
-        SqlConnection con = new SqlConnection(sDecrpt);
-        con.Close();
-        SqlCommand cmd = new SqlCommand(str, con);
-        con.Open();
-        string username = Convert.ToString(cmd.ExecuteScalar());
-        con.Close();
-        return username;
+        using (SqlConnection con = new SqlConnection(sDecrpt))
+        {
+            con.Close();
+            SqlCommand cmd = new SqlCommand(str, con);
+            con.Open();
+            string username = Convert.ToString(cmd.ExecuteScalar());
+            con.Close();
+            return username;
+        }
     }
 
     ///<summary>
