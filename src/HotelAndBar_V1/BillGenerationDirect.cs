@@ -500,11 +500,13 @@ namespace HotelAndBar_V1
                 // The count column comes from a constant in the query and may be read-only. The
                 // flag is cleared so SetField can update it.
                 dt.Columns["ItemCount"].ReadOnly = false;
-                // This counts every grid row by category name, including rows the completeness
-                // test above skipped. The totals must match the rows actually printed for a
-                // subtotal to appear.
+                // This counts the grid rows still to print (from `_Line` on, so a later page
+                // leaves out the rows of the pages before) by category name, including rows the
+                // completeness test above skipped. The totals must match the rows actually
+                // printed for a subtotal to appear.
                 foreach (DataGridViewRow Grow in dgvCounter.Rows)
                 {
+                    if (Grow.Index < _Line) continue;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         if (Convert.ToString(dt.Rows[i]["CatagoryName"]) == Convert.ToString(Grow.Cells[ColumnCateName].Value))
@@ -561,10 +563,11 @@ namespace HotelAndBar_V1
                 for (; _Line < maxcount; _Line++)
                 {
                     printcount = _Line + 1;
-                    // The page-break test uses `y`, which grows by a fixed 14.3 per row and never
-                    // by `NextY`. Breaking ends the page before this row is drawn, and the row is
-                    // drawn first on the next page.
-                    if (y > e.MarginBounds.Bottom)
+                    // The page-break test uses `y`, where this row starts on the page (below the
+                    // header and the rows drawn so far). Its text starts a line down (up to cxby)
+                    // and takes up to RowSpaceWrap, so a row that would not end above the bottom
+                    // margin ends the page before it is drawn, and is drawn first on the next page.
+                    if (y + cxby + RowSpaceWrap > e.MarginBounds.Bottom)
                     {
 
                         // Setting "false" makes the next page skip the header and start at the top
@@ -774,8 +777,8 @@ namespace HotelAndBar_V1
                     }
 
                     // In "CATEGORY WISE" the per-category counter in `dt` counts down. When it
-                    // reaches 0, the category's last row has printed, so the subtotal block is
-                    // drawn and the running qty and total are cleared.
+                    // reaches 0, the category's last row has printed, so the category's qty and
+                    // total are summed, the subtotal block is drawn and the sums are cleared.
                     if (BillPrintFormat == "CATEGORY WISE")
                     {
                         for (int a = 0; a < dt.Rows.Count; a++)
@@ -788,8 +791,6 @@ namespace HotelAndBar_V1
                                 {
                                     int cnt = Convert.ToInt32(dt.Rows[a]["ItemCount"]) - 1;
                                     dt.Rows[a].SetField("ItemCount", cnt);
-                                    RefQty += Convert.ToDouble(dgvCounter.Rows[_Line].Cells[ColumnQty].Value);
-                                    RefTotal += Convert.ToDouble(dgvCounter.Rows[_Line].Cells[ColumnSubTotal].Value);
                                 }
 
                                 // The compare is against the string "0". A counter that goes
@@ -797,6 +798,17 @@ namespace HotelAndBar_V1
                                 // that category.
                                 if (dt.Rows[a]["ItemCount"].ToString() == "0" && dt.Rows[a]["CatagoryName"].ToString() == CatName)
                                 {
+                                    // The category's rows need not stand together and may be on
+                                    // earlier pages, so its qty and total are summed from all the
+                                    // rows printed so far.
+                                    for (int r = 0; r <= _Line; r++)
+                                    {
+                                        if (Convert.ToString(dgvCounter.Rows[r].Cells[ColumnCateName].Value) == CatName)
+                                        {
+                                            RefQty += Convert.ToDouble(dgvCounter.Rows[r].Cells[ColumnQty].Value);
+                                            RefTotal += Convert.ToDouble(dgvCounter.Rows[r].Cells[ColumnSubTotal].Value);
+                                        }
+                                    }
                                     e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, HeaderStartY + NextY + 9));
                                     e.Graphics.DrawString(CatName, font10B, Brushes.Black, new Point(ColName, HeaderStartY + NextY + 20));
                                     e.Graphics.DrawString("    Qty : " + RefQty.ToString(), font10B, Brushes.Black, new Point(ColQty1, HeaderStartY + NextY + 20));
@@ -813,7 +825,7 @@ namespace HotelAndBar_V1
                     }
 
 
-                    y += 14.3;
+                    y = HeaderStartY + NextY;
 
                 }
 

@@ -23,7 +23,7 @@ namespace HotelAndBar_V1.Tests
 
         // An active product with a barcode, a 1-4 character item code, counter rate and one
         // (default) rate row on the seeded unit 1.
-        static (string item, string code, string barcode) NewProduct(double rate)
+        static (string item, string code, string barcode) NewProduct(double rate, string category = "Restaurant", string name = "CTR ITEM ")
         {
             TestDb.Ensure();
             foreach (string c in new[] { "1", "2" })
@@ -33,8 +33,8 @@ namespace HotelAndBar_V1.Tests
             string code = (goods % 9000 + 1000).ToString();
             while (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ProductDtls WHERE ItemCode=@p0", code)) > 0)
                 code = (Convert.ToInt32(code) % 9000 + 1001).ToString();
-            string item = "CTR ITEM " + tag, barcode = "77" + tag;
-            Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,ShortName,CatagoryName,UnitCode,UomDesc,CounterRate,Barcode,Flag) VALUES (@p0,@p1,@p2,@p2,'Restaurant',1,'PLATE',@p3,@p4,'A')", goods, code, item, rate, barcode);
+            string item = name + tag, barcode = "77" + tag;
+            Scalar("INSERT INTO ProductDtls (GoodsCode,ItemCode,Itemname,ShortName,CatagoryName,UnitCode,UomDesc,CounterRate,Barcode,Flag) VALUES (@p0,@p1,@p2,@p2,@p5,1,'PLATE',@p3,@p4,'A')", goods, code, item, rate, barcode, category);
             Scalar("INSERT INTO RateMaster (GoodsCode,UnitCode,Rate,DefaultUom) VALUES (@p0,1,@p1,1)", goods, rate);
             return (item, code, barcode);
         }
@@ -190,6 +190,99 @@ namespace HotelAndBar_V1.Tests
                 string fy = new DataAccessLayer.DataAccessClass().FYearId;
                 Assert.Equal(wanted, Convert.ToBoolean(Scalar("SELECT ShowTNC FROM BillConfig WHERE FyearID=@p0", fy)));
                 Assert.Equal("SB" + tag, Convert.ToString(Scalar("SELECT BarcodeForSaveBill FROM BillConfig WHERE FyearID=@p0", fy)));
+            }
+        }
+            // The printed bill: the seeded Bar category acts as a bar (its rows add a UOM line), the
+        // wide layout, item font 8 (rows 15 px, wrapped rows 30), no header, footer or logo, so the
+        // rows start at y 122; pages end at the bottom margin, y 1000.
+        static BillGenerationDirect OpenForPrint(string format, string header = "")
+        {
+            TestDb.Ensure();
+            Scalar("UPDATE BillConfig SET BillFormat=@p0, BillHeader=@p1, BillFooter='', PrinterForBill='', BillitemFont='8', ShowCustDtls=1, ShowQtyOnBill=1, ShowRoundoff=0, ShowDiscount=0, ScanAndSave=0, Focus='Barcode'", format, header);
+            var f = Open("1");
+            f.GetType().GetField("photo_aray", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new byte[0]);
+            return f;
+        }
+
+        static void Scan(BillGenerationDirect f, string barcode, int times = 1)
+        {
+            var box = F<TextBox>(f, "txtbarcode");
+            Dialogs.Run(() => { for (int i = 0; i < times; i++) { box.Text = ""; box.Text = barcode; } });
+        }
+
+        // One page as printing draws it (the first when first), each pixel row as '#' for ink and
+        // '.' for paper.
+        static string[] Page(BillGenerationDirect f, bool first, out bool more, List<string> shown = null)
+        {
+            if (first)
+            {
+                f.GetType().GetField("_Line", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 0);
+                f.GetType().GetField("flagPrint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, "true");
+            }
+            using (var bmp = new System.Drawing.Bitmap(850, 1400))
+            {
+                bool hasMore = false;
+                using (var g = System.Drawing.Graphics.FromImage(bmp))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    var e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                    var texts = Dialogs.Run(() => Invoke(f, "BillPrintBarItemFirst", null, e));
+                    if (shown != null) shown.AddRange(texts);
+                    hasMore = e.HasMorePages;
+                }
+                more = hasMore;
+                var rows = new string[bmp.Height];
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    var c = new char[bmp.Width];
+                    for (int x = 0; x < bmp.Width; x++) c[x] = bmp.GetPixel(x, y).R < 128 ? '#' : '.';
+                    rows[y] = new string(c);
+                }
+                return rows;
+            }
+        }
+
+        static int Lowest(string[] page) => Array.FindLastIndex(page, r => r.Contains('#'));
+
+        static bool Holds(string[] page, string[] strip) =>
+            Enumerable.Range(0, page.Length - strip.Length).Any(y => page.Skip(y).Take(strip.Length).SequenceEqual(strip));
+
+        // The subtotal line of a category block drawn after rows taking `rows` px.
+        static string[] Subtotal(string[] page, int rows) => page.Skip(122 + rows + 14).Take(26).ToArray();
+
+        [Fact]
+        public void Print_CategorySubtotals_SumEachCategoryEvenUnsortedOrAcrossAPageBreak()
+        {
+            var a = NewProduct(10);
+            var b = NewProduct(20, "Bar");
+            var wide = NewProduct(10, "Restaurant", "CTR ITEM WITH A LONG NAME ");
+            bool more;
+            string[] bOnly, aTwice, a35;
+            using (var f = OpenForPrint("CATEGORY WISE")) { Scan(f, b.barcode); bOnly = Subtotal(Page(f, true, out more), 23); }
+            using (var f = OpenForPrint("CATEGORY WISE")) { Scan(f, a.barcode, 2); aTwice = Subtotal(Page(f, true, out more), 30); }
+            using (var f = OpenForPrint("CATEGORY WISE"))
+            {
+                Scan(f, wide.barcode);
+                F<DataGridView>(f, "dgvKotCounter1").Rows[0].Cells["Qty"].Value = 35;
+                a35 = Subtotal(Page(f, true, out more), 30);
+            }
+            using (var f = OpenForPrint("CATEGORY WISE"))
+            {
+                Scan(f, a.barcode); Scan(f, b.barcode); Scan(f, a.barcode);
+                var page = Page(f, true, out more);
+                Assert.True(Holds(page, bOnly));
+                Assert.True(Holds(page, aTwice));
+            }
+            // 35 wrapped rows: the rows that fit above the bottom margin, then the rest and the
+            // category's subtotal over all 35 on the next page.
+            using (var f = OpenForPrint("CATEGORY WISE"))
+            {
+                Scan(f, wide.barcode, 35);
+                var first = Page(f, true, out more);
+                Assert.True(more);
+                Assert.True(Lowest(first) <= 1000);
+                Assert.True(Holds(Page(f, false, out more), a35));
+                Assert.False(more);
             }
         }
     }
