@@ -746,10 +746,8 @@ namespace HotelAndBar_V1
                             if (RetState == "True")
                             {
                                 e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
-                                // `cxby` is never reset inside the loop. Each bar row adds 8
-                                // permanently, so every later unwrapped row on this page gets
-                                // taller.
-                                cxby = cxby + 8;
+                                // The UOM/description line makes this row alone 8 px taller.
+                                NextY += 8;
                             }
                             else
                             {
@@ -761,7 +759,7 @@ namespace HotelAndBar_V1
                             if (RetState == "True")
                             {
                                 e.Graphics.DrawString("\n" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
-                                cxby = cxby + 8;
+                                NextY += 8;
                             }
                             else
                             {
@@ -771,8 +769,8 @@ namespace HotelAndBar_V1
                             e.Graphics.DrawString("\n" + Strsubtotal + "\n", font, brushBlack, AmtX, HeaderStartY + NextY);
                         }
 
-                        // An unwrapped row advances by cxby. A wrapped row advances by
-                        // RowSpaceWrap instead.
+                        // An unwrapped row advances by cxby (8 more for a bar row). A wrapped
+                        // row advances by RowSpaceWrap instead.
                         NextY += cxby;
                     }
 

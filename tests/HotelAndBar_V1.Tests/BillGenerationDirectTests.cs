@@ -285,5 +285,17 @@ namespace HotelAndBar_V1.Tests
                 Assert.False(more);
             }
         }
+
+        [Fact]
+        public void Print_BarRows_AreTallerByTheirOwnUomLineOnly()
+        {
+            var plain = NewProduct(10);
+            var bar = NewProduct(10, "Bar");
+            bool more;
+            int plainEnd, barEnd;
+            using (var f = OpenForPrint("DEFAULT")) { Scan(f, plain.barcode, 4); plainEnd = Lowest(Page(f, true, out more)); }
+            using (var f = OpenForPrint("DEFAULT")) { Scan(f, bar.barcode, 3); Scan(f, plain.barcode); barEnd = Lowest(Page(f, true, out more)); }
+            Assert.Equal(3 * 8, barEnd - plainEnd);
+        }
     }
 }
