@@ -337,8 +337,8 @@ namespace HotelAndBar_V1
                         {
                             tempdata[j] = Headersr.ReadLine();
                             BillHeader = tempdata[j];
-                            // A line longer than HeaderColWidth is split at HeaderColWidth-1. The
-                            // loop advances 15 px for each HeaderColWidth characters.
+                            // A line longer than HeaderColWidth is split at HeaderColWidth-1, and the
+                            // rest goes on the next line, 15 px down, split again while still too long.
                             if (BillHeader.Length > HeaderColWidth)
                             {
                                 int HeadLen = BillHeader.Length;
@@ -347,9 +347,10 @@ namespace HotelAndBar_V1
                                     string w1 = BillHeader.Substring(0, HeaderColWidth - 1).ToString();
                                     string w2 = BillHeader.Substring(HeaderColWidth - 1).ToString();
                                     e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
-                                    e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
+                                    if (w2.Length <= HeaderColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX + 15));
 
-                                    HeadLen = HeadLen - HeaderColWidth;
+                                    BillHeader = w2;
+                                    HeadLen = BillHeader.Length;
                                     AddrAX = AddrAX + 15;
                                 }
                             }
@@ -948,8 +949,9 @@ namespace HotelAndBar_V1
                         {
                             tempdata[j] = Headersr.ReadLine();
                             BillFooter = tempdata[j];
-                            // A wrapped footer line draws its remainder one line down. P2 is then
-                            // advanced for each chunk and once more after the line.
+                            // A wrapped footer line draws its remainder one line down, split again
+                            // while still too long. P2 is then advanced for each chunk and once more
+                            // after the line.
                             if (BillFooter.Length > ColWidth)
                             {
                                 int HeadLen = BillFooter.Length;
@@ -958,8 +960,9 @@ namespace HotelAndBar_V1
                                     string w1 = BillFooter.Substring(0, ColWidth - 1).ToString();
                                     string w2 = BillFooter.Substring(ColWidth - 1).ToString();
                                     e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(No, NextY + P2));
-                                    e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(No, NextY + P2 + 15));
-                                    HeadLen = HeadLen - ColWidth;
+                                    if (w2.Length <= ColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(No, NextY + P2 + 15));
+                                    BillFooter = w2;
+                                    HeadLen = BillFooter.Length;
                                     P2 = P2 + 15;
                                 }
                             }

@@ -297,5 +297,23 @@ namespace HotelAndBar_V1.Tests
             using (var f = OpenForPrint("DEFAULT")) { Scan(f, bar.barcode, 3); Scan(f, plain.barcode); barEnd = Lowest(Page(f, true, out more)); }
             Assert.Equal(3 * 8, barEnd - plainEnd);
         }
+
+        [Fact]
+        public void Print_LongHeaderLine_WrapsAsIfBrokenIntoLines()
+        {
+            string p1 = new string('A', 39), p2 = new string('M', 39), p3 = "GSTIN 27AB";
+            var p = NewProduct(10);
+            bool more;
+            Func<string, string[]> left = header =>
+            {
+                using (var f = OpenForPrint("DEFAULT", header))
+                {
+                    Scan(f, p.barcode);
+                    // The time at x 150 may turn between the pages.
+                    return Page(f, true, out more).Select(r => r.Substring(0, 140)).ToArray();
+                }
+            };
+            Assert.Equal(left(string.Join(Environment.NewLine, p1, p2, p3)), left(p1 + p2 + p3));
+        }
     }
 }
