@@ -440,6 +440,13 @@ namespace HotelAndBar_V1
                             }
                             e.Graphics.DrawString("Name :" + txtCustomerName.Text, font10R, Brushes.Black, new Point(LeftColX, SameColumnY));
                             e.Graphics.DrawString("Mob : " + txtCustomerPhone.Text, font10R, Brushes.Black, new Point(RightColX, CustMobY));
+                            // An address takes its own line below the mobile number, and the
+                            // bill-number block and the rows move down by that line.
+                            if (txtaddress.Text != string.Empty)
+                            {
+                                CustMobY = CustMobY + 15;
+                                BillHeaderY1 += 15; BillHeaderY2 += 15; BillHeaderY3 += 15; BillHeaderY4 += 15; lenheader4 += 15; HeaderStartY += 15;
+                            }
                             e.Graphics.DrawString("Address : " + txtaddress.Text, font10R, Brushes.Black, new Point(AddressX, CustMobY));
                         }
 

@@ -315,5 +315,29 @@ namespace HotelAndBar_V1.Tests
             };
             Assert.Equal(left(string.Join(Environment.NewLine, p1, p2, p3)), left(p1 + p2 + p3));
         }
+
+        [Fact]
+        public void Print_CustomerAddress_DoesNotOverlapTheMobileNumber()
+        {
+            var p = NewProduct(10);
+            bool more;
+            Func<string, string, string[]> page = (phone, address) =>
+            {
+                using (var f = OpenForPrint("DEFAULT"))
+                {
+                    Scan(f, p.barcode);
+                    F<TextBox>(f, "txtCustomerName").Text = "RAVI";
+                    F<TextBox>(f, "txtCustomerPhone").Text = phone;
+                    F<TextBox>(f, "txtaddress").Text = address;
+                    return Page(f, true, out more);
+                }
+            };
+            string[] none = page("", ""), mob = page("9876543210", ""), addr = page("", "12 STATION ROAD, NEAR THE OLD MARKET, PUNE");
+            int both = 0;
+            for (int y = 0; y < none.Length; y++)
+                for (int x = 0; x < 850; x++)
+                    if (mob[y][x] != none[y][x] && addr[y][x] != none[y][x]) both++;
+            Assert.Equal(0, both);
+        }
     }
 }
