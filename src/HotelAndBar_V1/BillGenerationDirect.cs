@@ -845,13 +845,16 @@ namespace HotelAndBar_V1
 
                 string STAmt = "", FinalAmt = "", strDiscountAmt = "", ChangeAmt = "", TotalSave = "", disamt2 = "", DisPer = "";
                 // "{0:C}" formats in the current culture's currency. These labels must hold
-                // numeric text or Convert throws and the catch below ends the page.
+                // numeric text or Convert throws and the catch below ends the page. The cash
+                // discount box is read as the totals read it: text that is no number counts as 0.
+                double cashDiscount;
+                double.TryParse(txtcashdiscount.Text, out cashDiscount);
                 STAmt = string.Format("{0:C}", Convert.ToDouble(lblSubTotalBill.Text));
                 FinalAmt = string.Format("{0:C}", Convert.ToDouble(lblFinalamt.Text));
                 strDiscountAmt = string.Format("{0:C}", Convert.ToDouble(lblRoundOffValue.Text));
                 ChangeAmt = string.Format("{0:C}", Convert.ToDouble(lblChangeValue.Text));
                 TotalSave = string.Format("{0:C}", Convert.ToDouble(lblSavedValue.Text));
-                disamt2 = string.Format("{0:C}", Convert.ToDouble(txtcashdiscount.Text));
+                disamt2 = string.Format("{0:C}", cashDiscount);
 
                 DisPer = txtDisPercent.Text;
                 if (BillPrintFormat == "DEFAULT")
@@ -901,7 +904,7 @@ namespace HotelAndBar_V1
                     }
                     // A cash discount above 0 shows the discount line even when ShowDiscount is
                     // off. The boxed final total and the lines after it move 15–25 px lower.
-                    if (ShowDiscount == "True" || Convert.ToDouble(txtcashdiscount.Text) > 0)
+                    if (ShowDiscount == "True" || cashDiscount > 0)
                     {
                         Free = 50;
                         BillX = 69; BillY = 69;
@@ -999,9 +1002,10 @@ namespace HotelAndBar_V1
             }
             catch (Exception ex)
             {
-                // Any failure is logged and the handler returns without setting HasMorePages,
-                // which ends the print job at this page.
+                // Any failure is logged and shown, and the handler returns without setting
+                // HasMorePages, which ends the print job at this page.
                 DataAccessClass.SendExcepToDB(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 

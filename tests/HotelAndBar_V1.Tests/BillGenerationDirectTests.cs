@@ -339,5 +339,28 @@ namespace HotelAndBar_V1.Tests
                     if (mob[y][x] != none[y][x] && addr[y][x] != none[y][x]) both++;
             Assert.Equal(0, both);
         }
+
+        [Fact]
+        public void Print_CashDiscountOfALoneDot_PrintsTotals_AndAPrintErrorIsShown()
+        {
+            var p = NewProduct(10);
+            bool more;
+            var shown = new List<string>();
+            using (var f = OpenForPrint("DEFAULT"))
+            {
+                Scan(f, p.barcode);
+                object errors = Scalar("SELECT COUNT(*) FROM ErrorLog");
+                F<TextBox>(f, "txtcashdiscount").Text = ".";
+                int withDot = Lowest(Page(f, true, out more, shown));
+                Assert.Empty(shown);
+                Assert.Equal(errors, Scalar("SELECT COUNT(*) FROM ErrorLog"));
+                F<TextBox>(f, "txtcashdiscount").Text = "0";
+                Assert.Equal(Lowest(Page(f, true, out more)), withDot);
+                // A rate left as a lone dot cannot be printed: the error is shown.
+                F<DataGridView>(f, "dgvKotCounter1").Rows[0].Cells["mrp"].Value = ".";
+                Page(f, true, out more, shown);
+                Assert.NotEmpty(shown);
+            }
+        }
     }
 }
