@@ -323,55 +323,53 @@ namespace HotelAndBar_V1
 
                     // A database that already exists is not created again, but its tables are
                     // still checked and the connection string is still stored.
+                    if (a <= 0)
                     {
-                        if (a <= 0)
-                        {
                         string DBSt = "IF NOT EXISTS (SELECT NAME FROM sys.databaseS WHERE name=N'" + DbName + "') " +
                             "BEGIN  CREATE DATABASE " + DbName + " ON PRIMARY" +
                     "(Name=" + DbName + "_data, filename = '" + strPath + filenameMdf + "', filegrowth=10%)" +
                     "log on(name=" + DbName + "_log, filename='" + strPath + filenameLdf + "',filegrowth=1) END;";
                         int c = CreateDatabase(DBSt);
-                        }
-                        string tbl = "USE " + DbName + " SELECT count( table_name) FROM information_schema.tables WHERE table_type = 'base table'";
-                        int isAffected1 = 0;
-                      
-                        int b = Convert.ToInt32(getvalue(tbl));
-                        if (b <= 0)
-                        {
-                            frmscrpt.richTextBox1.Text = frmscrpt.richTextBox1.Text;
-                            scrptfileName = strPath + "\\ChangePasswordAndCreateDB.sql";
-                            TextWriter tw = new StreamWriter(scrptfileName);
-                            tw.Write(frmscrpt.richTextBox1.Text);
-                            tw.Close();
-
-                            scrptfileName1 = strPath + "\\Script.sql";
-                            TextWriter tw1 = new StreamWriter(scrptfileName1);
-                            tw1.Write(dbset + frmscrpt.richTextBox2.Text);
-                            tw1.Close();
-
-                            dtTransaction.Clear();
-                            dtTransaction.Rows.Add(scrptfileName);
-                            dtTransaction.Rows.Add(scrptfileName1);
-
-                            isAffected1 = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
-                            File.Delete(scrptfileName1);
-                            File.Delete(scrptfileName);
-                        }
-                        else
-                        {
-                            isAffected1 = 1;
-                        }
-                        if (isAffected1 > 0)
-                        {
-                            SetConnectionString();
-                        }
-                        else
-                        {
-                            MessageBox.Show("Something went wrong with table creation.");
-                        }
-                        frmscrpt.richTextBox1.Text = "";
-                        frmscrpt.richTextBox2.Text = "";
                     }
+                    string tbl = "USE " + DbName + " SELECT count( table_name) FROM information_schema.tables WHERE table_type = 'base table'";
+                    int isAffected1 = 0;
+                      
+                    int b = Convert.ToInt32(getvalue(tbl));
+                    if (b <= 0)
+                    {
+                        frmscrpt.richTextBox1.Text = frmscrpt.richTextBox1.Text;
+                        scrptfileName = strPath + "\\ChangePasswordAndCreateDB.sql";
+                        TextWriter tw = new StreamWriter(scrptfileName);
+                        tw.Write(frmscrpt.richTextBox1.Text);
+                        tw.Close();
+
+                        scrptfileName1 = strPath + "\\Script.sql";
+                        TextWriter tw1 = new StreamWriter(scrptfileName1);
+                        tw1.Write(dbset + frmscrpt.richTextBox2.Text);
+                        tw1.Close();
+
+                        dtTransaction.Clear();
+                        dtTransaction.Rows.Add(scrptfileName);
+                        dtTransaction.Rows.Add(scrptfileName1);
+
+                        isAffected1 = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
+                        File.Delete(scrptfileName1);
+                        File.Delete(scrptfileName);
+                    }
+                    else
+                    {
+                        isAffected1 = 1;
+                    }
+                    if (isAffected1 > 0)
+                    {
+                        SetConnectionString();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Something went wrong with table creation.");
+                    }
+                    frmscrpt.richTextBox1.Text = "";
+                    frmscrpt.richTextBox2.Text = "";
                 }
                 else
                 {

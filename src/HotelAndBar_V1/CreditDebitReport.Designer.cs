@@ -67,8 +67,6 @@ namespace HotelAndBar_V1
 		{
 			this.dataGridViewReport.Rows.Clear();
 			this.dataGridViewReport.Refresh();
-			string text = this.dateTimePickerFromDate.Text;
-			string text2 = this.dateTimePickerToDate.Text;
 			DateTime d = this.dateTimePickerFromDate.Value.Date;
 			DateTime d2 = this.dateTimePickerToDate.Value.Date;
 			if (d > d2)

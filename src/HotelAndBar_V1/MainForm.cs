@@ -144,7 +144,6 @@ namespace HotelAndBar_V1
                         string currentDate = System.DateTime.Now.ToString("yyyy-MM-dd");
                         int currentHour = System.DateTime.Now.Hour;
                         int currentMinute = System.DateTime.Now.Minute;
-                        int currentSecond = System.DateTime.Now.Second;
                         // Sends happen only in a slot minute (:00 or :30), whichever of its seconds
                         // a tick lands in. Any other minute clears the flag, so the next slot is
                         // allowed again. Two ticks in the same slot minute send only once.

@@ -23,7 +23,6 @@ namespace HotelAndBar_V1
         {
             try
             {               
-                objdal.CreateDtTransation();
                 objdal.GridViewAllowUserToAddRows(dgvPaymetType, false);
                 objdal.GridViewColumnHeaderCellBold(dgvPaymetType);
                 DisplayData();
@@ -88,7 +87,9 @@ namespace HotelAndBar_V1
                                 strid += "," + id;
                                 status = "Enable";
                             }
-                            string billType = Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value).Replace("'", "''");
+                            string name = Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value);
+                            decimal gst = Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value);
+                            string billType = name.Replace("'", "''");
                             str = "select * from PaymentType where PaymentType=N'" + billType + "'";
                          DataTable dt1 = objdal.GetDataTable(str);
                             // A name match means the row already exists, so only its GST is
@@ -100,18 +101,18 @@ namespace HotelAndBar_V1
                                 // statement.
                                 if (int.TryParse(Convert.ToString(dgvPaymetType.Rows[i].Cells["SrNo"].Value), out payId))
                                 {
-                                    commands.Add(ParamQuery.Command("Update PaymentType set Gst=@Gst where PayId=@PayId", "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@PayId", payId));
+                                    commands.Add(ParamQuery.Command("Update PaymentType set Gst=@Gst where PayId=@PayId", "@Gst", gst, "@PayId", payId));
                                 }
 
                             }
                             else if (int.TryParse(Convert.ToString(dgvPaymetType.Rows[i].Cells["SrNo"].Value), out int renamedId))
                             {
                                 // An existing row under a new name is renamed, not added again.
-                                commands.Add(ParamQuery.Command("Update PaymentType set PaymentType=@PaymentType, Gst=@Gst where PayId=@PayId", "@PaymentType", Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value), "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@PayId", renamedId));
+                                commands.Add(ParamQuery.Command("Update PaymentType set PaymentType=@PaymentType, Gst=@Gst where PayId=@PayId", "@PaymentType", name, "@Gst", gst, "@PayId", renamedId));
                             }
                             else
                             {
-                                commands.Add(ParamQuery.Command("Insert into PaymentType(PaymentType,Gst,Status)values(@PaymentType,@Gst,@Status)", "@PaymentType", Convert.ToString(dgvPaymetType.Rows[i].Cells["BillType"].Value), "@Gst", Convert.ToDecimal(dgvPaymetType.Rows[i].Cells["Gst"].Value), "@Status", status));
+                                commands.Add(ParamQuery.Command("Insert into PaymentType(PaymentType,Gst,Status)values(@PaymentType,@Gst,@Status)", "@PaymentType", name, "@Gst", gst, "@Status", status));
 
                             }
 
