@@ -7,8 +7,3 @@ namespace CrystalDecisions.Shared
         SubreportObject
     }
 }
-
-namespace CrystalDecisions.CrystalReports
-{
-    // The program names this namespace in a using directive (BillGeneration.7.cs) and nothing in it.
-}

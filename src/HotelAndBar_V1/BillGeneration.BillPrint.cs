@@ -12,7 +12,6 @@ using System.Media;
 using System.Management;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using static PartialClass;
 
 namespace HotelAndBar_V1
 {
