@@ -125,29 +125,29 @@ namespace HotelAndBar_V1
         {
             try
             {
-                double total = 0;
-                double total1 = 0;
+                double activeTotal = 0;
+                double rejectedTotal = 0;
                 for (int count = 0; count < itemsDataGridView.Rows.Count; count++)
                 {
-                    double val = 0;
-                    double val1 = 0;
+                    double activeAmt = 0;
+                    double rejectedAmt = 0;
                     if (itemsDataGridView.Rows[count].Cells["Reasone"].Value.ToString() == "A")
                     {
                         itemsDataGridView.Rows[count].DefaultCellStyle.BackColor = Color.Green;
-                        double.TryParse(Convert.ToString(itemsDataGridView.Rows[count].Cells["dgvbilldtlsSubTotal"].Value), out val);
-                        total += val;
+                        double.TryParse(Convert.ToString(itemsDataGridView.Rows[count].Cells["dgvbilldtlsSubTotal"].Value), out activeAmt);
+                        activeTotal += activeAmt;
                     }
                     if (itemsDataGridView.Rows[count].Cells["Reasone"].Value.ToString() == "R")
                     {
                         itemsDataGridView.Rows[count].DefaultCellStyle.BackColor = Color.Red;
-                        double.TryParse(Convert.ToString(itemsDataGridView.Rows[count].Cells["dgvbilldtlsSubTotal"].Value), out val1);
-                        total1 += val1;
+                        double.TryParse(Convert.ToString(itemsDataGridView.Rows[count].Cells["dgvbilldtlsSubTotal"].Value), out rejectedAmt);
+                        rejectedTotal += rejectedAmt;
                     }
                 }
                 itemsDataGridView.Columns["Reasone"].Visible = false;
-                lblActiveAmt.Text = total.ToString();
-                lblRejectedAmt.Text = total1.ToString();
-                lblFinalAmt.Text = Math.Round(total - total1).ToString();
+                lblActiveAmt.Text = activeTotal.ToString();
+                lblRejectedAmt.Text = rejectedTotal.ToString();
+                lblFinalAmt.Text = Math.Round(activeTotal - rejectedTotal).ToString();
 
             }
             catch (Exception ex)
@@ -162,29 +162,29 @@ namespace HotelAndBar_V1
         {
             try
             {
-                double total = 0;
-                double total1 = 0;
+                double activeTotal = 0;
+                double rejectedTotal = 0;
                 for (int count = 0; count < dgvSplitTable.Rows.Count; count++)
                 {
-                    double val = 0;
-                    double val1 = 0;
+                    double activeAmt = 0;
+                    double rejectedAmt = 0;
                     if (dgvSplitTable.Rows[count].Cells["REASON"].Value.ToString() == "A")
                     {
                         dgvSplitTable.Rows[count].DefaultCellStyle.BackColor = Color.Green;
-                        double.TryParse(Convert.ToString(dgvSplitTable.Rows[count].Cells["Total"].Value), out val);
-                        total += val;
+                        double.TryParse(Convert.ToString(dgvSplitTable.Rows[count].Cells["Total"].Value), out activeAmt);
+                        activeTotal += activeAmt;
                     }
                     if (dgvSplitTable.Rows[count].Cells["REASON"].Value.ToString() == "R")
                     {
                         dgvSplitTable.Rows[count].DefaultCellStyle.BackColor = Color.Red;
-                        double.TryParse(Convert.ToString(dgvSplitTable.Rows[count].Cells["Total"].Value), out val1);
-                        total1 += val1;
+                        double.TryParse(Convert.ToString(dgvSplitTable.Rows[count].Cells["Total"].Value), out rejectedAmt);
+                        rejectedTotal += rejectedAmt;
                     }
                 }
                 dgvSplitTable.Columns["Reason"].Visible = false;// hiding reason column 
-                lblActiveAmt.Text = total.ToString();
-                lblRejectedAmt.Text = total1.ToString();
-                lblFinalAmt.Text = Math.Round(total - total1).ToString();
+                lblActiveAmt.Text = activeTotal.ToString();
+                lblRejectedAmt.Text = rejectedTotal.ToString();
+                lblFinalAmt.Text = Math.Round(activeTotal - rejectedTotal).ToString();
             }
             catch (Exception ex)
             {
@@ -236,7 +236,7 @@ namespace HotelAndBar_V1
                         {
                             SumRate = Convert.ToDouble(dgvSplitTable.Rows[i].Cells["Total"].Value);
                             sum += SumRate;
-                            lblSplitBillAmt.Text = Convert.ToString(Convert.ToDouble(sum));
+                            lblSplitBillAmt.Text = Convert.ToString(sum);
                         }
                     }
                 }
@@ -421,11 +421,11 @@ namespace HotelAndBar_V1
             {
                 for (int dgvbill = 0; dgvbill < itemsDataGridView.Rows.Count; dgvbill++)
                 {
-                    string item1 = Convert.ToString(itemsDataGridView.Rows[dgvbill].Cells["dgvbilldtlsItemName"].Value);
+                    string billItemName = Convert.ToString(itemsDataGridView.Rows[dgvbill].Cells["dgvbilldtlsItemName"].Value);
                     for (int dgvsplit = 0; dgvsplit < dgvSplitTable.Rows.Count; dgvsplit++)
                     {
-                        string item2 = Convert.ToString(dgvSplitTable.Rows[dgvsplit].Cells["ItemName"].Value);
-                        if (item1 == item2 && dgvSplitTable.Rows[dgvsplit].DefaultCellStyle.BackColor == Color.Green)
+                        string splitItemName = Convert.ToString(dgvSplitTable.Rows[dgvsplit].Cells["ItemName"].Value);
+                        if (billItemName == splitItemName && dgvSplitTable.Rows[dgvsplit].DefaultCellStyle.BackColor == Color.Green)
                         {
                             dgvSplitTable.Rows[dgvsplit].Cells["RemQty"].Value = Convert.ToString(itemsDataGridView.Rows[dgvbill].Cells["dgvbilldtlsQty"].Value);
                         }
@@ -466,26 +466,23 @@ namespace HotelAndBar_V1
         private void fillDgvBillDtls()
         {
 
-            str = "";
-            str = "";
-            str = Convert.ToString(lblBillNo.Text);
 
 
-            str = ";WITH t1 AS (SELECT tableno, itemname AS ITEMNAME,uom AS UOM,uomDESC,Price AS RATE, SUM(qty)-SUM(qtyr) AS QTY, SUM(qty)-SUM(qtyr) AS [NEW QTY], SUM(Tot)-SUM(Totr) AS AMOUNT,Billid FROM(SELECT itemname,UOM,PRICE,Billid,TableNo,TRANSDT,CASE WHEN Reason = 'A' THEN Qty ELSE 0 END qty,CASE WHEN Reason = 'R' THEN Qty ELSE 0 END qtyr,CASE WHEN Reason = 'A' THEN Total ELSE 0 END Tot,CASE WHEN Reason = 'R' THEN Total ELSE 0 END Totr ,ISNULL(UomDesc,'') AS uomDESC ,billno FROM KotDtls) A where billid='" + SqlText(str) + "' AND tableno=N'" + SqlText(txtTableNo.Text.Trim()) + "' AND TRANSDT=CONVERT(DATETIME,'" + BillTimeDate.ToString() + "',103) AND BillNo IS NULL GROUP BY tableNo,ItemName, UOM,PRICE,Billid,uomDesc,BillNo ) SELECT t1.*,pd.CatagoryName FROM t1 inner join ProductDtls pd on t1.ITEMNAME=pd.itemname where pd.Flag='A' ORDER BY CatagoryName ASC";
+            str = ";WITH t1 AS (SELECT tableno, itemname AS ITEMNAME,uom AS UOM,uomDESC,Price AS RATE, SUM(qty)-SUM(qtyr) AS QTY, SUM(qty)-SUM(qtyr) AS [NEW QTY], SUM(Tot)-SUM(Totr) AS AMOUNT,Billid FROM(SELECT itemname,UOM,PRICE,Billid,TableNo,TRANSDT,CASE WHEN Reason = 'A' THEN Qty ELSE 0 END qty,CASE WHEN Reason = 'R' THEN Qty ELSE 0 END qtyr,CASE WHEN Reason = 'A' THEN Total ELSE 0 END Tot,CASE WHEN Reason = 'R' THEN Total ELSE 0 END Totr ,ISNULL(UomDesc,'') AS uomDESC ,billno FROM KotDtls) A where billid='" + SqlText(lblBillNo.Text) + "' AND tableno=N'" + SqlText(txtTableNo.Text.Trim()) + "' AND TRANSDT=CONVERT(DATETIME,'" + BillTimeDate.ToString() + "',103) AND BillNo IS NULL GROUP BY tableNo,ItemName, UOM,PRICE,Billid,uomDesc,BillNo ) SELECT t1.*,pd.CatagoryName FROM t1 inner join ProductDtls pd on t1.ITEMNAME=pd.itemname where pd.Flag='A' ORDER BY CatagoryName ASC";
 
-            DataTable dt2 = objdal.GetDataTable(str);
-            if (dt2.Rows.Count > 0)
+            DataTable dtItems = objdal.GetDataTable(str);
+            if (dtItems.Rows.Count > 0)
             {
                 int i = 1;
                 itemsDataGridView.Rows.Clear();
                 itemsDataGridView.Refresh();
 
-                foreach (DataRow row in dt2.Rows)
+                foreach (DataRow row in dtItems.Rows)
                 {
-                    string str1 = objCU.getvalue("SELECT Itemcode from productdtls WHERE itemname=N'" + SqlText(row["ITEMNAME"].ToString()) + "' and Flag='A'");
+                    string itemCode = objCU.getvalue("SELECT Itemcode from productdtls WHERE itemname=N'" + SqlText(row["ITEMNAME"].ToString()) + "' and Flag='A'");
                     if (Convert.ToDouble(row["QTY"].ToString()) > 0)
                     {
-                        itemsDataGridView.Rows.Add(str1, row["ITEMNAME"].ToString(), row["UOM"].ToString(), row["uomDESC"].ToString(),
+                        itemsDataGridView.Rows.Add(itemCode, row["ITEMNAME"].ToString(), row["UOM"].ToString(), row["uomDESC"].ToString(),
                             row["QTY"].ToString(), row["RATE"].ToString(), row["AMOUNT"].ToString(),
                             row["Billid"].ToString(), row["CatagoryName"].ToString(), row["tableno"].ToString(), row["NEW QTY"].ToString());
                         i = i + 1;
@@ -660,54 +657,54 @@ namespace HotelAndBar_V1
             e.Graphics.DrawString("UOM      ", font10B, Brushes.Black, new Point(170, l));
             e.Graphics.DrawString("-----------------------------------------------------------------", font10R, Brushes.Black, new Point(0, m));
 
-            int i1 = 0;
-            int counter1 = 1;
-            int i11 = 0;
+            int itemYOffset = 0;
+            int serialNo = 1;
+            int rowIndex = 0;
             string item;
-            string val;
+            string uomText;
             string Qry;
             string kotQty;
-            while (i11 < dgvSplitTable.Rows.Count)
+            while (rowIndex < dgvSplitTable.Rows.Count)
             {
                 if (!PrintAllFlg)
                 {
-                    if (dgvSplitTable.Rows[i11].Cells["chkChkAcc"].Value == null || !(bool)dgvSplitTable.Rows[i11].Cells["chkChkAcc"].Value)
+                    if (dgvSplitTable.Rows[rowIndex].Cells["chkChkAcc"].Value == null || !(bool)dgvSplitTable.Rows[rowIndex].Cells["chkChkAcc"].Value)
                     {
-                        i11++;
+                        rowIndex++;
                         continue;
                     }
                 }
-                item = Convert.ToString(dgvSplitTable.Rows[i11].Cells["ItemName"].Value);
-                val = Convert.ToString(dgvSplitTable.Rows[i11].Cells["UOM"].Value) + Convert.ToString(dgvSplitTable.Rows[i11].Cells["uomDesc"].Value);
+                item = Convert.ToString(dgvSplitTable.Rows[rowIndex].Cells["ItemName"].Value);
+                uomText = Convert.ToString(dgvSplitTable.Rows[rowIndex].Cells["UOM"].Value) + Convert.ToString(dgvSplitTable.Rows[rowIndex].Cells["uomDesc"].Value);
                 Qry = "select SUM(qty)-SUM(qtyr) AS QTY from (SELECT Billid,tableno, TRANSDT ,Itemname,CASE WHEN Reason = 'A' THEN Qty ELSE 0 END qty,CASE WHEN Reason = 'R' THEN Qty ELSE 0 END qtyr FROM KotDtls ) A where Billid='" + SqlText(lblBillNo.Text) + "' and  tableno=N'" + SqlText(txtTableNo.Text) + "' AND TRANSDT=CONVERT(DATETIME,'" + BillTimeDate.ToString() + "',103) and ItemName='" + SqlText(item) + "' ";
                 kotQty = objCU.getvalue(Qry);
-                if (item != string.Empty && val != string.Empty && kotQty != string.Empty)
+                if (item != string.Empty && uomText != string.Empty && kotQty != string.Empty)
                 {
                     Font itemFont = new Font("Times New Roman", 8, FontStyle.Bold);
-                    string printQty = PrintAllFlg ? Convert.ToString(dgvSplitTable.Rows[i11].Cells["Qty"].Value) : kotQty;
+                    string printQty = PrintAllFlg ? Convert.ToString(dgvSplitTable.Rows[rowIndex].Cells["Qty"].Value) : kotQty;
                     int itemNameLength = 16;
-                    e.Graphics.DrawString("\n" + counter1.ToString() + ".", font8, brushBlack, FromLPoint, itemsYAxi + i1);
+                    e.Graphics.DrawString("\n" + serialNo.ToString() + ".", font8, brushBlack, FromLPoint, itemsYAxi + itemYOffset);
                     if (item.Length > itemNameLength)
                     {
-                        string str1 = item.Substring(0, itemNameLength - 1) + "-";
-                        string str2 = item.Substring(itemNameLength - 1);
-                        e.Graphics.DrawString("\n" + str1 + "\n" + str2, itemFont, brushBlack, itemsLPoint, mplus20 + i1);
-                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + i1);
-                        e.Graphics.DrawString("\n" + val + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + i1);
-                        i1 += 30;
+                        string nameLine1 = item.Substring(0, itemNameLength - 1) + "-";
+                        string nameLine2 = item.Substring(itemNameLength - 1);
+                        e.Graphics.DrawString("\n" + nameLine1 + "\n" + nameLine2, itemFont, brushBlack, itemsLPoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + itemYOffset);
+                        itemYOffset += 30;
                     }
                     else
                     {
-                        e.Graphics.DrawString("\n" + item + "\n", itemFont, brushBlack, itemsLPoint, mplus20 + i1);
-                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + i1);
-                        e.Graphics.DrawString("\n" + val + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + i1);
-                        i1 += 15;
+                        e.Graphics.DrawString("\n" + item + "\n", itemFont, brushBlack, itemsLPoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + itemYOffset);
+                        itemYOffset += 15;
                     }
-                    counter1++;
+                    serialNo++;
                 }
-                i11++;
+                rowIndex++;
             }
-            i1 += mplus20;
+            itemYOffset += mplus20;
 
 
 
@@ -840,9 +837,7 @@ namespace HotelAndBar_V1
                        "Convert(dateTIME,'" + BillTimeDate.ToString() + "',103),'','','A','" + SqlText(txtTableNo.Text.Trim()) + "','1','','" + System.DateTime.Now.ToString("hh:mm tt") + "','" + maxBillNo + "','" + FYearId + "','" + UserId + "','CASH','" + SumRate.ToString() + "','0','0','0','','1')";
                 dtTransaction.Rows.Add(strQr);
 
-                double SumRate1 = 0;
-                SumRate1 = SumRate;
-                lblSplitBillAmt.Text = Convert.ToString(SumRate1);
+                lblSplitBillAmt.Text = Convert.ToString(SumRate);
                 strQuery = "select * from Bill where TableNo='" + SqlText(txtTableNo.Text.Trim()) + "' AND Billid='" + SqlText(lblBillNo.Text) + "' AND Billdate=CONVERT(DATETIME,'" + BillTimeDate.ToString() + "',103)";
                 dt = objdal.GetDataTable(strQuery);
                 if (dt.Rows.Count > 0)
@@ -921,9 +916,7 @@ namespace HotelAndBar_V1
 
         private void btnSplitBill_MouseHover(object sender, EventArgs e)
         {
-            double SumRate1 = 0;
-            SumRate1 = SumRate;
-            lblSplitBillAmt.Text = Convert.ToString(SumRate1);
+            lblSplitBillAmt.Text = Convert.ToString(SumRate);
         }
         private void GetCpdtls()
         {
@@ -1177,18 +1170,18 @@ namespace HotelAndBar_V1
 
                     if (CNameLength > RestNameLength)
                     {
-                        string str1 = CName.Substring(0, RestNameLength);
-                        string str2 = CName.Substring(RestNameLength);
-                        if (str2.Length > RestNameLength)
+                        string nameLine1 = CName.Substring(0, RestNameLength);
+                        string nameLine2 = CName.Substring(RestNameLength);
+                        if (nameLine2.Length > RestNameLength)
                         {
-                            str2 = str2.Substring(0, RestNameLength);
+                            nameLine2 = nameLine2.Substring(0, RestNameLength);
                         }
                         else
                         {
-                            Name2Xaxis = (PaperWidth - str2.Length * 8) / 8;
+                            Name2Xaxis = (PaperWidth - nameLine2.Length * 8) / 8;
                         }
-                        e.Graphics.DrawString(str1, font18B, brushBlack, new Point(NameXaxis, NameYaxis));
-                        e.Graphics.DrawString(str2, font18B, brushBlack, new Point(Name2Xaxis, Name2Yaxis));
+                        e.Graphics.DrawString(nameLine1, font18B, brushBlack, new Point(NameXaxis, NameYaxis));
+                        e.Graphics.DrawString(nameLine2, font18B, brushBlack, new Point(Name2Xaxis, Name2Yaxis));
                         HeaderYaxis += 20;
 
                         if (photo_aray.Length > 4)
@@ -1207,8 +1200,8 @@ namespace HotelAndBar_V1
                     }
                     else
                     {
-                        int rn = (PaperWidth - CNameLength * 8) / 8;
-                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(rn, NameYaxis));
+                        int nameCenterX = (PaperWidth - CNameLength * 8) / 8;
+                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(nameCenterX, NameYaxis));
                         if (photo_aray.Length > 4)
                         {
                             AddressYaxis = 70;
@@ -1362,36 +1355,36 @@ namespace HotelAndBar_V1
                 }
 
                 double Columnprice = 0, Columnqty = 0, Columnvalue = 0;
-                int a1 = 0, a2 = 0, a3 = 0;
+                int maxRateLength = 0, maxQtyLength = 0, maxAmountLength = 0;
                 string strRate, strQty, strValue;
-                int totalPages2 = dtPrintSplitBill.Rows.Count;
-                for (int lrows = 0; lrows < totalPages2; lrows++)
+                int printRowCount = dtPrintSplitBill.Rows.Count;
+                for (int lrows = 0; lrows < printRowCount; lrows++)
                 {
                     if (Columnprice < Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Price"]))
                     {
                         Columnprice = Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Price"]);
                     }
-                    strRate = string.Format("{0:N}", Convert.ToDouble(Columnprice));
-                    a1 = strRate.Length;
+                    strRate = string.Format("{0:N}", Columnprice);
+                    maxRateLength = strRate.Length;
 
                     if (Columnqty < Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Qty"]))
                     {
                         Columnqty = Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Qty"]);
                     }
-                    a2 = Columnqty.ToString().Length;
+                    maxQtyLength = Columnqty.ToString().Length;
 
                     if (Columnvalue < Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Total"]))
                     {
                         Columnvalue = Convert.ToDouble(dtPrintSplitBill.Rows[lrows]["Total"]);
                     }
-                    strValue = string.Format("{0:N}", Convert.ToDouble(Columnvalue));
-                    a3 = strValue.Length;
+                    strValue = string.Format("{0:N}", Columnvalue);
+                    maxAmountLength = strValue.Length;
                 }
 
-                int itemLength1 = 1;
-                for (; _Line < totalPages2; _Line++)
+                int serialNo = 1;
+                for (; _Line < printRowCount; _Line++)
                 {
-                    itemLength1 = _Line + 1;
+                    serialNo = _Line + 1;
                     if (Yaxis > e.MarginBounds.Bottom)
                     {
                         flagPrint = "false";
@@ -1407,35 +1400,35 @@ namespace HotelAndBar_V1
                     //for Rate 
                     strRate = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Price"]);
                     strRate = string.Format("{0:N}", Convert.ToDouble(strRate));
-                    int dif5 = a1 - strRate.Length;
+                    int rateLengthGap = maxRateLength - strRate.Length;
 
-                    if (dif5 == 1) { Compspace3 = FromRatePoint + 5; }
-                    else if (dif5 == 2) { Compspace3 = FromRatePoint + 10; }
-                    else if (dif5 == 3) { Compspace3 = FromRatePoint + 15; }
-                    else if (dif5 == 4) { Compspace3 = FromRatePoint + 19; }
-                    else if (dif5 == 5) { Compspace3 = FromRatePoint + 23; }
-                    else if (dif5 == 0) { Compspace3 = FromRatePoint; }
+                    if (rateLengthGap == 1) { Compspace3 = FromRatePoint + 5; }
+                    else if (rateLengthGap == 2) { Compspace3 = FromRatePoint + 10; }
+                    else if (rateLengthGap == 3) { Compspace3 = FromRatePoint + 15; }
+                    else if (rateLengthGap == 4) { Compspace3 = FromRatePoint + 19; }
+                    else if (rateLengthGap == 5) { Compspace3 = FromRatePoint + 23; }
+                    else if (rateLengthGap == 0) { Compspace3 = FromRatePoint; }
 
                     //for Qty
                     strQty = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Qty"]);
-                    int dif3 = a2 - strQty.Length;
+                    int qtyLengthGap = maxQtyLength - strQty.Length;
 
-                    if (dif3 == 1) { Compspace1 = FromAmountpoint + 5; }
-                    else if (dif3 == 2) { Compspace1 = FromAmountpoint + 10; }
-                    else if (dif3 == 3) { Compspace1 = FromAmountpoint + 15; }
-                    else if (dif3 == 0) { Compspace1 = FromAmountpoint; }
+                    if (qtyLengthGap == 1) { Compspace1 = FromAmountpoint + 5; }
+                    else if (qtyLengthGap == 2) { Compspace1 = FromAmountpoint + 10; }
+                    else if (qtyLengthGap == 3) { Compspace1 = FromAmountpoint + 15; }
+                    else if (qtyLengthGap == 0) { Compspace1 = FromAmountpoint; }
 
                     //for Amount
                     strValue = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Total"]);
                     strValue = string.Format("{0:N}", Convert.ToDouble(strValue));
-                    int dif4 = a3 - strValue.Length;
+                    int amountLengthGap = maxAmountLength - strValue.Length;
 
-                    if (dif4 == 1) { Compspace2 = FromTotalRatePoint + 5; }
-                    else if (dif4 == 2) { Compspace2 = FromTotalRatePoint + 10; }
-                    else if (dif4 == 3) { Compspace2 = FromTotalRatePoint + 15; }
-                    else if (dif4 == 4) { Compspace2 = FromTotalRatePoint + 19; }
-                    else if (dif4 == 5) { Compspace2 = FromTotalRatePoint + 23; }
-                    else if (dif4 == 0) { Compspace2 = FromTotalRatePoint; }
+                    if (amountLengthGap == 1) { Compspace2 = FromTotalRatePoint + 5; }
+                    else if (amountLengthGap == 2) { Compspace2 = FromTotalRatePoint + 10; }
+                    else if (amountLengthGap == 3) { Compspace2 = FromTotalRatePoint + 15; }
+                    else if (amountLengthGap == 4) { Compspace2 = FromTotalRatePoint + 19; }
+                    else if (amountLengthGap == 5) { Compspace2 = FromTotalRatePoint + 23; }
+                    else if (amountLengthGap == 0) { Compspace2 = FromTotalRatePoint; }
 
                     string firstValue = "", secondValue = "";
                     if (ExchangeColumnOnPrint == "Qty")
@@ -1450,13 +1443,13 @@ namespace HotelAndBar_V1
                     }
 
                     string flavourName = Convert.ToString(dtPrintSplitBill.Rows[_Line]["ItemName"]);
-                    e.Graphics.DrawString("\n" + itemLength1.ToString() + ".", font, brushBlack, FromSLPoint, itemsYAxis + YAxis2);
+                    e.Graphics.DrawString("\n" + serialNo.ToString() + ".", font, brushBlack, FromSLPoint, itemsYAxis + YAxis2);
 
                     if (flavourName.Length > itemLength)
                     {
-                        string str1 = flavourName.Substring(0, itemLength - 1) + "-";
-                        string str2 = flavourName.Substring(itemLength - 1);
-                        e.Graphics.DrawString("\n" + str1 + "\n" + str2, font, brushBlack, itemsLPoint, itemsYAxis + YAxis2);
+                        string nameLine1 = flavourName.Substring(0, itemLength - 1) + "-";
+                        string nameLine2 = flavourName.Substring(itemLength - 1);
+                        e.Graphics.DrawString("\n" + nameLine1 + "\n" + nameLine2, font, brushBlack, itemsLPoint, itemsYAxis + YAxis2);
                         e.Graphics.DrawString("\n" + firstValue + "\n", font, brushBlack, Compspace3, itemsYAxis + YAxis2);
                         if (PrinterForBill == "POS 58")
                         {
@@ -1492,8 +1485,8 @@ namespace HotelAndBar_V1
                 e.HasMorePages = false;
                 YAxis2 = YAxis2 + itemsYAxis;
 
-                string SubtotStr = string.Format("{0:C}", Convert.ToDouble(SumRate));
-                string TotalStr = string.Format("{0:C}", Convert.ToDouble(SumRate));
+                string SubtotStr = string.Format("{0:C}", SumRate);
+                string TotalStr = string.Format("{0:C}", SumRate);
                 string CashStr = string.Format("{0:C}", Convert.ToDouble(0));
                 string DiscStr = string.Format("{0:C}", Convert.ToDouble(0));
                 string DiscNumStr = "";
