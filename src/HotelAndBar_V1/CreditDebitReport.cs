@@ -67,9 +67,9 @@ namespace HotelAndBar_V1
 		{
 			this.dataGridViewReport.Rows.Clear();
 			this.dataGridViewReport.Refresh();
-			DateTime d = this.dateTimePickerFromDate.Value.Date;
-			DateTime d2 = this.dateTimePickerToDate.Value.Date;
-			if (d > d2)
+			DateTime startDate = this.dateTimePickerFromDate.Value.Date;
+			DateTime endDate = this.dateTimePickerToDate.Value.Date;
+			if (startDate > endDate)
 			{
 				MessageBox.Show("Please select valid date.");
 				return;
@@ -79,17 +79,17 @@ namespace HotelAndBar_V1
 				MessageBox.Show("Please select date.");
 				return;
 			}
-			string text3 = "select Dayid,subhead,d.AccType,Amount,Paymode,Remark,BankDtls,ChequeDtls,d.TransDt from DayBook d inner join subhead s on d.SubId=s.SubId where d.Flag='A' and d.TransDt between Convert(date,'" + d.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(date,'" + d2.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)";
+			string sql = "select Dayid,subhead,d.AccType,Amount,Paymode,Remark,BankDtls,ChequeDtls,d.TransDt from DayBook d inner join subhead s on d.SubId=s.SubId where d.Flag='A' and d.TransDt between Convert(date,'" + startDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(date,'" + endDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)";
 			if (this.ddlSubhead.Text != "--Select--")
             {
-				text3 = text3 + " and d.subid=N'" + Convert.ToString(this.ddlSubhead.SelectedValue).Replace("'", "''") + "' ";
+				sql = sql + " and d.subid=N'" + Convert.ToString(this.ddlSubhead.SelectedValue).Replace("'", "''") + "' ";
             }
 			if (this.ddlPaymode.Text != "Other")
             {
-				text3 = text3 + " and d.Paymode='" + this.ddlPaymode.Text.Replace("'", "''") + "' ";
+				sql = sql + " and d.Paymode='" + this.ddlPaymode.Text.Replace("'", "''") + "' ";
             }
-			text3 += "  order by d.SubId asc";
-			this.dt = this.objdal.GetDataTable(text3);
+			sql += "  order by d.SubId asc";
+			this.dt = this.objdal.GetDataTable(sql);
 			this.lblTotalRecords.Text = this.dt.Rows.Count.ToString();
 			if (this.dt.Rows.Count > 0)
 			{
@@ -162,25 +162,25 @@ namespace HotelAndBar_V1
 				MessageBox.Show("Record not found. !");
 				return;
 			}
-			string path = System.Windows.Forms.Application.StartupPath;
-			string path2 = Path.Combine(path, "Report\\CreditDebitRpt.rpt");
-			this.rd.Load(path2);
+			string exeFolder = System.Windows.Forms.Application.StartupPath;
+			string reportPath = Path.Combine(exeFolder, "Report\\CreditDebitRpt.rpt");
+			this.rd.Load(reportPath);
 			DayBookReport dayBookReport = new DayBookReport();
 			DayBookDataSet dataSource = this.getQuoData();
 			if (dataSource == null)
 			{
 				return;
 			}
-			TextObject textObject = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text2"];
-			textObject.Text = this.dateTimePickerFromDate.Text;
-			TextObject textObject2 = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text6"];
-			textObject2.Text = this.dateTimePickerToDate.Text;
-			TextObject textObject3 = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text11"];
-			textObject3.Text = this.profit;
-			this.rd.DataDefinition.FormulaFields["crB4dt"].Text = "'" + Convert.ToString(Convert.ToDecimal(textObject3.Text).ToString() + "'");
-			TextObject textObject4 = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text13"];
-			textObject4.Text = this.loss;
-			this.rd.DataDefinition.FormulaFields["drB4dt"].Text = "'" + Convert.ToString(Convert.ToDecimal(textObject4.Text).ToString() + "'");
+			TextObject fromDateText = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text2"];
+			fromDateText.Text = this.dateTimePickerFromDate.Text;
+			TextObject toDateText = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text6"];
+			toDateText.Text = this.dateTimePickerToDate.Text;
+			TextObject profitText = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text11"];
+			profitText.Text = this.profit;
+			this.rd.DataDefinition.FormulaFields["crB4dt"].Text = "'" + Convert.ToDecimal(profitText.Text).ToString() + "'";
+			TextObject lossText = (TextObject)this.rd.ReportDefinition.Sections["Section1"].ReportObjects["Text13"];
+			lossText.Text = this.loss;
+			this.rd.DataDefinition.FormulaFields["drB4dt"].Text = "'" + Convert.ToDecimal(lossText.Text).ToString() + "'";
 			this.rd.Database.Tables[0].SetDataSource(dataSource);
 			new ReportViewer(this.rd).Show();
 		}
@@ -191,38 +191,32 @@ namespace HotelAndBar_V1
 			{
 				this.fromDate = this.dateTimePickerFromDate.Text;
 				this.toDate = this.dateTimePickerToDate.Text;
-				DateTime dateTime = this.dateTimePickerFromDate.Value.Date;
-				this.OBlDate = dateTime.AddDays(-1.0).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
-				DateTime dateTime2 = this.dateTimePickerToDate.Value.Date;
-				string text = dateTime.Month.ToString();
-				string text2 = dateTime.Year.ToString();
-				string text3 = dateTime2.Month.ToString();
-				string text4 = dateTime2.Year.ToString();
-				string text5 = text2;
-				string text6 = text4;
-				string text7 = text;
-				string text8 = text3;
-				if (Convert.ToInt32(text5) <= Convert.ToInt32(text6))
+				DateTime startDate = this.dateTimePickerFromDate.Value.Date;
+				this.OBlDate = startDate.AddDays(-1.0).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+				DateTime endDate = this.dateTimePickerToDate.Value.Date;
+				string startMonth = startDate.Month.ToString();
+				string startYear = startDate.Year.ToString();
+				string endMonth = endDate.Month.ToString();
+				string endYear = endDate.Year.ToString();
+				if (Convert.ToInt32(startYear) <= Convert.ToInt32(endYear))
 				{
-					int num = 0;
-					if (Convert.ToInt32(text5) == Convert.ToInt32(text6) && text7 != "1" && text7 != "2" && text7 != "3" && text8 != "1" && text8 != "2" && text8 != "3")
+					int previousYear = 0;
+					if (Convert.ToInt32(startYear) == Convert.ToInt32(endYear) && startMonth != "1" && startMonth != "2" && startMonth != "3" && endMonth != "1" && endMonth != "2" && endMonth != "3")
 					{
-						this.OBfDate = "01/04/" + text5;
+						this.OBfDate = "01/04/" + startYear;
 					}
 					else
 					{
-						bool flag = Convert.ToInt32(text5) == Convert.ToInt32(text6) && (text7 == "1" || text7 == "2" || text7 == "3") && (text8 == "1" || text8 == "2" || text8 == "3");
-						if (flag)
+						if (Convert.ToInt32(startYear) == Convert.ToInt32(endYear) && (startMonth == "1" || startMonth == "2" || startMonth == "3") && (endMonth == "1" || endMonth == "2" || endMonth == "3"))
 						{
-							num = Convert.ToInt32(text5) - 1;
-							this.OBfDate = "01/04/" + num.ToString();
+							previousYear = Convert.ToInt32(startYear) - 1;
+							this.OBfDate = "01/04/" + previousYear.ToString();
 						}
 						else
 						{
-							bool flag2 = Convert.ToInt32(text6) - Convert.ToInt32(text5) == 1 && (text7 == "4" || text7 == "5" || text7 == "6" || text7 == "7" || text7 == "8" || text7 == "9" || text7 == "10" || text7 == "11" || text7 == "12") && (text8 == "1" || text8 == "2" || text8 == "3");
-							if (flag2)
+							if (Convert.ToInt32(endYear) - Convert.ToInt32(startYear) == 1 && (startMonth == "4" || startMonth == "5" || startMonth == "6" || startMonth == "7" || startMonth == "8" || startMonth == "9" || startMonth == "10" || startMonth == "11" || startMonth == "12") && (endMonth == "1" || endMonth == "2" || endMonth == "3"))
 							{
-								this.OBfDate = "01/04/" + text5;
+								this.OBfDate = "01/04/" + startYear;
 							}
 							else
 							{
@@ -231,60 +225,27 @@ namespace HotelAndBar_V1
 							}
 						}
 					}
-					string text10 = "";
-					string text11 = "";
+					string ledgerQuery = "";
+					string filter = "";
 					if (this.ddlSubhead.Text != "--Select--")
 					{
-						text11 = string.Concat(new string[]
-						{
-							text11,
-							" and SubId=N'",
-							Convert.ToString(this.ddlSubhead.SelectedValue).Replace("'", "''"),
-							"' "
-						});
+						filter = filter + " and SubId=N'" + Convert.ToString(this.ddlSubhead.SelectedValue).Replace("'", "''") + "' ";
 					}
 					if (this.ddlPaymode.Text != "Other")
 					{
-						text11 = text11 + " and Paymode='" + this.ddlPaymode.Text.Replace("'", "''") + "' ";
+						filter = filter + " and Paymode='" + this.ddlPaymode.Text.Replace("'", "''") + "' ";
 					}
-					this.credit = this.clscom.getvalue(string.Concat(new string[]
-					{
-						"select sum(Amount) as Credit   from Daybook WHERE flag='A' and TransDt BETWEEN Convert(DATE,'",
-						this.OBfDate,
-						"',103) AND Convert(DATE,'",
-						this.OBlDate,
-						"',103) AND AccType='Credit' ",
-						text11,
-						" "
-					}));
+					this.credit = this.clscom.getvalue("select sum(Amount) as Credit   from Daybook WHERE flag='A' and TransDt BETWEEN Convert(DATE,'" + this.OBfDate + "',103) AND Convert(DATE,'" + this.OBlDate + "',103) AND AccType='Credit' " + filter + " ");
 					if (this.credit == "")
 					{
 						this.credit = "0.00";
 					}
-					this.debit = this.clscom.getvalue(string.Concat(new string[]
-					{
-						"select sum(Amount) as Debit   from Daybook WHERE flag='A' and TransDt BETWEEN Convert(DATE,'",
-						this.OBfDate,
-						"',103) AND Convert(DATE,'",
-						this.OBlDate,
-						"',103) AND AccType='Debit' ",
-						text11,
-						" "
-					}));
+					this.debit = this.clscom.getvalue("select sum(Amount) as Debit   from Daybook WHERE flag='A' and TransDt BETWEEN Convert(DATE,'" + this.OBfDate + "',103) AND Convert(DATE,'" + this.OBlDate + "',103) AND AccType='Debit' " + filter + " ");
 					if (this.debit == "")
 					{
 						this.debit = "0.00";
 					}
-					text10 = Convert.ToString(string.Concat(new string[]
-					{
-						"SELECT SubHead, SUM(HRS_A) Debit, SUM(HRS_B)Credit FROM(SELECT SubHead,d.TransDt,Paymode,Flag,CASE WHEN d.AccType = 'Debit' THEN Amount ELSE 0 END HRS_A,CASE WHEN d.AccType = 'Credit' THEN Amount ELSE 0 END HRS_B,d.SubId FROM DayBook d inner join SubHead s on d.SubId=s.SubId) A where flag='A' and TransDt BETWEEN Convert(DATE,'",
-						this.fromDate,
-						"',103) AND Convert(DATE,'",
-						this.toDate,
-						"',103) ",
-						text11,
-						" GROUP BY SubHead"
-					}));
+					ledgerQuery = "SELECT SubHead, SUM(HRS_A) Debit, SUM(HRS_B)Credit FROM(SELECT SubHead,d.TransDt,Paymode,Flag,CASE WHEN d.AccType = 'Debit' THEN Amount ELSE 0 END HRS_A,CASE WHEN d.AccType = 'Credit' THEN Amount ELSE 0 END HRS_B,d.SubId FROM DayBook d inner join SubHead s on d.SubId=s.SubId) A where flag='A' and TransDt BETWEEN Convert(DATE,'" + this.fromDate + "',103) AND Convert(DATE,'" + this.toDate + "',103) " + filter + " GROUP BY SubHead";
 					if (Convert.ToDecimal(this.credit) > Convert.ToDecimal(this.debit))
 					{
 						this.profit = Convert.ToString(Convert.ToDecimal(this.credit) - Convert.ToDecimal(this.debit));
@@ -305,7 +266,7 @@ namespace HotelAndBar_V1
 					}
 					SqlConnection selectConnection = new SqlConnection(CommonUtility.sDecrpt);
 					selectConnection.Open();
-					SqlCommand sqlCommand = new SqlCommand(text10, selectConnection);
+					SqlCommand sqlCommand = new SqlCommand(ledgerQuery, selectConnection);
 					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
 					sqlDataAdapter.SelectCommand = sqlCommand;
 					this.dsPro = new DayBookDataSet();
@@ -683,8 +644,7 @@ namespace HotelAndBar_V1
 			{
 				this.Close();
 			}
-			bool result = base.ProcessCmdKey(ref msg, keyData);
-			return result;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		private string query = "";
