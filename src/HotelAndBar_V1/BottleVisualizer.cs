@@ -147,32 +147,31 @@ namespace HotelAndBar_V1
             int neckHeight = 35;
 
             int centerX = width / 2;
-            // Despite the name, this is the y of the neck top; the base sits at bottomY +
-            // bodyHeight = 145.
-            int bottomY = 15; // Top offset of the bottle neck
+            // The base sits at neckTopY + bodyHeight = 145.
+            int neckTopY = 15; // Top offset of the bottle neck
 
             GraphicsPath bottlePath = new GraphicsPath();
 
             // 1. Bottle outline (neck, shoulders, body)
-            bottlePath.AddLine(centerX - neckWidth / 2, bottomY, centerX - neckWidth / 2, bottomY + neckHeight);
+            bottlePath.AddLine(centerX - neckWidth / 2, neckTopY, centerX - neckWidth / 2, neckTopY + neckHeight);
             // The shoulder runs from the neck (y 50) down to y 80, where the straight body wall
             // starts.
             bottlePath.AddCurve(new Point[]
             {
-                new Point(centerX - neckWidth / 2, bottomY + neckHeight),
-                new Point(centerX - bodyWidth / 2 + 5, bottomY + neckHeight + 15),
-                new Point(centerX - bodyWidth / 2, bottomY + neckHeight + 30)
+                new Point(centerX - neckWidth / 2, neckTopY + neckHeight),
+                new Point(centerX - bodyWidth / 2 + 5, neckTopY + neckHeight + 15),
+                new Point(centerX - bodyWidth / 2, neckTopY + neckHeight + 30)
             });
-            bottlePath.AddLine(centerX - bodyWidth / 2, bottomY + neckHeight + 30, centerX - bodyWidth / 2, bottomY + bodyHeight);
-            bottlePath.AddLine(centerX - bodyWidth / 2, bottomY + bodyHeight, centerX + bodyWidth / 2, bottomY + bodyHeight);
-            bottlePath.AddLine(centerX + bodyWidth / 2, bottomY + bodyHeight, centerX + bodyWidth / 2, bottomY + neckHeight + 30);
+            bottlePath.AddLine(centerX - bodyWidth / 2, neckTopY + neckHeight + 30, centerX - bodyWidth / 2, neckTopY + bodyHeight);
+            bottlePath.AddLine(centerX - bodyWidth / 2, neckTopY + bodyHeight, centerX + bodyWidth / 2, neckTopY + bodyHeight);
+            bottlePath.AddLine(centerX + bodyWidth / 2, neckTopY + bodyHeight, centerX + bodyWidth / 2, neckTopY + neckHeight + 30);
             bottlePath.AddCurve(new Point[]
             {
-                new Point(centerX + bodyWidth / 2, bottomY + neckHeight + 30),
-                new Point(centerX + bodyWidth / 2 - 5, bottomY + neckHeight + 15),
-                new Point(centerX + neckWidth / 2, bottomY + neckHeight)
+                new Point(centerX + bodyWidth / 2, neckTopY + neckHeight + 30),
+                new Point(centerX + bodyWidth / 2 - 5, neckTopY + neckHeight + 15),
+                new Point(centerX + neckWidth / 2, neckTopY + neckHeight)
             });
-            bottlePath.AddLine(centerX + neckWidth / 2, bottomY + neckHeight, centerX + neckWidth / 2, bottomY);
+            bottlePath.AddLine(centerX + neckWidth / 2, neckTopY + neckHeight, centerX + neckWidth / 2, neckTopY);
             // The right side is traced in reverse so the closed figure forms one outline that
             // FillPath and Region can use.
             bottlePath.CloseFigure();
@@ -198,7 +197,7 @@ namespace HotelAndBar_V1
                 // The level scales the whole path height of 130, neck included, so 50% gives 65
                 // px, a liquid top at y 80 and the shoulder line.
                 int liquidLevel = (int)(liquidHeightAvailable * (_fillPercentage / 100f));
-                int liquidY = bottomY + bodyHeight - liquidLevel;
+                int liquidY = neckTopY + bodyHeight - liquidLevel;
 
                 // The extra 5 px on each side and below keep the rectangle wider than the body, so
                 // the bottle region alone sets the liquid edges.
@@ -214,7 +213,7 @@ namespace HotelAndBar_V1
                 Color colorBottom = Color.FromArgb(180, 90, 10);
 
                 using (LinearGradientBrush liquidBrush = new LinearGradientBrush(
-                    new Point(0, liquidY), new Point(0, bottomY + bodyHeight), colorTop, colorBottom))
+                    new Point(0, liquidY), new Point(0, neckTopY + bodyHeight), colorTop, colorBottom))
                 {
                     g.FillRegion(liquidBrush, bottleRegion);
                 }

@@ -74,7 +74,7 @@ namespace HotelAndBar_V1
         {
             EnsureBaseFolders();
             settings = NormalizeSettings(settings);
-            File.WriteAllText(Path.Combine(ProgramDataRoot, SettingsFileName), PrettyJson(settings), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(ProgramDataRoot, SettingsFileName), ToJson(settings), Encoding.UTF8);
         }
 
         public string GetBackupPassword()
@@ -171,7 +171,7 @@ namespace HotelAndBar_V1
                     manifest.Sha256[Path.GetFileName(file)] = Sha256File(file);
                 }
                 string manifestPath = Path.Combine(workFolder, ManifestFileName);
-                File.WriteAllText(manifestPath, PrettyJson(manifest), Encoding.UTF8);
+                File.WriteAllText(manifestPath, ToJson(manifest), Encoding.UTF8);
                 // This hash is added only to the object in memory. The manifest file was already
                 // written at this point.
                 manifest.Sha256[ManifestFileName] = Sha256File(manifestPath);
@@ -1106,7 +1106,7 @@ namespace HotelAndBar_V1
             }
         }
 
-        private string PrettyJson(object value)
+        private string ToJson(object value)
         {
             return _json.Serialize(value);
         }

@@ -61,8 +61,7 @@ namespace HotelAndBar_V1
         {
             if (keyData == Keys.Escape)
                 this.Close();
-            bool returnValue = base.ProcessCmdKey(ref msg, keyData);
-            return returnValue;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
@@ -232,8 +231,8 @@ namespace HotelAndBar_V1
 
                 // sp_msforeachtable replaces the ? with each user table's name, so this reaches
                 // every table, including the log tables left out of dgvTableName.
-                string str1 = " \" ALTER TABLE ? ENABLE TRIGGER all\"  ";
-                str = "Exec sp_msforeachtable " + str1;
+                string perTableStatement = " \" ALTER TABLE ? ENABLE TRIGGER all\"  ";
+                str = "Exec sp_msforeachtable " + perTableStatement;
                 // Only Yes proceeds; No and Cancel both do nothing, and the focused default button
                 // is No.
                 if (MessageBox.Show("Are you sure you want to enable all triggers ? \nTriggers will be enabled on all tables", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2).ToString() == "Yes")
@@ -260,8 +259,8 @@ namespace HotelAndBar_V1
             try
             {
 
-                string str1 = " \" ALTER TABLE ? DISABLE TRIGGER all\"  ";
-                str = "Exec sp_msforeachtable " + str1;
+                string perTableStatement = " \" ALTER TABLE ? DISABLE TRIGGER all\"  ";
+                str = "Exec sp_msforeachtable " + perTableStatement;
                 if (MessageBox.Show("Are you sure you want to disable all triggers ? \nTriggers will be disabled on all tables", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2).ToString() == "Yes")
                 {
                     if (objdal.InsertUpdateDeleteData(str) < 0)
@@ -569,18 +568,18 @@ namespace HotelAndBar_V1
                     MessageBox.Show("Please add column to add in tables.");
                     return;
                 }
-                string str1 = " ";
+                string alterStatements = " ";
                 for (int r = 0; r < dgvMultpleTableCol.Rows.Count; r++)
                 {
                     // All ALTER statements go into one batch string. Table and column names are
                     // bracketed with ] doubled, so "a]b" becomes "[a]]b]". Type, nullability and
                     // default text are appended as built.
-                    str1 = str1 + " ALTER TABLE [" + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["TABLE_NAME"].Value).Replace("]", "]]") + "] ADD [" + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["COLUMN_NAME"].Value).Replace("]", "]]") + "] " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["DATA_TYPE"].Value) + " " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["IS_NULLABLE"].Value) + " " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["COLUMN_DEFAULT"].Value);
+                    alterStatements = alterStatements + " ALTER TABLE [" + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["TABLE_NAME"].Value).Replace("]", "]]") + "] ADD [" + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["COLUMN_NAME"].Value).Replace("]", "]]") + "] " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["DATA_TYPE"].Value) + " " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["IS_NULLABLE"].Value) + " " + Convert.ToString(dgvMultpleTableCol.Rows[r].Cells["COLUMN_DEFAULT"].Value);
                 }
 
-                if (str1 != "")
+                if (alterStatements != "")
                 {
-                    str = str1;
+                    str = alterStatements;
 
                     if (MessageBox.Show("Are you sure you want to Create columns? \nColumns will be created on all tables", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2).ToString() != "Yes")
                     {

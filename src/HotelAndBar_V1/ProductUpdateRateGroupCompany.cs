@@ -62,8 +62,7 @@ namespace HotelAndBar_V1
             if (keyData == (Keys.Escape))
                 this.Close();
 
-            bool Ret = base.ProcessCmdKey(ref msg, keyData);
-            return Ret;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void btnClear_Click(object sender, EventArgs e)
         {
@@ -253,8 +252,8 @@ namespace HotelAndBar_V1
                     bool checkValue = (bool)itemsDataGridView.Rows[row].Cells[checkBoxColIndex].Value;
                     if (checkValue)
                     {
-                        string cell0 = itemsDataGridView.Rows[row].Cells[idColIndex].Value.ToString();
-                        goodsCodeList = goodsCodeList + "," + cell0;
+                        string goodsCode = itemsDataGridView.Rows[row].Cells[idColIndex].Value.ToString();
+                        goodsCodeList = goodsCodeList + "," + goodsCode;
                     }
                 }
             }
@@ -277,12 +276,12 @@ namespace HotelAndBar_V1
         public bool CheckingBill()
         {
             bool check=true;
-            DialogResult result1 = MessageBox.Show("Are you sure you want to Delete This Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+            DialogResult confirm = MessageBox.Show("Are you sure you want to Delete This Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             string itemname = "", GoodsCodeList = "";
             
             // Compares the DialogResult enum name. Cancel matches neither branch and leaves check
             // true.
-            if (result1.ToString() == "Yes")
+            if (confirm.ToString() == "Yes")
             {
                 #region getRecord
                 for (int row = 0; row < itemsDataGridView.Rows.Count; row++)
@@ -308,11 +307,11 @@ namespace HotelAndBar_V1
                             CancelKotCount = Convert.ToDouble(cancelcount);
                             if (ActiveKotCount > CancelKotCount)
                             {
-                                DialogResult result4 = MessageBox.Show("You Cannot Delete This '" + product + "' Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                                DialogResult refusalAnswer = MessageBox.Show("You Cannot Delete This '" + product + "' Record?", "", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                 // Yes here makes CheckingBill return false, which stops the whole
                                 // button action. No or Cancel moves on to the next ticked row,
                                 // leaving this one out of the delete.
-                                if (result4.ToString() == "Yes")
+                                if (refusalAnswer.ToString() == "Yes")
                                 {
                                     check = false;
                                 }
@@ -347,7 +346,7 @@ namespace HotelAndBar_V1
                 }
                 #endregion
             }
-            else if(result1.ToString()=="No")
+            else if(confirm.ToString()=="No")
             {
                 check = false;
             }
