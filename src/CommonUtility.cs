@@ -232,9 +232,9 @@ public class CommonUtility
             con.Close();
             SqlCommand cmd = new SqlCommand(str, con);
             con.Open();
-            string username = Convert.ToString(cmd.ExecuteScalar());
+            string value = Convert.ToString(cmd.ExecuteScalar());
             con.Close();
-            return username;
+            return value;
         }
     }
 
@@ -243,12 +243,12 @@ public class CommonUtility
     ///</summary>
     public string RemoveColonTm(string Time)
     {
-        string C_Time;
-        string C_Time1;
+        string hours;
+        string minutes;
         string fTime;
-        C_Time = Time.Substring(0, 2);
-        C_Time1 = Time.Substring(3, 2);
-        fTime = C_Time.Trim() + C_Time1.Trim();
+        hours = Time.Substring(0, 2);
+        minutes = Time.Substring(3, 2);
+        fTime = hours.Trim() + minutes.Trim();
         return fTime;
     }
 
@@ -260,11 +260,11 @@ public class CommonUtility
         SqlConnection cnn = new SqlConnection(sDecrpt);
         string sqlSelect = string.Empty;
         sqlSelect = "select Replace(Str(Convert(Varchar,DATEPART(HH,Getdate())),2),SPACE(1),'0')+Replace(Str(Convert(Varchar,DATEPART(MI,Getdate())),2),SPACE(1),'0')";
-        int count;
+        int time;
         SqlCommand cmd = new SqlCommand(sqlSelect, cnn);
         cnn.Open();
-        count = Convert.ToInt32(Convert.ToString(cmd.ExecuteScalar()));
+        time = Convert.ToInt32(Convert.ToString(cmd.ExecuteScalar()));
         cnn.Close();
-        return count;
+        return time;
     }
 }

@@ -62,8 +62,7 @@ namespace BarcodeBilling_V1
         {
             if (keyData == Keys.Escape)
                 this.Close();
-            bool b = base.ProcessCmdKey(ref msg, keyData);
-            return b;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void SMSConfig_Load(object sender, EventArgs e)
@@ -553,8 +552,8 @@ namespace BarcodeBilling_V1
                 txtGreeting.Text = dgvSms.Rows[e.RowIndex].Cells[9].Value.ToString();
                 comboService.Text = dgvSms.Rows[e.RowIndex].Cells[10].Value.ToString();
 
-                String statuss = dgvSms.Rows[e.RowIndex].Cells["Self"].Value.ToString();
-                if (statuss == "True")
+                String sendOnSelf = dgvSms.Rows[e.RowIndex].Cells["Self"].Value.ToString();
+                if (sendOnSelf == "True")
                 {
                     chbSendOnSelfCont.Checked = true;
                     txtSendOnSelfContact.Text = Convert.ToString(dgvSms.Rows[e.RowIndex].Cells["SelfContNo"].Value);
@@ -565,8 +564,8 @@ namespace BarcodeBilling_V1
                     txtSendOnSelfContact.Text = "";
                 }
 
-                String statusss = Convert.ToString(dgvSms.Rows[e.RowIndex].Cells["SendOnCustomer"].Value);
-                if (statusss == "True")
+                String sendOnCustomer = Convert.ToString(dgvSms.Rows[e.RowIndex].Cells["SendOnCustomer"].Value);
+                if (sendOnCustomer == "True")
                 {
                     chbOnCustomer.Checked = true;
                 }

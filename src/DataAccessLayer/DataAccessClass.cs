@@ -565,7 +565,7 @@ namespace DataAccessLayer
             if (e.KeyCode != Keys.Enter) return;
             Control c = sender as Control;
             if (c == null) return;
-            Control host = (Control)c.FindForm() ?? c.Parent;
+            Control host = c.FindForm() ?? c.Parent;
             if (host != null) host.SelectNextControl(c, true, true, true, true);
             e.Handled = true;
             e.SuppressKeyPress = true;
