@@ -85,8 +85,7 @@ namespace HotelAndBar_V1
 			{
 				base.Close();
 			}
-			bool procCmdKey = base.ProcessCmdKey(ref msg, keyData);
-			return procCmdKey;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		private void btnClear_Click(object sender, EventArgs e)

@@ -29,14 +29,14 @@ namespace HotelAndBar_V1
             {
 
                 double y = e.MarginBounds.Top;
-                int BillHeaderY1 = 0; int BillHeaderY2 = 0; int BillHeaderY3 = 0; int BillHeaderY4 = 0; int rightbillheader = 0; int HeaderStartY = 0; int columnY = 0; int SameColumnY = 0;
-                int CustMobY = 0; int RowSpaceWrap = 0; int cxby = 0; int coldata = 0; int DescriptionStr = 0; int CounterPrintSpace = 0;
+                int BillHeaderY1 = 0; int BillHeaderY2 = 0; int BillHeaderY3 = 0; int BillHeaderY4 = 0; int RightBarX = 0; int HeaderStartY = 0; int columnY = 0; int SameColumnY = 0;
+                int CustMobY = 0; int RowSpaceWrap = 0; int RowSpace = 0; int PaperWidth = 0; int ItemNameChars = 0; int CounterPrintSpace = 0;
                 int ItemNameX = 0; int QtyColX = 0; int RateColX = 0; int AmtColX = 0;
-                int cname = CName.Length; int cxco = 0; int crx1 = 0; int crx2 = 0; int crx3 = 0; int AddrBX = 0;
-                int heading2 = 0; int HeaderStartX = 0; int AddrAX = 0; int ColName = 0; int ColQty1 = 0; int ColBillNo = 0;
+                int NameLength = CName.Length; int NameLeftX = 0; int NameLine1Y = 0; int NameLine2Y = 0; int NameLine2X = 0; int AddressY = 0;
+                int NameLineChars = 0; int HeaderStartX = 0; int HeaderTextY = 0; int ColName = 0; int ColQty1 = 0; int ColBillNo = 0;
                 int SubTotalX = 0; int FooterX = 0; int RoundOffX = 0; int LeftColX = 0; int RightColX = 0; int AddressX = 0; int ParcelX = 0;
-                int BillNoX = 0; int DateX = 0; int TimeX = 0; int BillX = 0; int BillY = 0; int DrawLeftSpace = 0; int taxdatedrawY = 0;
-                int fintotler = 0; int ddX = 0; int ddY = 0; int FinalAmtX = 0; int CounterNoX = 0; int CashierX = 0;
+                int BillNoX = 0; int DateX = 0; int TimeX = 0; int LeftBarY = 0; int RightBarY = 0; int TopRuleY = 0; int BottomRuleY = 0;
+                int LeftBarX = 0; int TopRuleX = 0; int BottomRuleX = 0; int FinalAmtX = 0; int CounterNoX = 0; int CashierX = 0;
                 int ColWidth = 0; int HeaderColWidth = 0; int lenheader4 = 0;
                 // Two layouts are used. "POS 58" is the narrow paper. Any other printer value gets
                 // the wider column positions in the else branch.
@@ -59,8 +59,8 @@ namespace HotelAndBar_V1
                         y = 0;
                         HeaderStartY = 0;
                     }
-                    heading2 = 17;
-                    coldata = 200;
+                    NameLineChars = 17;
+                    PaperWidth = 200;
                     ColWidth = 30;
                     HeaderColWidth = 30;
                     LeftColX = 4;
@@ -80,54 +80,54 @@ namespace HotelAndBar_V1
 
                     Hline = "--------------------------------------------------------";
                     // A null, empty or "8" font setting falls back to 8 pt. Each size sets how
-                    // many name characters fit before wrapping (DescriptionStr), the wrapped-row
-                    // height (RowSpaceWrap) and the single-row height (cxby). A value outside 8–12
+                    // many name characters fit before wrapping (ItemNameChars), the wrapped-row
+                    // height (RowSpaceWrap) and the single-row height (RowSpace). A value outside 8–12
                     // leaves `font` unchanged and these at 0.
                     if (BillItemFont == null || BillItemFont == "8" || BillItemFont == string.Empty)
                     {
                         font = new Font("Times New Roman", 8);
-                        DescriptionStr = 10;
+                        ItemNameChars = 10;
                         RowSpaceWrap = 30;
-                        cxby = 15;
+                        RowSpace = 15;
                     }
                     else if (BillItemFont == "9")
                     {
                         font = new Font("Times New Roman", 9, FontStyle.Regular);
-                        DescriptionStr = 9;
+                        ItemNameChars = 9;
                         RowSpaceWrap = 33;
-                        cxby = 20;
+                        RowSpace = 20;
                     }
                     else if (BillItemFont == "10")
                     {
                         font = new Font("Times New Roman", 10, FontStyle.Regular);
-                        DescriptionStr = 6;
+                        ItemNameChars = 6;
                         RowSpaceWrap = 35;
-                        cxby = 20;
+                        RowSpace = 20;
                     }
                     else if (BillItemFont == "11")
                     {
                         font = new Font("Times New Roman", 11, FontStyle.Regular);
-                        DescriptionStr = 5;
+                        ItemNameChars = 5;
                         RowSpaceWrap = 40;
-                        cxby = 25;
+                        RowSpace = 25;
 
                     }
                     else if (BillItemFont == "12")
                     {
                         font = new Font("Times New Roman", 12, FontStyle.Regular);
-                        DescriptionStr = 4;
+                        ItemNameChars = 4;
                         RowSpaceWrap = 45;
-                        cxby = 30;
+                        RowSpace = 30;
                     }
 
-                    BillX = 54;
-                    BillY = 54;
-                    DrawLeftSpace = 34;
-                    taxdatedrawY = 53;
-                    rightbillheader = 253;
-                    fintotler = 2;
-                    ddY = 5;
-                    ddX = 5;
+                    LeftBarY = 54;
+                    RightBarY = 54;
+                    TopRuleY = 34;
+                    BottomRuleY = 53;
+                    RightBarX = 253;
+                    LeftBarX = 2;
+                    BottomRuleX = 5;
+                    TopRuleX = 5;
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace HotelAndBar_V1
                         y = 0;
                         HeaderStartY = 0;
                     }
-                    heading2 = 22;
+                    NameLineChars = 22;
                     LeftColX = 10;
                     RightColX = 150;
                     AddressX = 10;
@@ -154,7 +154,7 @@ namespace HotelAndBar_V1
                     BillNoX = 150;
                     DateX = 10;
                     TimeX = 150;
-                    coldata = 304;
+                    PaperWidth = 304;
                     Hline = "-------------------------------------------------------------";
                     ColName = 7;
                     ColQty1 = 80;
@@ -162,49 +162,49 @@ namespace HotelAndBar_V1
                     SubTotalX = 60;
                     FooterX = 20;
                     RoundOffX = 150;
-                    BillX = 54;
-                    BillY = 54;
-                    DrawLeftSpace = 34;
-                    taxdatedrawY = 53;
-                    rightbillheader = 258;
-                    fintotler = 5;
-                    ddY = 8;
-                    ddX = 8;
+                    LeftBarY = 54;
+                    RightBarY = 54;
+                    TopRuleY = 34;
+                    BottomRuleY = 53;
+                    RightBarX = 258;
+                    LeftBarX = 5;
+                    BottomRuleX = 8;
+                    TopRuleX = 8;
                     if (BillItemFont == null || BillItemFont == "8" || BillItemFont == string.Empty)
                     {
                         font = new Font("Times New Roman", 8);
-                        DescriptionStr = 17;
+                        ItemNameChars = 17;
                         RowSpaceWrap = 30;
-                        cxby = 15;
+                        RowSpace = 15;
                     }
                     else if (BillItemFont == "9")
                     {
                         font = new Font("Times New Roman", 9, FontStyle.Regular);
-                        DescriptionStr = 16;
+                        ItemNameChars = 16;
                         RowSpaceWrap = 33;
-                        cxby = 20;
+                        RowSpace = 20;
                     }
                     else if (BillItemFont == "10")
                     {
                         font = new Font("Times New Roman", 10, FontStyle.Regular);
-                        DescriptionStr = 14;
+                        ItemNameChars = 14;
                         RowSpaceWrap = 35;
-                        cxby = 20;
+                        RowSpace = 20;
                     }
                     else if (BillItemFont == "11")
                     {
                         font = new Font("Times New Roman", 11, FontStyle.Regular);
-                        DescriptionStr = 13;
+                        ItemNameChars = 13;
                         RowSpaceWrap = 40;
-                        cxby = 25;
+                        RowSpace = 25;
 
                     }
                     else if (BillItemFont == "12")
                     {
                         font = new Font("Times New Roman", 12, FontStyle.Regular);
-                        DescriptionStr = 12;
+                        ItemNameChars = 12;
                         RowSpaceWrap = 45;
-                        cxby = 30;
+                        RowSpace = 30;
 
                     }
                     FinalAmtX = 50;
@@ -225,11 +225,11 @@ namespace HotelAndBar_V1
                     {
                         e.Graphics.DrawImage(bitmap, 100, 5, 100, 40);
                         HeaderStartX = 30;
-                        AddrAX = 70;
-                        crx1 = 45;
-                        crx2 = 60;
+                        HeaderTextY = 70;
+                        NameLine1Y = 45;
+                        NameLine2Y = 60;
                         // These fixed positions apply only when there is no configured header.
-                        // Otherwise they are recomputed from AddrAX after the header lines are
+                        // Otherwise they are recomputed from HeaderTextY after the header lines are
                         // drawn.
                         if (BillHeader == string.Empty)
                         {
@@ -247,9 +247,9 @@ namespace HotelAndBar_V1
                     else
                     {
                         HeaderStartX = 10;
-                        AddrAX = 40;
-                        crx1 = 10;
-                        crx2 = 30;
+                        HeaderTextY = 40;
+                        NameLine1Y = 10;
+                        NameLine2Y = 30;
                         if (BillHeader == string.Empty)
                         {
                             BillHeaderY1 = 75;
@@ -264,31 +264,31 @@ namespace HotelAndBar_V1
                         }
                     }
 
-                    // A name longer than heading2 characters is drawn on two lines. The second
-                    // line is cut to heading2 characters, and it is centred only when it fits.
-                    if (cname > heading2)
+                    // A name longer than NameLineChars characters is drawn on two lines. The second
+                    // line is cut to NameLineChars characters, and it is centred only when it fits.
+                    if (NameLength > NameLineChars)
                     {
-                        string InL1 = CName.Substring(0, heading2).ToString();
-                        string InL2 = CName.Substring(heading2).ToString();
-                        if (InL2.Length > heading2)
+                        string InL1 = CName.Substring(0, NameLineChars).ToString();
+                        string InL2 = CName.Substring(NameLineChars).ToString();
+                        if (InL2.Length > NameLineChars)
                         {
-                            InL2 = InL2.Substring(0, heading2).ToString();
+                            InL2 = InL2.Substring(0, NameLineChars).ToString();
                         }
                         else
                         {
                             // The centring offset assumes about 8 px per character, divided by 8.
-                            // Example: coldata 200 with 10 characters gives (200-80)/8 = 15.
-                            crx3 = (coldata - InL2.Length * 8) / 8;
+                            // Example: PaperWidth 200 with 10 characters gives (200-80)/8 = 15.
+                            NameLine2X = (PaperWidth - InL2.Length * 8) / 8;
                         }
 
 
-                        e.Graphics.DrawString(InL1, font18B, brushBlack, new Point(cxco, crx1));
-                        e.Graphics.DrawString(InL2, font18B, brushBlack, new Point(crx3, crx2));
+                        e.Graphics.DrawString(InL1, font18B, brushBlack, new Point(NameLeftX, NameLine1Y));
+                        e.Graphics.DrawString(InL2, font18B, brushBlack, new Point(NameLine2X, NameLine2Y));
                         // The second name line pushes the header text down by 20 px.
-                        AddrAX = AddrAX + 20;
+                        HeaderTextY = HeaderTextY + 20;
                         if (photo_aray.Length > 4)
                         {
-                            AddrBX = 83;
+                            AddressY = 83;
                             columnY = 101;
                             SameColumnY = 112;
                             CustMobY = 125;
@@ -296,7 +296,7 @@ namespace HotelAndBar_V1
                         }
                         else
                         {
-                            AddrBX = 53;
+                            AddressY = 53;
                             columnY = 71;
                             SameColumnY = 82;
                             CustMobY = 95;
@@ -306,28 +306,27 @@ namespace HotelAndBar_V1
                     }
                     else
                     {
-                        // The same centring is used for a one-line name. Example: coldata 304 with
+                        // The same centring is used for a one-line name. Example: PaperWidth 304 with
                         // 12 characters gives (304-96)/8 = 26.
-                        int f = (coldata - cname * 8) / 8;
-                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(f, crx1));
+                        int f = (PaperWidth - NameLength * 8) / 8;
+                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(f, NameLine1Y));
 
                         if (photo_aray.Length > 4)
                         {
-                            AddrBX = 70;
+                            AddressY = 70;
                         }
                         else
                         {
-                            AddrBX = 40;
+                            AddressY = 40;
                         }
                     }
                     if (BillHeader != string.Empty)
                     {
                         int row = 0;
 
-                        string text = BillHeader;
                         // The split count sets how many lines are read, and StringReader returns
                         // the same lines one at a time. An empty trailing line still takes 15 px.
-                        string[] lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] lines = BillHeader.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                         row = lines.Length;
                         string[] tempdata = new string[row];
 
@@ -346,29 +345,29 @@ namespace HotelAndBar_V1
                                 {
                                     string w1 = BillHeader.Substring(0, HeaderColWidth - 1).ToString();
                                     string w2 = BillHeader.Substring(HeaderColWidth - 1).ToString();
-                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
-                                    if (w2.Length <= HeaderColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX + 15));
+                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY));
+                                    if (w2.Length <= HeaderColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY + 15));
 
                                     BillHeader = w2;
                                     HeadLen = BillHeader.Length;
-                                    AddrAX = AddrAX + 15;
+                                    HeaderTextY = HeaderTextY + 15;
                                 }
                             }
                             else
                             {
-                                e.Graphics.DrawString(BillHeader, font10R, Brushes.Black, new Point(HeaderStartX, AddrAX));
+                                e.Graphics.DrawString(BillHeader, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY));
                             }
-                            AddrAX = AddrAX + 15;
+                            HeaderTextY = HeaderTextY + 15;
                         }
                         // Everything below the header is placed relative to where the last header
                         // line ended.
-                        columnY = AddrAX - 2;
-                        BillHeaderY1 = 12 + AddrAX;
-                        BillHeaderY2 = 30 + AddrAX;
-                        BillHeaderY3 = 40 + AddrAX;
-                        BillHeaderY4 = 50 + AddrAX;
-                        lenheader4 = 60 + AddrAX;
-                        HeaderStartY = 62 + AddrAX;
+                        columnY = HeaderTextY - 2;
+                        BillHeaderY1 = 12 + HeaderTextY;
+                        BillHeaderY2 = 30 + HeaderTextY;
+                        BillHeaderY3 = 40 + HeaderTextY;
+                        BillHeaderY4 = 50 + HeaderTextY;
+                        lenheader4 = 60 + HeaderTextY;
+                        HeaderStartY = 62 + HeaderTextY;
                     }
                     else
                     {
@@ -376,24 +375,24 @@ namespace HotelAndBar_V1
                         // edge. Shorter ones are centred using half the spare width.
                         if (Caddress.Length > 40)
                         {
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(0, AddrBX));
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(0, AddressY));
                         }
                         else
                         {
-                            // Example: coldata 304 and an address of 20 characters gives
+                            // Example: PaperWidth 304 and an address of 20 characters gives
                             // (304-160)/2 = 72.
-                            int f = (coldata - (Caddress.Length * 8)) / 2;
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(f, AddrBX));
+                            int f = (PaperWidth - (Caddress.Length * 8)) / 2;
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(f, AddressY));
                         }
 
                         if (Contactno.Length > 40)
                         {
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(cxco, AddrBX + 13));
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(NameLeftX, AddressY + 13));
                         }
                         else
                         {
-                            int f = (coldata - (Contactno.Length * 8)) / 2;
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(f, AddrBX + 13));
+                            int f = (PaperWidth - (Contactno.Length * 8)) / 2;
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(f, AddressY + 13));
                         }
                     }
 
@@ -406,14 +405,14 @@ namespace HotelAndBar_V1
                         {
                             if (BillHeader != string.Empty)
                             {
-                                SameColumnY = 9 + AddrAX;
-                                CustMobY = 23 + AddrAX;
-                                BillHeaderY1 = 38 + AddrAX;
-                                BillHeaderY2 = 52 + AddrAX;
-                                BillHeaderY3 = 60 + AddrAX;
-                                BillHeaderY4 = 70 + AddrAX;
-                                lenheader4 = 80 + AddrAX;
-                                HeaderStartY = 82 + AddrAX;
+                                SameColumnY = 9 + HeaderTextY;
+                                CustMobY = 23 + HeaderTextY;
+                                BillHeaderY1 = 38 + HeaderTextY;
+                                BillHeaderY2 = 52 + HeaderTextY;
+                                BillHeaderY3 = 60 + HeaderTextY;
+                                BillHeaderY4 = 70 + HeaderTextY;
+                                lenheader4 = 80 + HeaderTextY;
+                                HeaderStartY = 82 + HeaderTextY;
                             }
                             else
                             {
@@ -544,7 +543,7 @@ namespace HotelAndBar_V1
                     }
                     // "{0:N}" gives grouping and two decimals in the current culture, for example
                     // 1250 becomes "1,250.00" with 8 characters.
-                    Strrate = string.Format("{0:N}", Convert.ToDouble(MaxRate));
+                    Strrate = string.Format("{0:N}", MaxRate);
                     RateLen = Strrate.ToString().Length;
 
                     if (MaxQty < double.Parse(dgvCounter.Rows[z].Cells[ColumnQty].Value.ToString()))
@@ -559,7 +558,7 @@ namespace HotelAndBar_V1
                     {
                         MaxSubTotal = double.Parse(dgvCounter.Rows[z].Cells[ColumnSubTotal].Value.ToString());
                     }
-                    Strsubtotal = string.Format("{0:N}", Convert.ToDouble(MaxSubTotal));
+                    Strsubtotal = string.Format("{0:N}", MaxSubTotal);
                     SubTotalLen = Strsubtotal.ToString().Length;
                 }
 
@@ -572,10 +571,10 @@ namespace HotelAndBar_V1
                 {
                     printcount = _Line + 1;
                     // The page-break test uses `y`, where this row starts on the page (below the
-                    // header and the rows drawn so far). Its text starts a line down (up to cxby)
+                    // header and the rows drawn so far). Its text starts a line down (up to RowSpace)
                     // and takes up to RowSpaceWrap, so a row that would not end above the bottom
                     // margin ends the page before it is drawn, and is drawn first on the next page.
-                    if (y + cxby + RowSpaceWrap > e.MarginBounds.Bottom)
+                    if (y + RowSpace + RowSpaceWrap > e.MarginBounds.Bottom)
                     {
 
                         // Setting "false" makes the next page skip the header and start at the top
@@ -587,9 +586,9 @@ namespace HotelAndBar_V1
                     // "true" is restored for every row printed, so after the last row the flag is
                     // back to "true" for the next bill.
                     flagPrint = "true";
-                    int cl2strlen4 = 0;
-                    int cl2strlen1 = 0;
-                    int cl1strlen2 = 0;
+                    int RateLenDiff = 0;
+                    int QtyLenDiff = 0;
+                    int SubTotalLenDiff = 0;
                     int QtyX = QtyColX;
                     int RateX = RateColX;
                     int AmtX = AmtColX;
@@ -600,28 +599,28 @@ namespace HotelAndBar_V1
                     // so the numbers end flush. Example: widest "1,250.00" (8) against "50.00" (5)
                     // gives a difference of 3, so +15 px. A difference above 5 falls through and
                     // keeps the base X.
-                    cl2strlen4 = RateLen - Strrate.ToString().Length;
-                    if (cl2strlen4 == 1)
+                    RateLenDiff = RateLen - Strrate.ToString().Length;
+                    if (RateLenDiff == 1)
                     {
                         QtyX = QtyColX + 5;
                     }
-                    else if (cl2strlen4 == 2)
+                    else if (RateLenDiff == 2)
                     {
                         QtyX = QtyColX + 10;
                     }
-                    else if (cl2strlen4 == 3)
+                    else if (RateLenDiff == 3)
                     {
                         QtyX = QtyColX + 15;
                     }
-                    else if (cl2strlen4 == 4)
+                    else if (RateLenDiff == 4)
                     {
                         QtyX = QtyColX + 19;
                     }
-                    else if (cl2strlen4 == 5)
+                    else if (RateLenDiff == 5)
                     {
                         QtyX = QtyColX + 23;
                     }
-                    else if (cl2strlen4 == 0)
+                    else if (RateLenDiff == 0)
                     {
                         QtyX = QtyColX;
                     }
@@ -630,20 +629,20 @@ namespace HotelAndBar_V1
                     Strqty = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnQty].Value);
                     // Same right-alignment from the qty width, in steps of 5 px for up to 3
                     // characters. Larger differences keep the base X.
-                    cl2strlen1 = QtyLen - Strqty.ToString().Length;
-                    if (cl2strlen1 == 1)
+                    QtyLenDiff = QtyLen - Strqty.ToString().Length;
+                    if (QtyLenDiff == 1)
                     {
                         RateX = RateColX + 5;
                     }
-                    else if (cl2strlen1 == 2)
+                    else if (QtyLenDiff == 2)
                     {
                         RateX = RateColX + 10;
                     }
-                    else if (cl2strlen1 == 3)
+                    else if (QtyLenDiff == 3)
                     {
                         RateX = RateColX + 15;
                     }
-                    else if (cl2strlen1 == 0)
+                    else if (QtyLenDiff == 0)
                     {
                         RateX = RateColX;
                     }
@@ -652,28 +651,28 @@ namespace HotelAndBar_V1
                     Strsubtotal = string.Format("{0:N}", Convert.ToDouble(Strsubtotal));
                     // Same right-alignment for the subtotal column, up to 5 characters, with the
                     // last steps at 4 px.
-                    cl1strlen2 = SubTotalLen - Strsubtotal.ToString().Length;
-                    if (cl1strlen2 == 1)
+                    SubTotalLenDiff = SubTotalLen - Strsubtotal.ToString().Length;
+                    if (SubTotalLenDiff == 1)
                     {
                         AmtX = AmtColX + 5;
                     }
-                    else if (cl1strlen2 == 2)
+                    else if (SubTotalLenDiff == 2)
                     {
                         AmtX = AmtColX + 10;
                     }
-                    else if (cl1strlen2 == 3)
+                    else if (SubTotalLenDiff == 3)
                     {
                         AmtX = AmtColX + 15;
                     }
-                    else if (cl1strlen2 == 4)
+                    else if (SubTotalLenDiff == 4)
                     {
                         AmtX = AmtColX + 19;
                     }
-                    else if (cl1strlen2 == 5)
+                    else if (SubTotalLenDiff == 5)
                     {
                         AmtX = AmtColX + 23;
                     }
-                    else if (cl1strlen2 == 0)
+                    else if (SubTotalLenDiff == 0)
                     {
                         AmtX = AmtColX;
                     }
@@ -681,7 +680,7 @@ namespace HotelAndBar_V1
                     string SameQtyRate = "";
                     string SameRateQty = "";
                     // ExchangeColumnOnPrint == "Qty" swaps which of rate and qty goes in the
-                    // middle column. The header at 419 uses the same switch, so both must change
+                    // middle column. The header above uses the same switch, so both must change
                     // together.
                     if (ExchangeColumnOnPrint == "Qty")
                     {
@@ -706,14 +705,14 @@ namespace HotelAndBar_V1
                     // The leading "\n" moves each string down one line from `HeaderStartY +
                     // NextY`. All strings in a row use the same prefix so they stay level.
                     e.Graphics.DrawString("\n" + printcount.ToString() + ".", font, brushBlack, CounterPrintSpace, HeaderStartY + NextY);
-                    // A name longer than DescriptionStr characters is split across two lines with
-                    // a hyphen. Example: DescriptionStr 10 puts the first 9 characters plus "-" on
+                    // A name longer than ItemNameChars characters is split across two lines with
+                    // a hyphen. Example: ItemNameChars 10 puts the first 9 characters plus "-" on
                     // the first line and the rest on the second. The second line is not wrapped
                     // again, and the row advances by RowSpaceWrap.
-                    if (v1.Length > DescriptionStr)
+                    if (v1.Length > ItemNameChars)
                     {
-                        string W1 = v1.Substring(0, DescriptionStr - 1).ToString() + '-';
-                        string W2 = v1.Substring(DescriptionStr - 1).ToString();
+                        string W1 = v1.Substring(0, ItemNameChars - 1).ToString() + '-';
+                        string W2 = v1.Substring(ItemNameChars - 1).ToString();
                         e.Graphics.DrawString("\n" + W1 + "\n" + W2, font, brushBlack, ItemNameX, HeaderStartY + NextY);
                         e.Graphics.DrawString("\n" + SameRateQty + "\n", font, brushBlack, QtyX, HeaderStartY + NextY);
                         if (PrinterForBill == "POS 58")
@@ -777,9 +776,9 @@ namespace HotelAndBar_V1
                             e.Graphics.DrawString("\n" + Strsubtotal + "\n", font, brushBlack, AmtX, HeaderStartY + NextY);
                         }
 
-                        // An unwrapped row advances by cxby (8 more for a bar row). A wrapped
+                        // An unwrapped row advances by RowSpace (8 more for a bar row). A wrapped
                         // row advances by RowSpaceWrap instead.
-                        NextY += cxby;
+                        NextY += RowSpace;
                     }
 
                     // In "CATEGORY WISE" the per-category counter in `dt` counts down. When it
@@ -821,7 +820,7 @@ namespace HotelAndBar_V1
                                     e.Graphics.DrawString("    Total : " + RefTotal.ToString(), font10B, Brushes.Black, new Point(ColBillNo, HeaderStartY + NextY + 20));
                                     // The subtotal block uses 30 px: a rule at +9, text at +20,
                                     // and a closing rule at the new NextY.
-                                    NextY = Convert.ToInt32(NextY + 30);
+                                    NextY = NextY + 30;
                                     e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, HeaderStartY + NextY));
                                     RefQty = 0;
                                     RefTotal = 0;
@@ -907,8 +906,8 @@ namespace HotelAndBar_V1
                     if (ShowDiscount == "True" || cashDiscount > 0)
                     {
                         Free = 50;
-                        BillX = 69; BillY = 69;
-                        DrawLeftSpace = 49; taxdatedrawY = 68;
+                        LeftBarY = 69; RightBarY = 69;
+                        TopRuleY = 49; BottomRuleY = 68;
                         LineY = 75;
                         P1 = P1 + 25;
                         P2 = P2 + 25;
@@ -921,10 +920,10 @@ namespace HotelAndBar_V1
                     }
                     // Two underscore runs and two bars frame the final total. The coordinates of
                     // all four were chosen together, so they move together.
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(ddX, NextY + DrawLeftSpace));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(fintotler, NextY + BillX));
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(ddY, NextY + taxdatedrawY));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightbillheader, NextY + BillY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(TopRuleX, NextY + TopRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(LeftBarX, NextY + LeftBarY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(BottomRuleX, NextY + BottomRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(RightBarX, NextY + RightBarY));
                     e.Graphics.DrawString("Final Total Amt: " + FinalAmt, font10B, Brushes.Black, new Point(FinalAmtX, NextY + LineY));
                     if (ShowCounterNo == "True")
                     {
@@ -948,8 +947,7 @@ namespace HotelAndBar_V1
                     if (BillFooter != string.Empty)
                     {
                         int LineCount = 0;
-                        string text = BillFooter;
-                        string[] lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] lines = BillFooter.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                         LineCount = lines.Length;
                         string[] tempdata = new string[LineCount];
 

@@ -12,7 +12,6 @@ namespace HotelAndBar_V1
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            int ct = 0;
             try
             {
                 objdal.dtTransaction.Clear();
