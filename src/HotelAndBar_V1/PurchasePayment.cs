@@ -48,8 +48,7 @@ namespace HotelAndBar_V1
         {
             if (keyData == Keys.Escape)
                 this.Close();
-            bool b = base.ProcessCmdKey(ref msg, keyData);
-            return b;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         /* Method        : btnSearch_Click

@@ -19,8 +19,7 @@ namespace HotelAndBar_V1
         {
             if (keyData == Keys.Escape)
                 this.Close();
-            bool handled = base.ProcessCmdKey(ref msg, keyData);
-            return handled;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }
