@@ -241,11 +241,10 @@ namespace HotelAndBar_V1
                     if (BillHeader != string.Empty)
                     {
                         int headerLineCount = 0;
-                        string headerText = BillHeader;
                         // Splitting only counts lines to size the array. The lines themselves come
                         // from StringReader, which also accepts bare "\n". The null check stops
                         // the loop if the reader runs out first.
-                        string[] headerSplit = headerText.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] headerSplit = BillHeader.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 
                         headerLineCount = headerSplit.Length;
                         string[] headerRows = new string[headerLineCount];
@@ -527,7 +526,7 @@ namespace HotelAndBar_V1
                     {
                         maxRate = double.Parse(dgvbilldtls.Rows[rowIndex].Cells["dgvbilldtlsRate"].Value.ToString());
                     }
-                    string maxRateText = string.Format("{0:N}", (Convert.ToDouble(maxRate)));
+                    string maxRateText = string.Format("{0:N}", maxRate);
                     rateWidth = maxRateText.ToString().Length;
 
                     if (maxQty < double.Parse(dgvbilldtls.Rows[rowIndex].Cells["dgvbilldtlsQty"].Value.ToString()))
@@ -540,10 +539,9 @@ namespace HotelAndBar_V1
                     {
                         maxSubTotal = double.Parse(dgvbilldtls.Rows[rowIndex].Cells["dgvbilldtlsSubTotal"].Value.ToString());
                     }
-                    string maxTotalText = string.Format("{0:N}", (Convert.ToDouble(maxSubTotal)));
+                    string maxTotalText = string.Format("{0:N}", maxSubTotal);
                     totalWidth = maxTotalText.ToString().Length;
                 }
-                int lineCount = itemRowCount;
                 int srNo = 1;
                 if (HideSrNo == "True")
                 {
@@ -553,7 +551,7 @@ namespace HotelAndBar_V1
                 // a local, so it keeps its value between PrintPage calls. Each new page resumes at
                 // the first unprinted row, and the loop does not restart from zero. Whoever starts
                 // a print job must reset _Line, or the next bill begins partway through its items.
-                for (; _Line < lineCount; _Line = _Line + 1)
+                for (; _Line < itemRowCount; _Line = _Line + 1)
                 {
                     srNo = _Line + 1;
                     // pageY is where the next row is drawn: after each row it follows the real
@@ -833,7 +831,7 @@ namespace HotelAndBar_V1
                                     e.Graphics.DrawString("    Total : " + subTot.ToString(), font10B, Brushes.Black, new Point((categoryTotalX) + (0), lineOffset + itemStartY + 20));
                                     // The subtotal block takes 30 units: a rule at +9, text at
                                     // +20, then the closing rule at the new offset.
-                                    lineOffset = Convert.ToInt32(lineOffset + 30);
+                                    lineOffset = lineOffset + 30;
                                     e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + (0) + itemStartY));
                                     // Both accumulators reset after each subtotal so the next
                                     // category starts from zero.
@@ -1023,8 +1021,7 @@ namespace HotelAndBar_V1
                     if (BillFooter != string.Empty)
                     {
                         int footerLineCount = 0;
-                        string footerText = BillFooter;
-                        string[] footerSplit = footerText.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] footerSplit = BillFooter.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                         footerLineCount = footerSplit.Length;
                         string[] footerRows = new string[footerLineCount];
                         StringReader footerReader = new StringReader(BillFooter);
@@ -1075,10 +1072,10 @@ namespace HotelAndBar_V1
                     }
                 }
             }
-            catch (Exception yz)
+            catch (Exception ex)
             {
-                DataAccessLayer.DataAccessClass.SendExcepToDB(yz);
-                MessageBox.Show(yz.Message);
+                DataAccessLayer.DataAccessClass.SendExcepToDB(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -18,43 +18,43 @@ namespace HotelAndBar_V1
         {
             try
             {
-                 // dt2 and dt3 come from the same text, so both query bounds are the same value:
+                 // Both date texts come from the same expression, so both query bounds are the same value:
                  // today's date, written and read back in the machine's own date format. The SQL
                  // gets them as dd/MM/yyyy, the order style 103 reads, whatever that format is.
-                 string dt2 = DateTime.Now.ToShortDateString();
-                 string dt3 = DateTime.Now.ToShortDateString();
+                 string fromDateText = DateTime.Now.ToShortDateString();
+                 string toDateText = DateTime.Now.ToShortDateString();
 
 
-                 DateTime dt4 = System.Convert.ToDateTime(dt2);
-                 DateTime dt5 = System.Convert.ToDateTime(dt3);
+                 DateTime fromDate = System.Convert.ToDateTime(fromDateText);
+                 DateTime toDate = System.Convert.ToDateTime(toDateText);
 
                  // The inner query zeroes qty, total and volume unless Flag is 'A'. The outer
                  // query groups per item. Bottles sold is total volume divided by UnitName read as
                  // a number; for example, 180 ml sold of a 750 unit gives 0.24.
-                 string k = "select itemname AS [ITEM NAME], SUM(qty) AS QTY, SUM(Tot) AS [TOTAL AMOUNT],sum(convert(float,uo)) as [SOLD IN ML/PLATE],round((sum(convert(float,UO)))/convert(float,UnitName),2) as [SOLD IN BOTTLE/PLATE]";
-                 k += ",CatagoryName as [CATEGORY NAME],ProGroupId,ProGroupName from (SELECT bd.ItemName,u.UnitName,bd.UOM,bd.PricePerUnit as PRICE,";
-                 k += "bd.BillNo,bd.TableNo,CatagoryName,CASE WHEN bd.Flag = 'A' THEN Qty ELSE 0 END  qty,";
-                 k += "CASE WHEN bd.Flag = 'A' THEN Total ELSE 0 END Tot,CASE WHEN bd.Flag = 'A' THEN (bd.UOM*Qty) ELSE 0 END uo,p.ProGroupId,ProGroupName from  BillDtls bd ";
-                 k += "inner join ProductDtls p on bd.Itemname=p.Itemname inner join UnitMaster u on p.UnitCode=u.UnitCode inner join ProGroupMaster pg on p.ProGroupId=pg.ProGroupId    ";
+                 string itemSalesQuery = "select itemname AS [ITEM NAME], SUM(qty) AS QTY, SUM(Tot) AS [TOTAL AMOUNT],sum(convert(float,uo)) as [SOLD IN ML/PLATE],round((sum(convert(float,UO)))/convert(float,UnitName),2) as [SOLD IN BOTTLE/PLATE]";
+                 itemSalesQuery += ",CatagoryName as [CATEGORY NAME],ProGroupId,ProGroupName from (SELECT bd.ItemName,u.UnitName,bd.UOM,bd.PricePerUnit as PRICE,";
+                 itemSalesQuery += "bd.BillNo,bd.TableNo,CatagoryName,CASE WHEN bd.Flag = 'A' THEN Qty ELSE 0 END  qty,";
+                 itemSalesQuery += "CASE WHEN bd.Flag = 'A' THEN Total ELSE 0 END Tot,CASE WHEN bd.Flag = 'A' THEN (bd.UOM*Qty) ELSE 0 END uo,p.ProGroupId,ProGroupName from  BillDtls bd ";
+                 itemSalesQuery += "inner join ProductDtls p on bd.Itemname=p.Itemname inner join UnitMaster u on p.UnitCode=u.UnitCode inner join ProGroupMaster pg on p.ProGroupId=pg.ProGroupId    ";
                  // Bills paid with mode 'NC' are left out of both the item totals and the discount
                  // sum.
-                 k += "where bd.Flag='A' and Billdate between Convert(dateTIME,'" + dt4.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + dt5.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)  and p.Flag='A' and bd.PaymentMode<>'NC'";
+                 itemSalesQuery += "where bd.Flag='A' and Billdate between Convert(dateTIME,'" + fromDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + toDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103)  and p.Flag='A' and bd.PaymentMode<>'NC'";
 
-                 string BillDiscount = "select sum(Billdiscount) as BillDis from Bill where Flag='A' and Billdate between Convert(dateTIME,'" + dt4.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + dt5.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and PaymentMode<>'NC' ";
+                 string BillDiscount = "select sum(Billdiscount) as BillDis from Bill where Flag='A' and Billdate between Convert(dateTIME,'" + fromDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and Convert(dateTIME,'" + toDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103) and PaymentMode<>'NC' ";
                  BillDiscount = clsUti.getvalue(BillDiscount);
                  if (BillDiscount == string.Empty)
                  {
                      BillDiscount = "0";
                  }
 
-                 k += ") A GROUP BY ItemName,UnitName,CatagoryName,ProGroupId,ProGroupName order by ProGroupName,CatagoryName ";
+                 itemSalesQuery += ") A GROUP BY ItemName,UnitName,CatagoryName,ProGroupId,ProGroupName order by ProGroupName,CatagoryName ";
 
 
-                 DataTable dt = objdal.GetDataTable(k);
+                 DataTable dt = objdal.GetDataTable(itemSalesQuery);
                  // dtCatName and dtGrName must be ready at this point, because the loop below adds
                  // to their ItemCount columns.
-                 CountCategoryName(dt4, dt5);
-                 CountGroupName(dt4, dt5);
+                 CountCategoryName(fromDate, toDate);
+                 CountGroupName(fromDate, toDate);
 
                  double TotalAmount = 0;
 
@@ -199,63 +199,62 @@ namespace HotelAndBar_V1
 
                  int XPosition = 0;
 
-                 int Count1 = dt.Rows.Count;
+                 int rowCount = dt.Rows.Count;
 
                  double GrandTotalAMount = 0;
                  double GrandTotalQty = 0;
-                 double TotalAmount_Max = 0;
-                 double TotalQty_Max = 0;
-                 int TotalAmount_Length = 0;
-                 int TotalQty_Length = 0;
+                 double MaxQty = 0;
+                 double MaxAmount = 0;
+                 int MaxQtyLength = 0;
+                 int MaxAmountLength = 0;
 
                  int TotalAmountPostion = 0;
                  int ML_Plate = 0;
 
                  string TotalPrice = "";
 
-                 // Despite their names, TotalAmount_Max tracks the largest QTY and TotalQty_Max
-                 // the largest amount. Their text lengths are used to right-align the Qty and
-                 // Total columns.
-                 for (int i = 0; i < Count1; i++)
+                 // MaxQty tracks the largest QTY and MaxAmount the largest amount. Their text
+                 // lengths are used to right-align the Qty and Total columns.
+                 for (int i = 0; i < rowCount; i++)
                  {
-                     if (TotalAmount_Max < double.Parse(dt.Rows[i]["QTY"].ToString()))
+                     if (MaxQty < double.Parse(dt.Rows[i]["QTY"].ToString()))
                      {
-                         TotalAmount_Max = double.Parse(dt.Rows[i]["QTY"].ToString());
+                         MaxQty = double.Parse(dt.Rows[i]["QTY"].ToString());
                      }
-                     TotalAmount_Length = TotalAmount_Max.ToString().Length;
+                     MaxQtyLength = MaxQty.ToString().Length;
 
-                     if (TotalQty_Max < double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString()))
+                     if (MaxAmount < double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString()))
                      {
-                         TotalQty_Max = double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
+                         MaxAmount = double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
                      }
 
 
                      // The "N" format adds grouping and two decimals. Where the culture groups
                      // with commas, 12345.5 becomes "12,345.50", which is 9 characters long.
-                     TotalPrice = string.Format("{0:N}", System.Convert.ToDouble(TotalQty_Max));
-                     TotalQty_Length = TotalPrice.ToString().Length;
+                     TotalPrice = string.Format("{0:N}", MaxAmount);
+                     MaxAmountLength = TotalPrice.ToString().Length;
 
                  }
 
-                 int Count2 = dt.Rows.Count;
-                 int Count3 = 1;
+                 int totalRows = dt.Rows.Count;
+                 int srNo = 1;
 
                  // _Line is not reset here, so a later PrintPage call resumes at the first row not
                  // yet printed.
-                 for (_Line = Convert.ToInt32(_Line); _Line < Count2; _Line++)
+                 for (; _Line < totalRows; _Line++)
                  {
-                     Count3 = (_Line + 1);
+                     srNo = (_Line + 1);
                      // When the page is full, the counters reset and another page is requested.
                      // The current row is printed first on the next page.
                      if (XPos > e.MarginBounds.Bottom - (LineCount * 15))
                      {
                          LineCount = 0;
-                         flag = "false";
+                         flagSummaryPrint = "false";
                          e.HasMorePages = true;
                          return;
                      }
 
-                     flag = "true";
+                     flagSummaryPrint = "true";
                      int L1 = 0;
                      int L2 = 0;
                      int L3 = 0;
@@ -263,11 +262,11 @@ namespace HotelAndBar_V1
                      int posqty = F4Col;
                      int postot = S5Col;
 
-                     string i1 = System.Convert.ToString(dt.Rows[_Line]["QTY"]);
+                     string qtyText = System.Convert.ToString(dt.Rows[_Line]["QTY"]);
                      // L1 is how many characters this quantity is shorter than the widest one, and
                      // each step shifts it right. If the widest is "120" and this row is "5", L1 =
                      // 2 and the text starts at 165. A gap above 3 leaves it at TColumn.
-                     L1 = TotalAmount_Length - i1.ToString().Length;
+                     L1 = MaxQtyLength - qtyText.ToString().Length;
                      if (L1 == 1)
                      {
                          posfile = TColumn + 5;
@@ -294,7 +293,7 @@ namespace HotelAndBar_V1
                      TotalPrice = string.Format("{0:N}", System.Convert.ToDouble(TotalPrice));
                      // This uses the same right-alignment as quantity, applied to the formatted
                      // amount. A gap above 7 leaves it at 230.
-                     L3 = TotalQty_Length - TotalPrice.ToString().Length;
+                     L3 = MaxAmountLength - TotalPrice.ToString().Length;
                      if (L3 == 1)
                      {
                          postot = 230 + 5;
@@ -337,18 +336,18 @@ namespace HotelAndBar_V1
                      string ProGroupId = clsUti.getvalue("select ProGroupId From Productdtls where ItemName=N'" + ItemName.Replace("'", "''") + "'");
                      string GroupName = clsUti.getvalue("Select ProGroupName from ProGroupMaster where ProGroupId='" + ProGroupId.Replace("'", "''") + "' and Flag='A'");
 
-                     e.Graphics.DrawString(Count3 + ".", font8, brushBlack, FCoulmn, Frow + XPosition);
+                     e.Graphics.DrawString(srNo + ".", font8, brushBlack, FCoulmn, Frow + XPosition);
 
 
                      // Names over 18 characters are split with a hyphen onto a second line, so the
                      // row takes 30 units instead of 15.
                      if (ItemName.Length > 18)
                      {
-                         string ItemList = ItemName.Substring(0, 18).ToString()+"-";
-                         string ItemList1 = ItemName.Substring(18).ToString();
-                         e.Graphics.DrawString(ItemList + '\n' + ItemList1, new Font("Times New Roman", 8), brushBlack, SColumn, Frow + XPosition);
+                         string namePart1 = ItemName.Substring(0, 18).ToString()+"-";
+                         string namePart2 = ItemName.Substring(18).ToString();
+                         e.Graphics.DrawString(namePart1 + '\n' + namePart2, new Font("Times New Roman", 8), brushBlack, SColumn, Frow + XPosition);
 
-                         e.Graphics.DrawString((i1.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posfile, Frow + XPosition);
                          e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
 
 
@@ -368,7 +367,7 @@ namespace HotelAndBar_V1
                          e.Graphics.DrawString("   " + System.Convert.ToString(dt.Rows[_Line]["ITEM NAME"]), font8, brushBlack, SColumn, Frow + XPosition);
 
 
-                         e.Graphics.DrawString((i1.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posfile, Frow + XPosition);
                          e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
                          // Bar rows print both millilitres and bottles on two lines, so they also
                          // take 30 units and count as an extra line.
@@ -432,7 +431,7 @@ namespace HotelAndBar_V1
                  e.Graphics.DrawString("TOTAL : " + FinalTotal, font10B, brushBlack, new Point(10, XPosition + 20));
                  // "C" adds the current culture's currency symbol. A total of 1500 with a discount
                  // of 100 prints as 1400.00 in that currency.
-                 string FinalTotal_Total = string.Format("{0:C}", Math.Round(Convert.ToDouble(TotalAmount) - Convert.ToDouble(BillDiscount), 2));
+                 string FinalTotal_Total = string.Format("{0:C}", Math.Round(TotalAmount - Convert.ToDouble(BillDiscount), 2));
                  e.Graphics.DrawString("FINAL TOTAL : " + FinalTotal_Total, font10B, brushBlack, new Point(30, XPosition + 40));
             }
             catch (Exception dbExecption)

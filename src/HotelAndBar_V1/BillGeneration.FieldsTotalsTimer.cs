@@ -28,7 +28,7 @@ namespace HotelAndBar_V1
         DataTable dtForLinq = new DataTable();
         DataTable dtCat = new DataTable();
         private string str = "";
-        string flag = "";
+        string flagSummaryPrint = "";
         string ReasonFlag = "";
         public bool IsMsg;
         string finalamt = "";
@@ -110,7 +110,7 @@ namespace HotelAndBar_V1
         string UOMWithQty = ""; 
         string HideSrNo;
         string PrintRestoKot; string ShowCustNameOnKot; string PrinterForKot = "";
-        string FromTime, ToTime; int x = 0; string KotPrint = "";
+        string FromTime, ToTime; int screenWidth = 0; string KotPrint = "";
         int rwid = 0;
         bool btnSaveClicked = false;
         string flagCustDtls = ""; string FYearId, UserId;
@@ -330,7 +330,6 @@ namespace HotelAndBar_V1
                 // The column list comes from the caller, but the loop always reads "Custname". Any
                 // param whose result lacks that column throws, and the error is shown.
                 dt = objdal.GetDataTable("Select " + param + " from CustomerMaster");
-                var customernames = new List<string>(dt.Rows.Count);
                 foreach (DataRow r in dt.Rows)
                     col.Add((string)r["Custname"]);
             }
@@ -499,7 +498,6 @@ namespace HotelAndBar_V1
                     SumQty += Qty;
                     lblTotQty.Text = SumQty.ToString();
                     double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["mrp"].Value), out mrp);
-                    var FinalLogic = Math.Round(Convert.ToDouble(Qty) * Convert.ToDouble(mrp), 2);
                     double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Taxableamt"].Value), out Taxableamt);
                     SumAmount += Taxableamt;
                     lblSubTotal.Text = Math.Round(SumAmount, 2).ToString();

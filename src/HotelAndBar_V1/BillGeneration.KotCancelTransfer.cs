@@ -39,21 +39,20 @@ namespace HotelAndBar_V1
                 string BillNoNewTable = "";
                 if (CurrentTableNo != NewTableNo)
                 {
-                    #region work 1
-                    bool dr = false;
+                    bool newTableIsRunning = false;
                     //Get string data from grid  
 
                     foreach (DataGridViewRow SingDataGridRow in dgvRunningTable.Rows)
                     {
                         if (NewTableNo == SingDataGridRow.Cells[lableTableNo].Value.ToString())
                         {
-                            dr = true;
+                            newTableIsRunning = true;
                         }
                     }
                     str = "SELECT Billid FROM bill WHERE tableno=N'" + EscapeSqlText(CurrentTableNo) + "' AND  ispaid=0 AND Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";
                     BillNoCurrentTable = clsUti.getvalue(str);
 
-                    if (dr == true)
+                    if (newTableIsRunning == true)
                     {
                         str = "SELECT Billid FROM bill WHERE tableno=N'" + EscapeSqlText(NewTableNo) + "' AND  ispaid=0 AND Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";
                         BillNoNewTable = clsUti.getvalue(str);
@@ -84,7 +83,6 @@ namespace HotelAndBar_V1
                     }
                     string BillAmtUpdateQryCurrentTable = "UPDATE  bill SET finalBillamt-=" + lblSubTotal.Text.Trim() + ",BillDue-=" + lblSubTotal.Text.Trim() + ",time='" + DateTime.Now.ToString("hh:mm tt") + "' " + DataAccessLayer.DataAccessClass.UpdateUserIdDtTime + " WHERE tableno=N'" + EscapeSqlText(CurrentTableNo) + "' AND billid='" + BillNoCurrentTable + "' AND ispaid=0 AND Billdate=Convert(dateTIME,'" + BillTimeDate.ToString() + "',103)";
                     dtTransaction.Rows.Add(BillAmtUpdateQryCurrentTable);
-                    #endregion
                 }
 
                 if (txtTableNo.Text.Trim() != string.Empty && Convert.ToInt32(BillNoCurrentTable) > 0 && Convert.ToInt32(BillNoNewTable) > 0)
@@ -102,18 +100,18 @@ namespace HotelAndBar_V1
                             double TaxableAmt = Convert.ToDouble(dgvkotrow.Cells["Taxableamt"].Value);
                             T_UomDesc = Convert.ToString(dgvkotrow.Cells["uomDesc"].Value);
                             string T_Comment = Convert.ToString(dgvkotrow.Cells["comments"].Value);
-                            int x = 0;
+                            int matchCount = 0;
                             foreach (System.Data.DataRow dr in dtForLinq.Rows)
                             {
                                 if (dr["ItemName"].ToString() == T_ItemName && dr["UnitName"].ToString() == T_UOM)
                                 {
-                                    x++;
+                                    matchCount++;
                                     continue;
                                 }
                                 else
                                     continue;
                             }
-                            if (x > 1)
+                            if (matchCount > 1)
                             {
                                 dgvkotrow.Selected = true;
                                 MessageBox.Show("Product  :  " + T_ItemName + " and its UnitName already exists. Delete this record");
@@ -138,10 +136,10 @@ namespace HotelAndBar_V1
                     }
                     #endregion
                 }
-                int flag = 0;
-                flag = objdal.InsertUpdateDeleteData(dtTransaction);
+                int rowsAffected = 0;
+                rowsAffected = objdal.InsertUpdateDeleteData(dtTransaction);
 
-                if (flag > 0)
+                if (rowsAffected > 0)
                 {
                     fillDgvBillDtls(dgvbilldtls);
                     FreeTable();
@@ -173,17 +171,16 @@ namespace HotelAndBar_V1
         {
             dtTransaction.Clear();
 
-            int f = 0;
+            int filledRows = 0;
             dgvKot.Refresh();
             foreach (DataGridViewRow dgvkotRow in dgvKot.Rows)
             {
                 if (dgvkotRow.Cells["ItemName"].Value != null && dgvkotRow.Cells["UOM"].Value != null && dgvkotRow.Cells["Qty"].Value != null && dgvkotRow.Cells["mrp"].Value != null && dgvkotRow.Cells["Taxableamt"].Value != null)
                 {
-                    string check = dgvkotRow.Cells["Qty"].Value.ToString();
-                    f++;
+                    filledRows++;
                 }
             }
-            if (f == 0)
+            if (filledRows == 0)
             {
                 MessageBox.Show("Please Add items  for KOT or KOT Cancel...");
                 return;
@@ -637,7 +634,7 @@ namespace HotelAndBar_V1
                         h += 20;
                     }
                     dgvbilldtls.Location = new Point(143, 329 - h);
-                    if (x > 1100)
+                    if (screenWidth > 1100)
                     {
                         dgvbilldtls.Size = new System.Drawing.Size(950, 225 + h);
                     }
@@ -649,7 +646,7 @@ namespace HotelAndBar_V1
                 else
                 {
                     dgvbilldtls.Location = new Point(143, 329);
-                    if (x > 1100)
+                    if (screenWidth > 1100)
                     {
                         dgvbilldtls.Size = new System.Drawing.Size(950, 225);
                     }
@@ -671,7 +668,7 @@ namespace HotelAndBar_V1
             try
             {
                 dgvbilldtls.Location = new Point(143, 329);
-                if (x > 1100)
+                if (screenWidth > 1100)
                 {
                     dgvbilldtls.Size = new System.Drawing.Size(950, 225);
                 }

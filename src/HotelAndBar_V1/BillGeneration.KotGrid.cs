@@ -376,11 +376,10 @@ namespace HotelAndBar_V1
                 string IsWineItem = "";
 
                 if (!(dgvKot != null &&e.RowIndex >= 0 &&e.ColumnIndex >= 0 &&e.RowIndex < dgvKot.Rows.Count &&e.ColumnIndex < dgvKot.Columns.Count) || dgvKot.CurrentCell == null){return;}
-                var column = dgvKot[e.ColumnIndex, e.RowIndex];
+                var cell = dgvKot[e.ColumnIndex, e.RowIndex];
 
                 int itemRate;
                 DataTable dtRate = null;
-                double qty1 = 0;
                 EditableAmtFlag = "False";
 
                 String[] readoncol = { "Taxableamt" };
@@ -395,17 +394,17 @@ namespace HotelAndBar_V1
                         objdal.GridColumnReadOnlyTrue(dgvKot, readoncol);
                     }
 
-                    if (column.OwningColumn.Name == "SrNo" || column.OwningColumn.Name == "ItemName")
+                    if (cell.OwningColumn.Name == "SrNo" || cell.OwningColumn.Name == "ItemName")
                     {
                         string searchby = dgvKot.CurrentCell.EditedFormattedValue.ToString();
 
                         if (!(searchby.Equals("")))
                         {
                             dt.Clear();                           
-                            if (column.OwningColumn.Name == "ItemName")
+                            if (cell.OwningColumn.Name == "ItemName")
                             {
                                 ItemnameOrCode = "ItemName=N'" + searchby.Replace("'", "''") + "' OR ShortName=N'" + searchby.Replace("'", "''") + "'";
-                            }else if(column.OwningColumn.Name == "SrNo")
+                            }else if(cell.OwningColumn.Name == "SrNo")
                             {
                                 ItemnameOrCode = "ItemCode=N'" + searchby.Replace("'", "''") + "' OR Barcode=N'" + searchby.Replace("'", "''") + "'";
                             }
@@ -465,7 +464,7 @@ namespace HotelAndBar_V1
                         }
 
                     }
-                    else if (column.OwningColumn.Name == "mrp")
+                    else if (cell.OwningColumn.Name == "mrp")
                     {
                         string mrp = dgvKot.CurrentCell.EditedFormattedValue.ToString();
 
@@ -479,7 +478,7 @@ namespace HotelAndBar_V1
                             }
                         }
                     }
-                    else if (column.OwningColumn.Name == "UOM")
+                    else if (cell.OwningColumn.Name == "UOM")
                     {
                         string uom = dgvKot.CurrentCell.EditedFormattedValue.ToString();
 
@@ -500,7 +499,7 @@ namespace HotelAndBar_V1
                                 {
                                     rate1 = Convert.ToDouble(dtrate.Rows[0]["rate"]);
                                     dgvKot["mrp", e.RowIndex].Value = rate1;
-                                    dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value) * Convert.ToDouble(rate1), 2);
+                                    dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value) * rate1, 2);
 
                                 }
                                 else
@@ -542,25 +541,25 @@ namespace HotelAndBar_V1
 
                         }
                     }
-                    else if (column.OwningColumn.Name == "Qty")
+                    else if (cell.OwningColumn.Name == "Qty")
                     {
                         string qty = dgvKot.CurrentCell.EditedFormattedValue.ToString();
 
 
                         if (!(qty.Equals("")))
                         {
-                            double qty2 = Convert.ToDouble(dgvKot.CurrentCell.EditedFormattedValue);
+                            double enteredQty = Convert.ToDouble(dgvKot.CurrentCell.EditedFormattedValue);
 
-                            if (!(qty2.Equals(""))&&!(qty2.Equals(0d)) && Convert.ToString(dgvKot["mrp", e.RowIndex].Value) != "")
+                            if (!(enteredQty.Equals(""))&&!(enteredQty.Equals(0d)) && Convert.ToString(dgvKot["mrp", e.RowIndex].Value) != "")
                             {
-                                dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["mrp", e.RowIndex].Value) * qty2, 2);
+                                dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(dgvKot["mrp", e.RowIndex].Value) * enteredQty, 2);
                                 sumOfGridColumn();
 
                             }
 
                         }
                     }
-                    else if (column.OwningColumn.Name == "Taxableamt")// to calculate final amt in column Text(Taxableamt) unedited if not d.gv. com. val
+                    else if (cell.OwningColumn.Name == "Taxableamt")// to calculate final amt in column Text(Taxableamt) unedited if not d.gv. com. val
                     {
                         if (EditableFinalAmount == "True")
                         {
@@ -574,11 +573,10 @@ namespace HotelAndBar_V1
                                     Convert.ToString(dgvKot["mrp", e.RowIndex].Value) != string.Empty &&
                                     dgvKot["GST", e.RowIndex].Value != null && dgvKot["Taxableamt", e.RowIndex].Value != null)
                                 {
-                                    int columnInd = dgvKot.CurrentCell.ColumnIndex;
-                                    double qty3 = Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value);
+                                    double rowQty = Convert.ToDouble(dgvKot["Qty", e.RowIndex].Value);
 
-                                    dgvKot["mrp", e.RowIndex].Value = Math.Round(Amt / qty3, 2);
-                                    dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Convert.ToDouble(Amt), 2);
+                                    dgvKot["mrp", e.RowIndex].Value = Math.Round(Amt / rowQty, 2);
+                                    dgvKot["Taxableamt", e.RowIndex].Value = Math.Round(Amt, 2);
 
                                     sumOfGridColumnForEditableFinalAmt();
 
@@ -617,12 +615,9 @@ namespace HotelAndBar_V1
         {
             try
             {
-                string catgMasterNameRecords = "";
-
                 DataTable dtCatgMasterName = objdal.GetDataTable("Select " + param + " from ProductDtls where Flag='A'");
                 DataTable dtCatgMasterName1 = objdal.GetDataTable("Select ShortName as itemname from ProductDtls where Flag='A'");
                 dtCatgMasterName.Merge(dtCatgMasterName1);
-                var items = new List<string>(dtCatgMasterName.Rows.Count);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
                     if (!(dr["itemname"] is DBNull)) col.Add((String)dr["itemname"]);
 
@@ -648,7 +643,6 @@ namespace HotelAndBar_V1
                 DataTable dtCatgMasterName1 = objdal.GetDataTable("Select Barcode as ItemCode from ProductDtls where Flag='A'");
 
                 dtCatgMasterName.Merge(dtCatgMasterName1);
-                var items = new List<string>(dtCatgMasterName.Rows.Count);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
                     if (!(dr["ItemCode"] is DBNull)) col.Add((String)dr["ItemCode"]);
 
@@ -711,7 +705,6 @@ namespace HotelAndBar_V1
             try
             {
                 DataTable dtCatgMasterName = objdal.GetDataTable("select um.UnitName from ratemaster rm inner join  UnitMaster um  on um.UnitCode=rm.UnitCode where rm.GoodsCode=" + goodsCode.ToString());
-                var items = new List<string>(dtCatgMasterName.Rows.Count);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
                     col.Add((String)dr["unitname"]);
 
@@ -831,16 +824,16 @@ namespace HotelAndBar_V1
                     // set the amount only on a real row and only when it changes (else endless recursion).
                     if (EditableFinalAmount != "True" && !dgvKot.Rows[i].IsNewRow)
                     {
-                        object amt = Convert.ToDouble(Convert.ToDouble(dgvKot.Rows[i].Cells["Qty"].Value) * Convert.ToDouble(dgvKot.Rows[i].Cells["mrp"].Value));
+                        object amt = Convert.ToDouble(dgvKot.Rows[i].Cells["Qty"].Value) * Convert.ToDouble(dgvKot.Rows[i].Cells["mrp"].Value);
                         if (!Equals(dgvKot.Rows[i].Cells["Taxableamt"].Value, amt)) dgvKot.Rows[i].Cells["Taxableamt"].Value = amt;
                     }
 
-                    double qty4 = 0;
+                    double rowQty = 0;
                     double dgv_Amt = 0;
                     if (e.ColumnIndex == 4)// to oberserve if edited in QTY column
                     {
-                        double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Qty"].Value), out qty4);
-                        totQty = totQty + qty4;
+                        double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Qty"].Value), out rowQty);
+                        totQty = totQty + rowQty;
                         lblTotQty.Text = Convert.ToString(totQty);
 
                         double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Taxableamt"].Value), out dgv_Amt);
@@ -849,8 +842,8 @@ namespace HotelAndBar_V1
                     }
                     if (e.ColumnIndex == 5)// to oberserve if edited in MRP Rate column
                     {
-                        double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Qty"].Value), out qty4);
-                        totQty = totQty + qty4;
+                        double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Qty"].Value), out rowQty);
+                        totQty = totQty + rowQty;
                         lblTotQty.Text = Convert.ToString(totQty);
 
                         double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Taxableamt"].Value), out dgv_Amt);

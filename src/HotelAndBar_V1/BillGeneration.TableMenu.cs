@@ -445,8 +445,8 @@ namespace HotelAndBar_V1
                 int runningRows = dt.Rows.Count;
 
                 str = "SELECT billid AS ID,tableno AS TABLENO,finalbillamt AS AMOUNT,'PRINT' as 'PRINT' FROM bill WHERE  isPaid=0 AND BILLDATE=CONVERT(DATETIME,'" + BillTimeDate.ToString() + "',103) AND WaitForPayment=1 AND TABLENO=N'" + tableNoSql + "'";
-                DataTable dt1 = objdal.GetDataTable(str);
-                int waitingRows = dt1.Rows.Count;
+                DataTable dtWaiting = objdal.GetDataTable(str);
+                int waitingRows = dtWaiting.Rows.Count;
 
                 int BillIdMax = 0;
                 string otherBillId = "";

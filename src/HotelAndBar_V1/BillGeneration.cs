@@ -17,8 +17,8 @@ namespace HotelAndBar_V1 {
                 // keep the designer positions, because the else branch does nothing. The
                 // coordinates are absolute pixels for a form about 1370 wide, matching panel1's
                 // size below.
-                x = Screen.PrimaryScreen.WorkingArea.Width;
-                if (x > 1100)
+                screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
+                if (screenWidth > 1100)
                 {
                     //Added New Panel With Label to Show GST Amount Value
                     pnlGSTAmt.Location = new Point(1098, 526);
@@ -257,11 +257,11 @@ namespace HotelAndBar_V1 {
                 }
 
             }
-            catch (Exception w1)
+            catch (Exception ex)
             {
                 // Layout errors are only logged, so a failure partway through leaves the controls
                 // before that point moved and the rest at their designer positions.
-                DataAccessClass.SendExcepToDB(w1);
+                DataAccessClass.SendExcepToDB(ex);
             }
         }
         #endregion
@@ -285,18 +285,18 @@ namespace HotelAndBar_V1 {
                 // or value counts as neither, so the matching column stays visible.
                 if (ShowItemCode == "False")
                 {
-                    string[] a = { "srno" };
-                    objdal.GridColumnVisibleFalse(dgvKot, a);
+                    string[] hiddenColumns = { "srno" };
+                    objdal.GridColumnVisibleFalse(dgvKot, hiddenColumns);
                 }
                 if (ShowUOM == "False")
                 {
-                    string[] b = { "UOM" };
-                    objdal.GridColumnVisibleFalse(dgvKot, b);
+                    string[] hiddenColumns = { "UOM" };
+                    objdal.GridColumnVisibleFalse(dgvKot, hiddenColumns);
                 }
                 if (ShowDesc == "False")
                 {
-                    string[] c = { "uomDesc" };
-                    objdal.GridColumnVisibleFalse(dgvKot, c);
+                    string[] hiddenColumns = { "uomDesc" };
+                    objdal.GridColumnVisibleFalse(dgvKot, hiddenColumns);
                 }
                 // When all three optional columns are hidden, the freed width goes to the
                 // remaining columns. When all three are shown, neither branch below matches, so
@@ -527,9 +527,9 @@ namespace HotelAndBar_V1 {
                 // the discount was reset to zero.
                 calcalculateGstAmt();
             }
-            catch (Exception v1)
+            catch (Exception ex)
             {
-                DataAccessClass.SendExcepToDB(v1);
+                DataAccessClass.SendExcepToDB(ex);
             }
         }
         #endregion
