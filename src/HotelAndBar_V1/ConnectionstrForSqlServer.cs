@@ -44,9 +44,9 @@ namespace HotelAndBar_V1
             con.Close();
             SqlCommand cmd = new SqlCommand(str, con);
             con.Open();
-            string a = Convert.ToString(cmd.ExecuteScalar());
+            string value = Convert.ToString(cmd.ExecuteScalar());
             con.Close();
-            return a;
+            return value;
         }
 
         public int CreateDatabase(string sql)
@@ -204,9 +204,8 @@ namespace HotelAndBar_V1
             {
                 RunningFullName = dtFixedDrive.Rows[0]["DriveName"].ToString();
             }
-            string pth = RunningFullName;
-            pth += "renroDor";
-            string strPath = pth;
+            string strPath = RunningFullName;
+            strPath += "renroDor";
             strPath += "\\DB";
             string scrptfileName = "";
             string scrptfileName1 = "";
@@ -226,17 +225,17 @@ namespace HotelAndBar_V1
                     return;
                 }
 
-                string s1 = "\\";
-                string s2 = ";";
+                string backslash = "\\";
+                string semicolon = ";";
 
                 if (Convert.ToString(dt.Rows[0]["InstanceName"]).Contains("SQLEXPRESS"))
                 {
-                    serverName = Convert.ToString(dt.Rows[0]["ServerName"]) + s1
-                            + Convert.ToString(dt.Rows[0]["InstanceName"]) + s2;
+                    serverName = Convert.ToString(dt.Rows[0]["ServerName"]) + backslash
+                            + Convert.ToString(dt.Rows[0]["InstanceName"]) + semicolon;
                 }
                 else
                 {
-                    serverName = dt.Rows[0]["ServerName"].ToString() + s2;
+                    serverName = dt.Rows[0]["ServerName"].ToString() + semicolon;
                 }
                 ConnectionString = "Integrated Security=SSPI;Initial Catalog=;Data Source=" + serverName;
             }
@@ -261,21 +260,21 @@ namespace HotelAndBar_V1
                 di.SetAccessControl(sec);
 
                 string strsql = "  SELECT count( NAME) FROM sys.databaseS WHERE name=N'" + DbName + "'";
-                int a = Convert.ToInt32(getvalue(strsql));
+                int dbCount = Convert.ToInt32(getvalue(strsql));
 
-                if (a <= 0)
+                if (dbCount <= 0)
                 {
                     string DBSt = "IF NOT EXISTS (SELECT NAME FROM sys.databaseS WHERE name=N'" + DbName + "') " +
                             "BEGIN  CREATE DATABASE " + DbName + " ON PRIMARY" +
                     "(Name=" + DbName + "_data, filename = '" + strPath + filenameMdf + "', filegrowth=10%)" +
                     "log on(name=" + DbName + "_log, filename='" + strPath + filenameLdf + "',filegrowth=1) END;";
-                    int d = CreateDatabase(DBSt);
+                    CreateDatabase(DBSt);
                 }
                 string sqltbl = "USE " + DbName + " SELECT count( table_name)  FROM information_schema.tables WHERE table_type = 'base table'";
                 int isAffected = 0;
                
-                int b = Convert.ToInt32(getvalue(sqltbl));
-                if (b <= 0)
+                int tableCount = Convert.ToInt32(getvalue(sqltbl));
+                if (tableCount <= 0)
                 {
                     frmscrpt.richTextBox1.Text = frmscrpt.richTextBox1.Text;
                     scrptfileName = strPath + "\\ChangePasswordAndCreateDB.sql";
@@ -319,23 +318,23 @@ namespace HotelAndBar_V1
                 if (!File.Exists(destinationFileMdf) || !File.Exists(destinationFileLdf))
                 {
                     string strsql = "  SELECT COUNT( NAME) FROM sys.databaseS WHERE name=N'" + DbName + "'";
-                    int a = Convert.ToInt32(getvalue(strsql));
+                    int dbCount = Convert.ToInt32(getvalue(strsql));
 
                     // A database that already exists is not created again, but its tables are
                     // still checked and the connection string is still stored.
-                    if (a <= 0)
+                    if (dbCount <= 0)
                     {
                         string DBSt = "IF NOT EXISTS (SELECT NAME FROM sys.databaseS WHERE name=N'" + DbName + "') " +
                             "BEGIN  CREATE DATABASE " + DbName + " ON PRIMARY" +
                     "(Name=" + DbName + "_data, filename = '" + strPath + filenameMdf + "', filegrowth=10%)" +
                     "log on(name=" + DbName + "_log, filename='" + strPath + filenameLdf + "',filegrowth=1) END;";
-                        int c = CreateDatabase(DBSt);
+                        CreateDatabase(DBSt);
                     }
                     string tbl = "USE " + DbName + " SELECT count( table_name) FROM information_schema.tables WHERE table_type = 'base table'";
                     int isAffected1 = 0;
                       
-                    int b = Convert.ToInt32(getvalue(tbl));
-                    if (b <= 0)
+                    int tableCount = Convert.ToInt32(getvalue(tbl));
+                    if (tableCount <= 0)
                     {
                         frmscrpt.richTextBox1.Text = frmscrpt.richTextBox1.Text;
                         scrptfileName = strPath + "\\ChangePasswordAndCreateDB.sql";

@@ -351,7 +351,7 @@ namespace HotelAndBar_V1
                 // their previous values, which are null on first load.
                 DateTime BusinessDayStartTime = objdal.GetBusinessTime(SetBusinessTime, FromTime, ToTime);
 
-                string str1 = "";
+                string stockInsertSql = "";
                 str = "select * from ProductDtls where Flag='A'";
                 DataTable dtprod = objdal.GetDataTable(str);
                 // For each active product, this reads its newest StockDayClosing row (highest
@@ -370,19 +370,19 @@ namespace HotelAndBar_V1
                         if (TransDate.Date != BusinessDayStartTime.Date)
                         {
                             // TransDt is the business day, the date the check above compares with.
-                            str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
+                            stockInsertSql += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                         }
                     }
                     else
                     {
-                        str1 += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
+                        stockInsertSql += " Insert into StockDayClosing (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                     }
                 }
                 // All queued inserts go to the database as one batch in a single call. Nothing is
                 // written when every product is already up to date.
-                if (str1 != string.Empty)
+                if (stockInsertSql != string.Empty)
                 {
-                    if (objdal.InsertUpdateDeleteData(str1) > 0)
+                    if (objdal.InsertUpdateDeleteData(stockInsertSql) > 0)
                     {
                     }
                 }
@@ -392,7 +392,7 @@ namespace HotelAndBar_V1
 
                 // Same carry-forward for StockDayClosingCounter, checked against that table's own
                 // rows. The two tables can therefore differ in which products get a new row.
-                string str1Counter = "";
+                string counterStockInsertSql = "";
                 str = "select * from ProductDtls where Flag='A'";
                 DataTable dtprodCounter = objdal.GetDataTable(str);
                 foreach (DataRow drItem in dtprodCounter.Rows)
@@ -404,17 +404,17 @@ namespace HotelAndBar_V1
                         DateTime TransDate = Convert.ToDateTime(dtStockDay.Rows[0]["TransDt"]);
                         if (TransDate.Date != BusinessDayStartTime.Date)
                         {
-                            str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
+                            counterStockInsertSql += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Itemcode"]) + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "','" + 0 + "','" + 0 + "','" + SqlLiteral(dtStockDay.Rows[0]["Closing"]) + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                         }
                     }
                     else
                     {
-                        str1Counter += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
+                        counterStockInsertSql += " Insert into StockDayClosingCounter (GoodsCode,ItemCode,OpeningBal,Received,Sale,Closing,TransDt,FyearId,UserId) values ('" + SqlLiteral(drItem["GoodsCode"]) + "','" + SqlLiteral(drItem["Itemcode"]) + "','" + 0 + "','" + 0 + "','" + 0 + "','" + 0 + "',convert(date,'" + BusinessDayStartTime.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "',103),'" + FYearId + "','" + UserId + "') ";
                     }
                 }
-                if (str1Counter != string.Empty)
+                if (counterStockInsertSql != string.Empty)
                 {
-                    if (objdal.InsertUpdateDeleteData(str1Counter) > 0)
+                    if (objdal.InsertUpdateDeleteData(counterStockInsertSql) > 0)
                     {
                     }
                 }
@@ -538,7 +538,7 @@ namespace HotelAndBar_V1
                 IsMdiContainer = true;
                 MnuStrip = new MenuStrip();
                 MnuStrip.AllowItemReorder = true;
-                this.Controls.Add((MenuStrip)MnuStrip);
+                this.Controls.Add(MnuStrip);
                 MainMnudt = objdal.GetDataTable("Select MM.* from UserAccess UA inner join UserMaster UM on UM.Userid=UA.Userid Inner Join MenuMaster MM on MM.Menuid =UA.Menuid where UA.Userid='" + UserId + "' And Parentid='0' AND access='Yes' ");
                 foreach (DataRow dr in MainMnudt.Rows)
                 {
@@ -645,7 +645,7 @@ namespace HotelAndBar_V1
                     BillingErrorLogger.LogMessage("No menu access row found for " + Convert.ToString(sender), "MainForm.ChildClick");
                     return;
                 }
-                int f = 0;
+                int formOpened = 0;
                 // For LOGOUT, a finished or skipped backup sets _closeAfterBackup before Close, so
                 // MainForm_FormClosing lets the close through without asking again.
                 if (Convert.ToString(dt.Rows[0]["ManuName"]) == "LOGOUT")
@@ -673,24 +673,24 @@ namespace HotelAndBar_V1
                 // Forms are found by scanning the executable's types for classes whose direct base
                 // is Form and whose simple name equals Formname. A form that derives from another
                 // form class is not matched.
-                Assembly f1 = Assembly.LoadFile(Application.ExecutablePath);
+                Assembly exeAssembly = Assembly.LoadFile(Application.ExecutablePath);
                 foreach (DataRow DR in dt.Rows)
                 {
-                    foreach (Type type1 in f1.GetTypes())
+                    foreach (Type formType in exeAssembly.GetTypes())
                     {
-                        if (type1.BaseType == typeof(Form))
+                        if (formType.BaseType == typeof(Form))
                         {
-                            if (type1.Name == DR["Formname"].ToString())
+                            if (formType.Name == DR["Formname"].ToString())
                             {
 
                                 // These three forms open only if the AdminPermission dialog sets
                                 // the static Permission to "Yes". It is reset to "No" before the
                                 // dialog and after opening, so one grant opens exactly one form.
-                                if (type1.Name == "UserMaster" || type1.Name == "UserAccess" || type1.Name == "FunctionMaster")
+                                if (formType.Name == "UserMaster" || formType.Name == "UserAccess" || formType.Name == "FunctionMaster")
                                 {
                                     AdminPermission.Permission = "No";
                                     if (oldForm != null) oldForm.Close();
-                                    AdminPermission ap = new AdminPermission(type1.Name);
+                                    AdminPermission ap = new AdminPermission(formType.Name);
                                     DialogResult DL = ap.ShowDialog();
                                     if (DL == DialogResult.OK)
                                     {
@@ -699,9 +699,9 @@ namespace HotelAndBar_V1
                                     ap.Dispose();
                                     if (AdminPermission.Permission == "Yes")
                                     {
-                                        Form frm = (Form)f1.CreateInstance(type1.ToString());
+                                        Form frm = (Form)exeAssembly.CreateInstance(formType.ToString());
                                         if (frm == null)
-                                            throw new InvalidOperationException("Could not create form " + type1.ToString());
+                                            throw new InvalidOperationException("Could not create form " + formType.ToString());
                                         // Only one child is kept open: every MDI child is closed
                                         // before the new form is shown maximized.
                                         foreach (Form Chl in this.MdiChildren)
@@ -711,15 +711,15 @@ namespace HotelAndBar_V1
                                         frm.MdiParent = this;
                                         frm.WindowState = FormWindowState.Maximized;
                                         Form fo = new Form();
-                                        if (type1.Name == "UserMaster")
+                                        if (formType.Name == "UserMaster")
                                         {
                                             fo = new UserMaster();
                                         }
-                                        else if (type1.Name == "UserAccess")
+                                        else if (formType.Name == "UserAccess")
                                         {
                                             fo = new UserAccess();
                                         }
-                                        else if (type1.Name == "FunctionMaster")
+                                        else if (formType.Name == "FunctionMaster")
                                         {
                                             fo = new FunctionMaster();
                                         }
@@ -728,7 +728,7 @@ namespace HotelAndBar_V1
                                         fo.Dispose();
                                         oldForm = frm;
                                         frm.Show();
-                                        f = 1;
+                                        formOpened = 1;
                                         AdminPermission.Permission = "No";
                                         break;
                                     }
@@ -736,9 +736,9 @@ namespace HotelAndBar_V1
                                 }
                                 else
                                 {
-                                    Form frm = (Form)f1.CreateInstance(type1.ToString());
+                                    Form frm = (Form)exeAssembly.CreateInstance(formType.ToString());
                                     if (frm == null)
-                                        throw new InvalidOperationException("Could not create form " + type1.ToString());
+                                        throw new InvalidOperationException("Could not create form " + formType.ToString());
                                     foreach (Form Chl in this.MdiChildren)
                                     {
                                         Chl.Close();
@@ -746,14 +746,14 @@ namespace HotelAndBar_V1
                                     frm.MdiParent = this;
                                     frm.WindowState = FormWindowState.Maximized;
                                     frm.Show();
-                                    f = 1;
+                                    formOpened = 1;
                                     break;
                                 }
                             }
                         }
                     }
-                    // f is set once a form opens, so only the first matching row is used.
-                    if (f == 1)
+                    // formOpened is set once a form opens, so only the first matching row is used.
+                    if (formOpened == 1)
                     {
                         break;
                     }

@@ -24,8 +24,7 @@ namespace HotelAndBar_V1
         {
             if (keyData == Keys.Escape)
                 this.Close();
-            bool handled = base.ProcessCmdKey(ref msg, keyData);
-            return handled;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void txtUnitName_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -115,18 +114,18 @@ namespace HotelAndBar_V1
                     }
                  
                     // Only moves a bill that is still unpaid and belongs to the current table.
-                    String Str = "UPDATE  bill SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "' AND ispaid=0";
-                    dtTransaction.Rows.Add(Str);
+                    String billUpdateSql = "UPDATE  bill SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "' AND ispaid=0";
+                    dtTransaction.Rows.Add(billUpdateSql);
 
                     // Kitchen order rows for the bill move with it (the paid check is made above);
                     // both statements are sent together in one call below.
-                    String Str1 = "UPDATE  KotDtls SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "'";
-                    dtTransaction.Rows.Add(Str1);
+                    String kotUpdateSql = "UPDATE  KotDtls SET TableNo='" + SqlText(ddltable.Text) + "' " + DataAccessClass.UpdateUserIdDtTime + " Where tableno=N'" + SqlText(tableno) + "' AND billid='" + SqlText(billno) + "'";
+                    dtTransaction.Rows.Add(kotUpdateSql);
                     
-                    int I = 0;
-                    I = objdal.InsertUpdateDeleteData(dtTransaction);
+                    int rowsAffected = 0;
+                    rowsAffected = objdal.InsertUpdateDeleteData(dtTransaction);
                     // The call returns zero when the database update failed (it logs the error).
-                    if (I > 0)
+                    if (rowsAffected > 0)
                     {
                         MessageBox.Show("Table transfer successfully.");
                         
