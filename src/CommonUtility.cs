@@ -6,7 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 /// <summary> 
-/// This class is for all the common used method like getmaxid,getcount,getvalue,encryptconstring,insertlog 
+/// This class is for all the common used method like getmaxid,getcount,getvalue,decryptconstring,insertlog 
 /// </summary>
 public class CommonUtility
 {
@@ -132,10 +132,10 @@ public class CommonUtility
                value.IndexOf("Initial Catalog", StringComparison.OrdinalIgnoreCase) >= 0;
     }
 
-    public static string encryptconstring(string strcon)
+    public static string decryptconstring(string strcon)
     {
-        string sencrypt = EnCryptDecrypt.CryptorEngine.Decrypt(strcon, true);
-        return sencrypt;
+        string sdecrypt = EnCryptDecrypt.CryptorEngine.Decrypt(strcon, true);
+        return sdecrypt;
     }
 
     public static void InsertLog()

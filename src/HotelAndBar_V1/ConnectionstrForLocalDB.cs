@@ -213,7 +213,7 @@ namespace HotelAndBar_V1
                 updateConfigFile(ConnectionString);
                 SqlConnection cnn = new SqlConnection();
                 ConfigurationManager.RefreshSection("connectionStrings");
-                CommonUtility.encryptconstring(EncriptedConString);
+                CommonUtility.decryptconstring(EncriptedConString);
             }
             else
             {
@@ -228,7 +228,7 @@ namespace HotelAndBar_V1
                     updateConfigFile(ConnectionString);
                     SqlConnection cnn = new SqlConnection();
                     ConfigurationManager.RefreshSection("connectionStrings");
-                    CommonUtility.encryptconstring(EncriptedConString);
+                    CommonUtility.decryptconstring(EncriptedConString);
                 }
             }
         }

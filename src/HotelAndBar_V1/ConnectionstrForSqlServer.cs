@@ -172,7 +172,7 @@ namespace HotelAndBar_V1
                 updateConfigFile(conn);
                 SqlConnection sqlCon = new SqlConnection();
                 ConfigurationManager.RefreshSection("connectionStrings");
-                CommonUtility.encryptconstring(EncriptedConString);
+                CommonUtility.decryptconstring(EncriptedConString);
             }
             catch (Exception ex)
             {
