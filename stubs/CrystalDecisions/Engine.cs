@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports runtime (a renderer: plain): ReportDocument and its object model, without .rpt files.
+// Stand-in for the Crystal Reports runtime (a plain renderer): ReportDocument and its object model, without .rpt files.
 // Load(path) records the path; text objects, formula fields, tables and subreports are made on first access by name.
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports runtime (a renderer: plain): the CrystalDecisions.Shared enums the program uses.
+// Stand-in for the Crystal Reports runtime (a plain renderer): the CrystalDecisions.Shared enums the program uses.
 namespace CrystalDecisions.Shared
 {
     public enum ReportObjectKind

@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports runtime (a renderer: plain): CrystalReportViewer shows the report's text objects,
+// Stand-in for the Crystal Reports runtime (a plain renderer): CrystalReportViewer shows the report's text objects,
 // formula fields and data (one read-only grid per table) instead of rendering a .rpt layout.
 using System.Collections.Generic;
 using System.Data;

@@ -67,7 +67,7 @@ public sealed partial class Session
                         var df = Parse("DECLARE " + System.Text.RegularExpressions.Regex.Replace(decl, @"\b(OUTPUT|OUT)\b", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase), out var de);
                         if (de.Count == 0) foreach (var d in ((TSqlScript)df).Batches.SelectMany(b => b.Statements).OfType<DeclareVariableStatement>().SelectMany(d => d.Declarations)) declTypes[d.VariableName.Value] = SqlType.Parse(Translator.TypeName(d.DataType));
                     }
-                    foreach (var a in args.Skip(2)) if (a.Name != null) frame[a.Name] = (declTypes.GetValueOrDefault(a.Name) ?? a.Type, a.Type?.Kind is 'D' && a.Value is string ? a.Value : a.Value);
+                    foreach (var a in args.Skip(2)) if (a.Name != null) frame[a.Name] = (declTypes.GetValueOrDefault(a.Name) ?? a.Type, a.Value);
                     var frag = Parse(sql, out var errs);
                     if (errs.Count > 0) throw new SqlError(102, errs[0].Message, 15);
                     frames.Add(frame); procDepth++;

@@ -14,7 +14,7 @@ public sealed partial class Session
     readonly List<Dictionary<string, (SqlType type, object val)>> frames = new() { new(StringComparer.OrdinalIgnoreCase) };
     public object LastIdentity; public long RowCount; bool noCount; string lastError; int lastErrorNo;
     int tranCount; readonly HashSet<Db> txDbs = new(); long txId;
-    public string TriggerTables;
+    public string RunningTrigger;
     TdsWriter w; int procDepth;
     sealed class ReturnSignal : Exception { public int Value; }
     sealed class LoopSignal : Exception { public bool Break; }

@@ -357,7 +357,7 @@ public sealed partial class Session
     List<(string name, TriggerStatementBody body, string text)> Triggers(string table, string action)
     {
         var list = new List<(string, TriggerStatementBody, string)>();
-        if (TriggerTables != null) return list; // no nested triggers
+        if (RunningTrigger != null) return list; // no nested triggers
         foreach (var r in CurrentDb.Query("SELECT name, body FROM __tsql_trigger WHERE tbl=@t AND disabled=0", ("@t", table)))
         {
             var text = (string)r[1];
@@ -375,11 +375,11 @@ public sealed partial class Session
         var savedRc = RowCount;
         foreach (var (name, body, text) in trig)
         {
-            frames.Add(new(StringComparer.OrdinalIgnoreCase)); TriggerTables = name; procDepth++;
+            frames.Add(new(StringComparer.OrdinalIgnoreCase)); RunningTrigger = name; procDepth++;
             var saveW = w; w = new TdsWriter(); // results of trigger bodies are not returned
             try { RunList(body.StatementList.Statements, text); }
             catch (ReturnSignal) { }
-            finally { frames.RemoveAt(frames.Count - 1); TriggerTables = null; procDepth--; w = saveW; }
+            finally { frames.RemoveAt(frames.Count - 1); RunningTrigger = null; procDepth--; w = saveW; }
         }
         RowCount = savedRc;
     }

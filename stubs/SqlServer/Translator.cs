@@ -416,7 +416,7 @@ public sealed class Translator
         {
             catalog = true; return Catalog.Materialize(s, (sch ?? "sys") + "." + b);
         }
-        if (s.TriggerTables != null && (b.Equals("inserted", StringComparison.OrdinalIgnoreCase) || b.Equals("deleted", StringComparison.OrdinalIgnoreCase))) return b.ToLowerInvariant();
+        if (s.RunningTrigger != null && (b.Equals("inserted", StringComparison.OrdinalIgnoreCase) || b.Equals("deleted", StringComparison.OrdinalIgnoreCase))) return b.ToLowerInvariant();
         return b;
     }
 

@@ -221,16 +221,14 @@ namespace HotelAndBar_V1.Tests
             }
             using (var bmp = new System.Drawing.Bitmap(850, 1400))
             {
-                bool hasMore = false;
                 using (var g = System.Drawing.Graphics.FromImage(bmp))
                 {
                     g.Clear(System.Drawing.Color.White);
                     var e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
                     var texts = Dialogs.Run(() => Invoke(f, "BillPrintBarItemFirst", null, e));
                     if (shown != null) shown.AddRange(texts);
-                    hasMore = e.HasMorePages;
+                    more = e.HasMorePages;
                 }
-                more = hasMore;
                 var rows = new string[bmp.Height];
                 for (int y = 0; y < bmp.Height; y++)
                 {

@@ -613,7 +613,7 @@ namespace HotelAndBar_V1.Tests
                 for (int i = 0; i < 40; i++)
                     g.Rows.Add();
                 foreach (DataGridViewRow r in g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
-                    foreach (var c in new[] { ("dgvbilldtlsItemCode", (object)("BG" + item.Substring(8))), ("dgvbilldtlsItemName", item), ("dgvbilldtlsUom", "1"), ("UomDescBill", ""), ("dgvbilldtlsRate", "10"), ("dgvbilldtlsQty", "1"), ("dgvbilldtlsSubTotal", "10"), ("CatName", "X") })
+                    foreach (var c in new[] { ("dgvbilldtlsItemCode", "BG" + item.Substring(8)), ("dgvbilldtlsItemName", item), ("dgvbilldtlsUom", "1"), ("UomDescBill", ""), ("dgvbilldtlsRate", "10"), ("dgvbilldtlsQty", "1"), ("dgvbilldtlsSubTotal", "10"), ("CatName", "X") })
                         r.Cells[c.Item1].Value = c.Item2;
                 var pages = PrintPages(f, "DVPrintDocument_PrintPage", 1000);
                 // Rows of 30 at font 12 break the page at the bottom margin: nothing past the paper.

@@ -112,15 +112,15 @@ namespace HotelAndBar_V1.Tests
         [Fact]
         public void LoadingTwiceClosesTheStockOfTheBusinessDayOnce()
         {
-            string f = DataAccessClass._FYearId;
-            FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=1, FromTime='23:59:59', ToTime='23:59:59' WHERE FyearID=@f", "@f", f);
+            string yearId = DataAccessClass._FYearId;
+            FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=1, FromTime='23:59:59', ToTime='23:59:59' WHERE FyearID=@f", "@f", yearId);
             try
             {
                 Assert.Equal(new[] { DateTime.Today.AddDays(-1) }, StockDaysAfterTwoLoads());
             }
             finally
             {
-                FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=0, FromTime='00:00:00', ToTime='23:59:59' WHERE FyearID=@f", "@f", f);
+                FormDriver.Exec("UPDATE BillConfig SET SetBusinessTime=0, FromTime='00:00:00', ToTime='23:59:59' WHERE FyearID=@f", "@f", yearId);
             }
 
             System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
