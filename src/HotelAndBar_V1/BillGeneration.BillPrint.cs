@@ -36,7 +36,7 @@ namespace HotelAndBar_V1
             try
             {
                 if (_Line == 0) { qty = 0; subTot = 0; }
-                pageY = e.MarginBounds.Top + (0);
+                pageY = e.MarginBounds.Top;
                 tableRowY = (0); dateRowY = (0); headerLineY = (0); columnHeaderY = (0); columnLineY = (0); itemStartY = (0); headerSeparatorY = (0);
                 customerNameY = (0); customerPhoneY = (0); wrappedItemHeight = (0); itemLineHeight = (0); paperWidth = (0); companyNameOffset = (0); maxItemNameLength = (0);
                 gstPercentX = (0); cgstX = (0); sgstX = (0); gstAmtX = (0); srNoX = (0); itemNameX = (0); rateColumnX = (0); qtyColumnX = (0);
@@ -161,7 +161,7 @@ namespace HotelAndBar_V1
                     // and the whole header layout moves down 30 to make room.
                     if (photo_aray != null && photo_aray.Length > 4)
                     {
-                        e.Graphics.DrawImage(bitmap, 100 + (0), 5 + (0), 100, 40);
+                        e.Graphics.DrawImage(bitmap, 100, 5, 100, 40);
                         billHeaderX = 30; billHeaderY = 70; companyLine1Y = 45; companyLine2Y = 60;
                         if (BillHeader == string.Empty)
                         {
@@ -265,9 +265,9 @@ namespace HotelAndBar_V1
                                 {
                                     string headerPart1 = BillHeader.Substring((0), (headerWrapLength - 1)).ToString();
                                     string headerPart2 = BillHeader.Substring((headerWrapLength - 1)).ToString();
-                                    e.Graphics.DrawString(headerPart1, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0)));
+                                    e.Graphics.DrawString(headerPart1, font10R, Brushes.Black, new Point(billHeaderX, billHeaderY));
                                     // A rest still too long is split again on the next pass.
-                                    if (headerPart2.Length <= headerWrapLength) { e.Graphics.DrawString(headerPart2, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0) + 15)); }
+                                    if (headerPart2.Length <= headerWrapLength) { e.Graphics.DrawString(headerPart2, font10R, Brushes.Black, new Point(billHeaderX, billHeaderY + 15)); }
                                     BillHeader = headerPart2;
                                     remaining = BillHeader.Length;
                                     billHeaderY = billHeaderY + 15;
@@ -275,23 +275,23 @@ namespace HotelAndBar_V1
                             }
                             else
                             {
-                                e.Graphics.DrawString(BillHeader, font10R, Brushes.Black, new Point(billHeaderX + (0), billHeaderY + (0)));
+                                e.Graphics.DrawString(BillHeader, font10R, Brushes.Black, new Point(billHeaderX, billHeaderY));
                             }
                             billHeaderY = billHeaderY + 15;
                         }
-                        headerSeparatorY = billHeaderY + (0);
-                        tableRowY = 12 + billHeaderY + (0);
-                        dateRowY = 30 + billHeaderY + (0);
-                        headerLineY = 40 + billHeaderY + (0);
-                        columnHeaderY = 50 + billHeaderY + (0);
-                        columnLineY = 60 + billHeaderY + (0);
-                        itemStartY = 62 + billHeaderY + (0);
+                        headerSeparatorY = billHeaderY;
+                        tableRowY = 12 + billHeaderY;
+                        dateRowY = 30 + billHeaderY;
+                        headerLineY = 40 + billHeaderY;
+                        columnHeaderY = 50 + billHeaderY;
+                        columnLineY = 60 + billHeaderY;
+                        itemStartY = 62 + billHeaderY;
                     }
                     else
                     {
                         if (Caddress.Length > maxHeaderChars)
                         {
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point((0), addressY + (0)));
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point((0), addressY));
                         }
                         else
                         {
@@ -300,20 +300,20 @@ namespace HotelAndBar_V1
                             // on 304-wide paper gives (304 - 160) / 2 = 72. Longer text starts at
                             // the left edge.
                             addressX = ((paperWidth) - (Caddress.Length * 8)) / 2;
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(addressX, addressY + (0)));
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(addressX, addressY));
                         }
                         if (Contactno.Length > maxHeaderChars)
                         {
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(nameLeftX + (0), addressY + (0) + 13));
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(nameLeftX, addressY + 13));
                         }
                         else
                         {
                             int contactX;
                             contactX = ((paperWidth) - (Contactno.Length * 8)) / 2;
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(contactX, (0) + addressY + (0) + 13));
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(contactX, (0) + addressY + 13));
                         }
                     }
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerSeparatorY + (0)));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerSeparatorY));
 
                     // Customer details print only when enabled and a name is entered. The table,
                     // date and column rows then move down to make room.
@@ -356,9 +356,9 @@ namespace HotelAndBar_V1
                             }
 
 
-                            e.Graphics.DrawString("Name :" + txtCustomerName.Text, font10R, Brushes.Black, new Point(leftInfoX + (0), customerNameY + (0)));
-                            e.Graphics.DrawString("Mob : " + txtCustomerPhone.Text, font10R, Brushes.Black, new Point(rightInfoX + (0), customerPhoneY + (0)));
-                            e.Graphics.DrawString("Address : " + txtaddress.Text, font10R, Brushes.Black, new Point(customerAddressX + (0), customerPhoneY + (0)));
+                            e.Graphics.DrawString("Name :" + txtCustomerName.Text, font10R, Brushes.Black, new Point(leftInfoX, customerNameY));
+                            e.Graphics.DrawString("Mob : " + txtCustomerPhone.Text, font10R, Brushes.Black, new Point(rightInfoX, customerPhoneY));
+                            e.Graphics.DrawString("Address : " + txtaddress.Text, font10R, Brushes.Black, new Point(customerAddressX, customerPhoneY));
                         }
                     }
                     // A table number starting with "P" is a parcel order and prints as "PARCEL :".
@@ -369,22 +369,22 @@ namespace HotelAndBar_V1
                         tablePrefix = txtTableNo.Text.Trim().Substring(0, 1);
                         if (tablePrefix == "P")
                         {
-                            e.Graphics.DrawString("PARCEL :" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(parcelX + (0), tableRowY + (0)));
+                            e.Graphics.DrawString("PARCEL :" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(parcelX, tableRowY));
                         }
                         else
                         {
-                            e.Graphics.DrawString(lableTableNo + ":" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(tableNoX + (0), tableRowY + (0)));
+                            e.Graphics.DrawString(lableTableNo + ":" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(tableNoX, tableRowY));
                         }
                     }
                     else
                     {
-                        e.Graphics.DrawString(lableTableNo + ":" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(tableNoX + (0), tableRowY + (0)));
+                        e.Graphics.DrawString(lableTableNo + ":" + txtTableNo.Text.Trim(), font10R, Brushes.Black, new Point(tableNoX, tableRowY));
                     }
-                    e.Graphics.DrawString("ID : " + BillNo.ToString(), font10R, Brushes.Black, new Point(billIdX + 5, tableRowY + (0)));
+                    e.Graphics.DrawString("ID : " + BillNo.ToString(), font10R, Brushes.Black, new Point(billIdX + 5, tableRowY));
                     // A bill awaiting payment has no final bill number yet, so only the id prints.
-                    if (F9Pressed != "Yes") { e.Graphics.DrawString("Bill No : " + maxBillNo, font10R, Brushes.Black, new Point(billNoX + (0), tableRowY + (0))); }
-                    e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy"), font10R, Brushes.Black, new Point(dateX + (0), dateRowY + (0)));
-                    e.Graphics.DrawString(System.DateTime.Now.ToString("hh:mm tt"), font10R, Brushes.Black, new Point(timeX + 10 + (0), dateRowY + (0)));
+                    if (F9Pressed != "Yes") { e.Graphics.DrawString("Bill No : " + maxBillNo, font10R, Brushes.Black, new Point(billNoX, tableRowY)); }
+                    e.Graphics.DrawString("Date : " + BillTimeDate.ToString("dd/MM/yyyy"), font10R, Brushes.Black, new Point(dateX, dateRowY));
+                    e.Graphics.DrawString(System.DateTime.Now.ToString("hh:mm tt"), font10R, Brushes.Black, new Point(timeX + 10, dateRowY));
                     int billTypeY;
                     billTypeY = dateRowY + 15;
 
@@ -399,12 +399,12 @@ namespace HotelAndBar_V1
                         e.Graphics.DrawString(BillType, font10R, Brushes.Black, new Point(80, billTypeY));
                     }
 
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerLineY + (0) + 15));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerLineY + 15));
                     int headerOffset;
                     headerOffset = 15;
                     if (HideSrNo != "True")
                     {
-                        e.Graphics.DrawString("Sr ", font10B, Brushes.Black, new Point(2 + (0), columnHeaderY + (0) + headerOffset));
+                        e.Graphics.DrawString("Sr ", font10B, Brushes.Black, new Point(2, columnHeaderY + headerOffset));
                     }
                     else
                     {
@@ -413,7 +413,7 @@ namespace HotelAndBar_V1
                         itemNameX = itemNameX - 5;
                     }
 
-                    e.Graphics.DrawString("Item Name    ", font10B, Brushes.Black, new Point(itemNameX + (0), columnHeaderY + (0) + headerOffset));
+                    e.Graphics.DrawString("Item Name    ", font10B, Brushes.Black, new Point(itemNameX, columnHeaderY + headerOffset));
                     string newQtyWrite = "";
                     string newRateWrite = "";
                     if (ExchangeColumnOnPrint == "Qty")
@@ -426,10 +426,10 @@ namespace HotelAndBar_V1
                         newQtyWrite = "Qty";
                         newRateWrite = "Rate";
                     }
-                    e.Graphics.DrawString(newRateWrite, font10B, Brushes.Black, new Point((rateColumnX - 5) + (0), columnHeaderY + (0) + headerOffset));
+                    e.Graphics.DrawString(newRateWrite, font10B, Brushes.Black, new Point((rateColumnX - 5), columnHeaderY + headerOffset));
                     if (PrinterForBill == "POS 58")
                     {
-                        e.Graphics.DrawString("Amt/" + newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 3) + (0), columnHeaderY + (0) + headerOffset));
+                        e.Graphics.DrawString("Amt/" + newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 3), columnHeaderY + headerOffset));
                     }
                     else
                     {
@@ -437,24 +437,24 @@ namespace HotelAndBar_V1
                         {
                             if (ExchangeColumnOnPrint == "Qty")
                             {
-                                e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 32) + (0), columnHeaderY + (0) + headerOffset));
+                                e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 32), columnHeaderY + headerOffset));
                             }
                             else
                             {
-                                e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 27) + (0), columnHeaderY + (0) + headerOffset));
+                                e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 27), columnHeaderY + headerOffset));
                             }
-                            e.Graphics.DrawString("Unit      ", font10B, Brushes.Black, new Point((qtyColumnX) + (0), columnHeaderY + (0) + headerOffset));
+                            e.Graphics.DrawString("Unit      ", font10B, Brushes.Black, new Point((qtyColumnX), columnHeaderY + headerOffset));
                             // The unit column takes space before Amt, so the amount heading moves
                             // right 5.
                             amountColumnX = amountColumnX + 5;
                         }
                         else
                         {
-                            e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 3) + (0), columnHeaderY + (0) + headerOffset));
+                            e.Graphics.DrawString(newQtyWrite, font10B, Brushes.Black, new Point((qtyColumnX - 3), columnHeaderY + headerOffset));
                         }
-                        e.Graphics.DrawString("Amt     ", font10B, Brushes.Black, new Point(amountColumnX + (0), columnHeaderY + (0) + headerOffset));
+                        e.Graphics.DrawString("Amt     ", font10B, Brushes.Black, new Point(amountColumnX, columnHeaderY + headerOffset));
                     }
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), columnLineY + (0) + headerOffset));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), columnLineY + headerOffset));
                     // Items start one heading offset lower to clear the headings and rule drawn
                     // with the same offset.
                     itemStartY = itemStartY + headerOffset;
@@ -630,7 +630,7 @@ namespace HotelAndBar_V1
                     string itemName = System.Convert.ToString(dgvbilldtls.Rows[_Line].Cells["dgvbilldtlsItemName"].Value).ToString();
                     // The leading "\n" drops every row's text one line below its y position. All
                     // cells of a row use the same prefix so they stay level.
-                    if (HideSrNo != "True") { e.Graphics.DrawString("\n" + srNo.ToString() + ".", font, brushBlack, srNoX + (0), itemStartY + (0) + lineOffset); }
+                    if (HideSrNo != "True") { e.Graphics.DrawString("\n" + srNo.ToString() + ".", font, brushBlack, srNoX, itemStartY + lineOffset); }
                     // A long name is split into maxItemNameLength-1 characters plus a hyphen, with
                     // the rest on the next line. Example: limit 17 and a 25-character name give 16
                     // chars + "-" and then 9 chars. The row then advances by wrappedItemHeight
@@ -639,50 +639,50 @@ namespace HotelAndBar_V1
                     {
                         string namePart1 = itemName.Substring((0), (maxItemNameLength - 1)).ToString() + "-";
                         string namePart2 = itemName.Substring((maxItemNameLength - 1)).ToString();
-                        e.Graphics.DrawString("\n" + namePart1 + "\n" + namePart2, font, brushBlack, itemNameX + (0), itemStartY + (0) + lineOffset);
+                        e.Graphics.DrawString("\n" + namePart1 + "\n" + namePart2, font, brushBlack, itemNameX, itemStartY + lineOffset);
                         // A POS 58 printer has no separate amount column. Amount and quantity
                         // print together as "amount/qty" in the qty column.
                         if (PrinterForBill == "POS 58")
                         {
-                            e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 5 + (0), itemStartY + (0) + lineOffset);
+                            e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 5, itemStartY + lineOffset);
                             if (ActAsBarVal == "True")
                             {
                                 if (UOMWithQty == "True")
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 13 + (0), itemStartY + (0) + lineOffset);
-                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 13, itemStartY + lineOffset);
+                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                             }
                             else
                             {
-                                e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                             }
                         }
                         else
                         {
                             if (ExchangeColumnOnPrint == "Qty")
-                            { e.Graphics.DrawString("\n" + newRate, font, brushBlack, rateX - 13 + (0), itemStartY + (0) + lineOffset); }
+                            { e.Graphics.DrawString("\n" + newRate, font, brushBlack, rateX - 13, itemStartY + lineOffset); }
                             else
-                            { e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 10 + (0), itemStartY + (0) + lineOffset); }
+                            { e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 10, itemStartY + lineOffset); }
                             if (ActAsBarVal == "True")
                             {
                                 if (UOMWithQty == "True")
                                 {
                                     if (ExchangeColumnOnPrint == "Qty")
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 35 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 35, itemStartY + lineOffset); }
                                     else
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13, itemStartY + lineOffset); }
 
-                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
 
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                             }
                             else
@@ -690,35 +690,35 @@ namespace HotelAndBar_V1
                                 if (UOMWithQty == "True")
                                 {
                                     if (ExchangeColumnOnPrint == "Qty")
-                                    { e.Graphics.DrawString("" + newQty, font, brushBlack, qtyX - 30 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("" + newQty, font, brushBlack, qtyX - 30, itemStartY + lineOffset); }
                                     else
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13, itemStartY + lineOffset); }
 
-                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
 
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + newQty + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + newQty + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                             }
-                            e.Graphics.DrawString("\n" + strtotal + "\n", font, brushBlack, totalX + (0), itemStartY + (0) + lineOffset);
+                            e.Graphics.DrawString("\n" + strtotal + "\n", font, brushBlack, totalX, itemStartY + lineOffset);
                         }
                         lineOffset = lineOffset + wrappedItemHeight;
                     }
                     else
                     {
-                        e.Graphics.DrawString("\n" + System.Convert.ToString(dgvbilldtls.Rows[_Line].Cells["dgvbilldtlsItemName"].Value), font, brushBlack, itemNameX + (0), itemStartY + (0) + lineOffset);
+                        e.Graphics.DrawString("\n" + System.Convert.ToString(dgvbilldtls.Rows[_Line].Cells["dgvbilldtlsItemName"].Value), font, brushBlack, itemNameX, itemStartY + lineOffset);
                         if (UOMWithQty == "True")
                         {
                             if (ExchangeColumnOnPrint == "Qty")
-                            { e.Graphics.DrawString("\n" + newRate, font, brushBlack, rateX - 13 + (0), itemStartY + (0) + lineOffset); }
+                            { e.Graphics.DrawString("\n" + newRate, font, brushBlack, rateX - 13, itemStartY + lineOffset); }
                             else
-                            { e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 10 + (0), itemStartY + (0) + lineOffset); }
+                            { e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 10, itemStartY + lineOffset); }
                         }
                         else
                         {
-                            e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 5 + (0), itemStartY + (0) + lineOffset);
+                            e.Graphics.DrawString("\n" + newRate + "\n", font, brushBlack, rateX - 5, itemStartY + lineOffset);
                         }
                         if (PrinterForBill == "POS 58")
                         {
@@ -726,12 +726,12 @@ namespace HotelAndBar_V1
                             {
                                 if (UOMWithQty == "True")
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 25 + (0), itemStartY + (0) + lineOffset);
-                                    e.Graphics.DrawString(uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 25, itemStartY + lineOffset);
+                                    e.Graphics.DrawString(uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                     // This three-line cell, with amount/qty, unit and a blank
                                     // line, needs more height than a plain row. The extra 8 keeps
                                     // it clear of the next row.
@@ -742,12 +742,12 @@ namespace HotelAndBar_V1
                             {
                                 if (UOMWithQty == "True")
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 25 + (0), itemStartY + (0) + lineOffset);
-                                    e.Graphics.DrawString(uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty, font, brushBlack, qtyX - 25, itemStartY + lineOffset);
+                                    e.Graphics.DrawString(uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + strtotal + "/" + newQty + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                             }
                         }
@@ -758,17 +758,17 @@ namespace HotelAndBar_V1
                                 if (UOMWithQty == "True")
                                 {
                                     if (ExchangeColumnOnPrint == "Qty")
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 35 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 35, itemStartY + lineOffset); }
                                     else
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13, itemStartY + lineOffset); }
 
                                     // The unit prints 13 units lower, under the quantity, instead
                                     // of through a newline in the same string.
-                                    e.Graphics.DrawString(uomText, font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset + 13);
+                                    e.Graphics.DrawString(uomText, font, brushBlack, qtyX, itemStartY + lineOffset + 13);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + newQty + "\n" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                     extraLineHeight = itemLineHeight + 8;
                                 }
                             }
@@ -777,18 +777,18 @@ namespace HotelAndBar_V1
                                 if (UOMWithQty == "True")
                                 {
                                     if (ExchangeColumnOnPrint == "Qty")
-                                    { e.Graphics.DrawString("" + newQty, font, brushBlack, qtyX - 30 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("" + newQty, font, brushBlack, qtyX - 30, itemStartY + lineOffset); }
                                     else
-                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13 + (0), itemStartY + (0) + lineOffset); }
+                                    { e.Graphics.DrawString("\n" + newQty, font, brushBlack, qtyX - 13, itemStartY + lineOffset); }
 
-                                    e.Graphics.DrawString("" + uomText + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset + 13);
+                                    e.Graphics.DrawString("" + uomText + "\n", font, brushBlack, qtyX, itemStartY + lineOffset + 13);
                                 }
                                 else
                                 {
-                                    e.Graphics.DrawString("\n" + newQty + "\n", font, brushBlack, qtyX + (0), itemStartY + (0) + lineOffset);
+                                    e.Graphics.DrawString("\n" + newQty + "\n", font, brushBlack, qtyX, itemStartY + lineOffset);
                                 }
                             }
-                            e.Graphics.DrawString("\n" + strtotal + "\n", font, brushBlack, totalX + (0), itemStartY + (0) + lineOffset);
+                            e.Graphics.DrawString("\n" + strtotal + "\n", font, brushBlack, totalX, itemStartY + lineOffset);
 
                         }
                         if (extraLineHeight > 0)
@@ -825,14 +825,14 @@ namespace HotelAndBar_V1
                                 // so on a multi-page bill they carry the rows of earlier pages.
                                 if (dt.Rows[catIndex]["ItemCount"].ToString() == "0" && dt.Rows[catIndex]["CatagoryName"].ToString() == catname)
                                 {
-                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + (0) + itemStartY + 9));
-                                    e.Graphics.DrawString(catname, font10B, Brushes.Black, new Point((categoryNameX) + (0), lineOffset + (0) + itemStartY + 20));
-                                    e.Graphics.DrawString("Qty : " + qty.ToString(), font10B, Brushes.Black, new Point(qtyX - 125 + (0), lineOffset + (0) + itemStartY + 20));
-                                    e.Graphics.DrawString("    Total : " + subTot.ToString(), font10B, Brushes.Black, new Point((categoryTotalX) + (0), lineOffset + itemStartY + 20));
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + itemStartY + 9));
+                                    e.Graphics.DrawString(catname, font10B, Brushes.Black, new Point((categoryNameX), lineOffset + itemStartY + 20));
+                                    e.Graphics.DrawString("Qty : " + qty.ToString(), font10B, Brushes.Black, new Point(qtyX - 125, lineOffset + itemStartY + 20));
+                                    e.Graphics.DrawString("    Total : " + subTot.ToString(), font10B, Brushes.Black, new Point((categoryTotalX), lineOffset + itemStartY + 20));
                                     // The subtotal block takes 30 units: a rule at +9, text at
                                     // +20, then the closing rule at the new offset.
                                     lineOffset = lineOffset + 30;
-                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + (0) + itemStartY));
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + itemStartY));
                                     // Both accumulators reset after each subtotal so the next
                                     // category starts from zero.
                                     qty = 0;
@@ -874,7 +874,7 @@ namespace HotelAndBar_V1
 
                 if (ShowQtyOnBill == "True")
                 {
-                    e.Graphics.DrawString("Total Qty: " + lblQty.Text, font10R, Brushes.Black, new Point(dateX + (0), (0) + lineOffset + 15));
+                    e.Graphics.DrawString("Total Qty: " + lblQty.Text, font10R, Brushes.Black, new Point(dateX, (0) + lineOffset + 15));
                 }
                 else { lineOffset = lineOffset - 5; }
                 // F9 marks a bill printed while awaiting payment. It gets only the boxed net
@@ -885,11 +885,11 @@ namespace HotelAndBar_V1
                     // The box around the net total is drawn with two underscore rules and two "|"
                     // glyphs. In this branch every piece sits 35 units higher than in the normal
                     // branch, because the discount and tax lines are absent.
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX + (0), (0) + lineOffset + topRuleY - 35));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX + (0), (0) + lineOffset + leftBarY - 35));
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX + (0), (0) + lineOffset + bottomRuleY - 35));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX + (0), (0) + lineOffset + rightBarY - 35));
-                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX + (0), (0) + lineOffset + 30));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, (0) + lineOffset + topRuleY - 35));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, (0) + lineOffset + leftBarY - 35));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, (0) + lineOffset + bottomRuleY - 35));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, (0) + lineOffset + rightBarY - 35));
+                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, (0) + lineOffset + 30));
                     // The flag is cleared so the next print of this bill prints as a normal paid
                     // bill.
                     F9Pressed = "";
@@ -910,11 +910,11 @@ namespace HotelAndBar_V1
                     discountY = 45; netTotalY = 60; footerY = 100; counterY = 80; gstHeaderY = 45; gstValueY = 60;
                     if (ShowRoundoff == "True")
                     {
-                        e.Graphics.DrawString(lblRoundOff.Text + StrRoundOffVal, font10R, Brushes.Black, new Point(roundOffX + (0), (0) + lineOffset + 15));
+                        e.Graphics.DrawString(lblRoundOff.Text + StrRoundOffVal, font10R, Brushes.Black, new Point(roundOffX, (0) + lineOffset + 15));
                     }
                     if (ShowSubTotal == "True")
                     {
-                        e.Graphics.DrawString("Sub Total Amt:" + StrSubTotalVal, font10R, Brushes.Black, new Point(subTotalX + (0), (0) + lineOffset + 30));
+                        e.Graphics.DrawString("Sub Total Amt:" + StrSubTotalVal, font10R, Brushes.Black, new Point(subTotalX, (0) + lineOffset + 30));
                     }
                     else
                     {
@@ -932,8 +932,8 @@ namespace HotelAndBar_V1
                         netTotalY = 75;
                         counterY = counterY + 25;
                         footerY = footerY + 25;
-                        e.Graphics.DrawString("Dis % : " + StrDispVal, font10R, Brushes.Black, new Point(leftInfoX + (0), (0) + lineOffset + discountY));
-                        e.Graphics.DrawString("Dis Amt : " + StrCashDisVal, font10R, Brushes.Black, new Point(rightInfoX + (0), (0) + lineOffset + discountY));
+                        e.Graphics.DrawString("Dis % : " + StrDispVal, font10R, Brushes.Black, new Point(leftInfoX, (0) + lineOffset + discountY));
+                        e.Graphics.DrawString("Dis Amt : " + StrCashDisVal, font10R, Brushes.Black, new Point(rightInfoX, (0) + lineOffset + discountY));
                     }
                     else
                         lineOffset = lineOffset - 10;
@@ -974,39 +974,39 @@ namespace HotelAndBar_V1
                         // shown.
                         if (GstTableOrProductWise == "TableWise")
                         {
-                            e.Graphics.DrawString("GST% ", font8, Brushes.Black, new Point(gstPercentX + (0), (0) + lineOffset + gstHeaderY));
+                            e.Graphics.DrawString("GST% ", font8, Brushes.Black, new Point(gstPercentX, (0) + lineOffset + gstHeaderY));
                         }
-                        e.Graphics.DrawString("CGST Amt ", font8, Brushes.Black, new Point(cgstX + (0), (0) + lineOffset + gstHeaderY));
-                        e.Graphics.DrawString("SGST Amt ", font8, Brushes.Black, new Point(sgstX + (0), (0) + lineOffset + gstHeaderY));
-                        e.Graphics.DrawString("GST Amt ", font8, Brushes.Black, new Point(gstAmtX + (0), (0) + lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("CGST Amt ", font8, Brushes.Black, new Point(cgstX, (0) + lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("SGST Amt ", font8, Brushes.Black, new Point(sgstX, (0) + lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("GST Amt ", font8, Brushes.Black, new Point(gstAmtX, (0) + lineOffset + gstHeaderY));
                         string StroverallGSTPer = string.Format("{0:N}", (Convert.ToDouble(cbGstSlab.Text)));
                         string StrCgstAmtVal = string.Format("{0:N}", (cgstAmt));
                         string StrSgstAmtVal = string.Format("{0:N}", (sgstAmt));
                         string StrGstAmtVal = string.Format("{0:N}", (Convert.ToDouble(lblGstAmt.Text)));
                         if (GstTableOrProductWise == "TableWise")
                         {
-                            e.Graphics.DrawString(StroverallGSTPer, font8B, Brushes.Black, new Point(gstPercentX + (0), (0) + lineOffset + gstValueY));
+                            e.Graphics.DrawString(StroverallGSTPer, font8B, Brushes.Black, new Point(gstPercentX, (0) + lineOffset + gstValueY));
                         }
-                        e.Graphics.DrawString(StrCgstAmtVal, font8B, Brushes.Black, new Point(cgstX + (0), (0) + lineOffset + gstValueY));
-                        e.Graphics.DrawString(StrSgstAmtVal, font8B, Brushes.Black, new Point(sgstX + (0), (0) + lineOffset + gstValueY));
-                        e.Graphics.DrawString(StrGstAmtVal, font8B, Brushes.Black, new Point(gstAmtX + (0), (0) + lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrCgstAmtVal, font8B, Brushes.Black, new Point(cgstX, (0) + lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrSgstAmtVal, font8B, Brushes.Black, new Point(sgstX, (0) + lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrGstAmtVal, font8B, Brushes.Black, new Point(gstAmtX, (0) + lineOffset + gstValueY));
                     }
 
 
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX + (0), (0) + lineOffset + topRuleY));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX + (0), (0) + lineOffset + leftBarY));
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX + (0), (0) + lineOffset + bottomRuleY));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX + (0), (0) + lineOffset + rightBarY));
-                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX + (0), (0) + lineOffset + netTotalY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, (0) + lineOffset + topRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, (0) + lineOffset + leftBarY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, (0) + lineOffset + bottomRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, (0) + lineOffset + rightBarY));
+                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, (0) + lineOffset + netTotalY));
 
                     if (ShowCounterNo == "True")
                     {
 
-                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(counterNoX + (0), (0) + lineOffset + counterY));
+                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(counterNoX, (0) + lineOffset + counterY));
                     }
                     if (ShowUserName == "True")
                     {
-                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(cashierX + (0), (0) + lineOffset + counterY));
+                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(cashierX, (0) + lineOffset + counterY));
                     }
                     // With neither counter nor cashier line, the footer moves up 15 into that
                     // line's space.
@@ -1041,9 +1041,9 @@ namespace HotelAndBar_V1
                                 {
                                     string footerPart1 = BillFooter.Substring((0), (footerWrapLength - 1)).ToString();
                                     string footerPart2 = BillFooter.Substring((footerWrapLength - 1)).ToString();
-                                    e.Graphics.DrawString(footerPart1, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY));
+                                    e.Graphics.DrawString(footerPart1, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY));
                                     // A rest still too long is split again on the next pass.
-                                    if (footerPart2.Length <= footerWrapLength) { e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY + 15)); }
+                                    if (footerPart2.Length <= footerWrapLength) { e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY + 15)); }
                                     BillFooter = footerPart2;
                                     remaining = BillFooter.Length;
                                     footerY = footerY + 15;
@@ -1051,23 +1051,23 @@ namespace HotelAndBar_V1
                             }
                             else
                             {
-                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(footerX + (0), (0) + lineOffset + footerY));
+                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY));
                             }
                             // Each footer line advances 15 units, plus 15 for every wrap above.
                             footerY = footerY + 15;
                         }
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX) + (0), (0) + lineOffset + footerY));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY));
                         }
                     }
                     else
                     {
                         // With no configured footer, a fixed thank-you line prints instead.
-                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point((footerCreditX) + (0), (0) + lineOffset + footerY));
+                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY));
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX) + (0), (0) + lineOffset + footerY + 20));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY + 20));
                         }
                     }
                 }
