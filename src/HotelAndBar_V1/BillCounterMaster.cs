@@ -316,8 +316,7 @@ namespace HotelAndBar_V1
 			if (e.KeyCode == Keys.Return)
 			{
 				// Return searches by substring among active rows, and an empty box lists them all.
-				string condition = "BillCounterNo like'%";
-				this.str = "select * from BillCounterMaster  where " + condition + this.txtCounterNo.Text.Replace("'", "''") + "%' AND  Flag='A'";
+				this.str = "select * from BillCounterMaster  where BillCounterNo like'%" + this.txtCounterNo.Text.Replace("'", "''") + "%' AND  Flag='A'";
 				this.DisplayData(this.str);
 				this.txtCounterNo.Focus();
 			}

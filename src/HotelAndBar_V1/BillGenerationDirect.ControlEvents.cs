@@ -451,8 +451,8 @@ namespace HotelAndBar_V1
                 {
                     double Rate = 0;
                     double total = 0;
+                    string ItemCode = "";
                     string GoodsCode = "";
-                    string ShortName = "";
                     string Desc = "";
                     string Catagory = "";
                     string CounterName = "";
@@ -460,19 +460,19 @@ namespace HotelAndBar_V1
 
                     // The rate is kept to two decimals, for example 45.678 becomes 45.68.
                     Rate = Math.Round(Convert.ToDouble(dt.Rows[0]["CounterRate"]), 2);
-                    GoodsCode = dt.Rows[0]["ItemCode"].ToString();
+                    ItemCode = dt.Rows[0]["ItemCode"].ToString();
                     Desc = dt.Rows[0]["uomDesc"].ToString();
                     total = Rate * 1;
-                    // ShortName holds the GoodsCode column, which keys the rate lookup below,
-                    // while GoodsCode holds ItemCode.
-                    ShortName = dt.Rows[0]["GoodsCode"].ToString();
+                    // The GoodsCode column keys the rate lookup below, while ItemCode is what goes
+                    // into the grid.
+                    GoodsCode = dt.Rows[0]["GoodsCode"].ToString();
                     Catagory = dt.Rows[0]["CatagoryName"].ToString();
                     CounterName = dt.Rows[0]["CounterName"].ToString();
                     DataTable dt2 = new DataTable();
                     // DefaultUom DESC puts the default unit first, and only row 0 is used. If a
                     // product has no rate row, reading Rows[0] throws, and the catch below logs
                     // and shows the error.
-                    str = "select CAST( um.UnitName AS FLOAT) AS UnitName from ratemaster rm inner join  UnitMaster um  on um.UnitCode=rm.UnitCode where rm.GoodsCode=" + ToSqlLiteral(ShortName) + " ORDER BY DefaultUom DESC";
+                    str = "select CAST( um.UnitName AS FLOAT) AS UnitName from ratemaster rm inner join  UnitMaster um  on um.UnitCode=rm.UnitCode where rm.GoodsCode=" + ToSqlLiteral(GoodsCode) + " ORDER BY DefaultUom DESC";
                     dt2 = objdal.GetDataTable(str);
 
                     string UOM = Convert.ToString(dt2.Rows[0]["UnitName"]);
@@ -483,7 +483,7 @@ namespace HotelAndBar_V1
                     // no rows at all.
                     if (gridName.Rows.Count <= 1)
                     {
-                        gridName.Rows[0].Cells[ColumnItemCode].Value = GoodsCode;
+                        gridName.Rows[0].Cells[ColumnItemCode].Value = ItemCode;
                         gridName.Rows[0].Cells[ColumnItemName].Value = Itemname;
                         gridName.Rows[0].Cells[ColumnUOM].Value = UOM;
                         gridName.Rows[0].Cells[ColumnDesc].Value = Desc;
@@ -504,7 +504,7 @@ namespace HotelAndBar_V1
                             // The last row is filled and a blank row is added, so the grid always
                             // ends with an empty row for the next item.
                             rwid = gridName.Rows.Count - 1;
-                            gridName.Rows[rwid].Cells[ColumnItemCode].Value = GoodsCode;
+                            gridName.Rows[rwid].Cells[ColumnItemCode].Value = ItemCode;
                             gridName.Rows[rwid].Cells[ColumnItemName].Value = Itemname;
                             gridName.Rows[rwid].Cells[ColumnUOM].Value = UOM;
                             gridName.Rows[rwid].Cells[ColumnDesc].Value = Desc;

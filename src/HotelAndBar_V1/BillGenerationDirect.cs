@@ -268,22 +268,22 @@ namespace HotelAndBar_V1
                     // line is cut to NameLineChars characters, and it is centred only when it fits.
                     if (NameLength > NameLineChars)
                     {
-                        string InL1 = CName.Substring(0, NameLineChars).ToString();
-                        string InL2 = CName.Substring(NameLineChars).ToString();
-                        if (InL2.Length > NameLineChars)
+                        string NameLine1 = CName.Substring(0, NameLineChars).ToString();
+                        string NameLine2 = CName.Substring(NameLineChars).ToString();
+                        if (NameLine2.Length > NameLineChars)
                         {
-                            InL2 = InL2.Substring(0, NameLineChars).ToString();
+                            NameLine2 = NameLine2.Substring(0, NameLineChars).ToString();
                         }
                         else
                         {
                             // The centring offset assumes about 8 px per character, divided by 8.
                             // Example: PaperWidth 200 with 10 characters gives (200-80)/8 = 15.
-                            NameLine2X = (PaperWidth - InL2.Length * 8) / 8;
+                            NameLine2X = (PaperWidth - NameLine2.Length * 8) / 8;
                         }
 
 
-                        e.Graphics.DrawString(InL1, font18B, brushBlack, new Point(NameLeftX, NameLine1Y));
-                        e.Graphics.DrawString(InL2, font18B, brushBlack, new Point(NameLine2X, NameLine2Y));
+                        e.Graphics.DrawString(NameLine1, font18B, brushBlack, new Point(NameLeftX, NameLine1Y));
+                        e.Graphics.DrawString(NameLine2, font18B, brushBlack, new Point(NameLine2X, NameLine2Y));
                         // The second name line pushes the header text down by 20 px.
                         HeaderTextY = HeaderTextY + 20;
                         if (photo_aray.Length > 4)
@@ -308,8 +308,8 @@ namespace HotelAndBar_V1
                     {
                         // The same centring is used for a one-line name. Example: PaperWidth 304 with
                         // 12 characters gives (304-96)/8 = 26.
-                        int f = (PaperWidth - NameLength * 8) / 8;
-                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(f, NameLine1Y));
+                        int NameCenterX = (PaperWidth - NameLength * 8) / 8;
+                        e.Graphics.DrawString(CName, font18B, brushBlack, new Point(NameCenterX, NameLine1Y));
 
                         if (photo_aray.Length > 4)
                         {
@@ -322,17 +322,17 @@ namespace HotelAndBar_V1
                     }
                     if (BillHeader != string.Empty)
                     {
-                        int row = 0;
+                        int LineCount = 0;
 
                         // The split count sets how many lines are read, and StringReader returns
                         // the same lines one at a time. An empty trailing line still takes 15 px.
                         string[] lines = BillHeader.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-                        row = lines.Length;
-                        string[] tempdata = new string[row];
+                        LineCount = lines.Length;
+                        string[] tempdata = new string[LineCount];
 
                         System.IO.StringReader Headersr = new System.IO.StringReader(BillHeader);
 
-                        for (int j = 0; j < row; j++)
+                        for (int j = 0; j < LineCount; j++)
                         {
                             tempdata[j] = Headersr.ReadLine();
                             BillHeader = tempdata[j];
@@ -343,12 +343,12 @@ namespace HotelAndBar_V1
                                 int HeadLen = BillHeader.Length;
                                 while (HeadLen > HeaderColWidth)
                                 {
-                                    string w1 = BillHeader.Substring(0, HeaderColWidth - 1).ToString();
-                                    string w2 = BillHeader.Substring(HeaderColWidth - 1).ToString();
-                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY));
-                                    if (w2.Length <= HeaderColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY + 15));
+                                    string HeaderPart1 = BillHeader.Substring(0, HeaderColWidth - 1).ToString();
+                                    string HeaderPart2 = BillHeader.Substring(HeaderColWidth - 1).ToString();
+                                    e.Graphics.DrawString(HeaderPart1, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY));
+                                    if (HeaderPart2.Length <= HeaderColWidth) e.Graphics.DrawString(HeaderPart2, font10R, Brushes.Black, new Point(HeaderStartX, HeaderTextY + 15));
 
-                                    BillHeader = w2;
+                                    BillHeader = HeaderPart2;
                                     HeadLen = BillHeader.Length;
                                     HeaderTextY = HeaderTextY + 15;
                                 }
@@ -381,8 +381,8 @@ namespace HotelAndBar_V1
                         {
                             // Example: PaperWidth 304 and an address of 20 characters gives
                             // (304-160)/2 = 72.
-                            int f = (PaperWidth - (Caddress.Length * 8)) / 2;
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(f, AddressY));
+                            int AddressCenterX = (PaperWidth - (Caddress.Length * 8)) / 2;
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(AddressCenterX, AddressY));
                         }
 
                         if (Contactno.Length > 40)
@@ -391,8 +391,8 @@ namespace HotelAndBar_V1
                         }
                         else
                         {
-                            int f = (PaperWidth - (Contactno.Length * 8)) / 2;
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(f, AddressY + 13));
+                            int ContactCenterX = (PaperWidth - (Contactno.Length * 8)) / 2;
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(ContactCenterX, AddressY + 13));
                         }
                     }
 
@@ -526,7 +526,7 @@ namespace HotelAndBar_V1
 
                 int NextY = 0;
                 double RefQty = 0, RefTotal = 0;
-                string Strrate, Strqty, Strsubtotal, B1;
+                string Strrate, Strqty, Strsubtotal, UomText;
                 double MaxRate = 0, MaxQty = 0, MaxSubTotal = 0;
                 int RateLen = 0, QtyLen = 0, SubTotalLen = 0;
                 int maxcount, printcount;
@@ -695,12 +695,12 @@ namespace HotelAndBar_V1
 
                     string CatName = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnCateName].Value).ToString();
                     // A database lookup runs for every row. Only the exact text "True" for
-                    // ActAsBar adds a third line with UOM and description (B1).
+                    // ActAsBar adds a third line with UOM and description (UomText).
                     str = "Select ActAsBar from CategoryMaster where Catname=N'" + CatName.Replace("'", "''") + "'";
                     string RetState = clsUti.getvalue(str);
 
-                    B1 = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnUOM].Value).ToString() + Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnDesc].Value).ToString();
-                    string v1 = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnItemName].Value).ToString();
+                    UomText = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnUOM].Value).ToString() + Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnDesc].Value).ToString();
+                    string ItemName = Convert.ToString(dgvCounter.Rows[_Line].Cells[ColumnItemName].Value).ToString();
 
                     // The leading "\n" moves each string down one line from `HeaderStartY +
                     // NextY`. All strings in a row use the same prefix so they stay level.
@@ -709,17 +709,17 @@ namespace HotelAndBar_V1
                     // a hyphen. Example: ItemNameChars 10 puts the first 9 characters plus "-" on
                     // the first line and the rest on the second. The second line is not wrapped
                     // again, and the row advances by RowSpaceWrap.
-                    if (v1.Length > ItemNameChars)
+                    if (ItemName.Length > ItemNameChars)
                     {
-                        string W1 = v1.Substring(0, ItemNameChars - 1).ToString() + '-';
-                        string W2 = v1.Substring(ItemNameChars - 1).ToString();
-                        e.Graphics.DrawString("\n" + W1 + "\n" + W2, font, brushBlack, ItemNameX, HeaderStartY + NextY);
+                        string NamePart1 = ItemName.Substring(0, ItemNameChars - 1).ToString() + '-';
+                        string NamePart2 = ItemName.Substring(ItemNameChars - 1).ToString();
+                        e.Graphics.DrawString("\n" + NamePart1 + "\n" + NamePart2, font, brushBlack, ItemNameX, HeaderStartY + NextY);
                         e.Graphics.DrawString("\n" + SameRateQty + "\n", font, brushBlack, QtyX, HeaderStartY + NextY);
                         if (PrinterForBill == "POS 58")
                         {
                             if (RetState == "True")
                             {
-                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + UomText + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
                             }
                             else
                             {
@@ -730,7 +730,7 @@ namespace HotelAndBar_V1
                         {
                             if (RetState == "True")
                             {
-                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + UomText + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
                             }
                             else
                             {
@@ -752,7 +752,7 @@ namespace HotelAndBar_V1
 
                             if (RetState == "True")
                             {
-                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                e.Graphics.DrawString("\n" + Strsubtotal + "/" + SameQtyRate + "\n" + UomText + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
                                 // The UOM/description line makes this row alone 8 px taller.
                                 NextY += 8;
                             }
@@ -765,7 +765,7 @@ namespace HotelAndBar_V1
                         {
                             if (RetState == "True")
                             {
-                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + B1 + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
+                                e.Graphics.DrawString("\n" + SameQtyRate + "\n" + UomText + "\n", font, brushBlack, RateX, HeaderStartY + NextY);
                                 NextY += 8;
                             }
                             else
@@ -885,10 +885,10 @@ namespace HotelAndBar_V1
                 {
                     // These are offsets below NextY for the discount line, the final total, the
                     // counter and cashier line, and the footer.
-                    int Free = 45;
+                    int DiscountY = 45;
                     int LineY = 60;
-                    int P2 = 100;
-                    int P1 = 80;
+                    int FooterY = 100;
+                    int CounterLineY = 80;
                     if (ShowRoundoff == "True")
                     {
                         e.Graphics.DrawString(lblRoundOff.Text + strDiscountAmt, font10R, Brushes.Black, new Point(RoundOffX, NextY + 15));
@@ -905,14 +905,14 @@ namespace HotelAndBar_V1
                     // off. The boxed final total and the lines after it move 15–25 px lower.
                     if (ShowDiscount == "True" || cashDiscount > 0)
                     {
-                        Free = 50;
+                        DiscountY = 50;
                         LeftBarY = 69; RightBarY = 69;
                         TopRuleY = 49; BottomRuleY = 68;
                         LineY = 75;
-                        P1 = P1 + 25;
-                        P2 = P2 + 25;
-                        e.Graphics.DrawString("Dis % : " + DisPer, font10R, Brushes.Black, new Point(LeftColX, NextY + Free));
-                        e.Graphics.DrawString("Dis Amt : " + disamt2, font10R, Brushes.Black, new Point(RightColX, NextY + Free));
+                        CounterLineY = CounterLineY + 25;
+                        FooterY = FooterY + 25;
+                        e.Graphics.DrawString("Dis % : " + DisPer, font10R, Brushes.Black, new Point(LeftColX, NextY + DiscountY));
+                        e.Graphics.DrawString("Dis Amt : " + disamt2, font10R, Brushes.Black, new Point(RightColX, NextY + DiscountY));
                     }
                     else
                     {
@@ -927,18 +927,18 @@ namespace HotelAndBar_V1
                     e.Graphics.DrawString("Final Total Amt: " + FinalAmt, font10B, Brushes.Black, new Point(FinalAmtX, NextY + LineY));
                     if (ShowCounterNo == "True")
                     {
-                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(CounterNoX, NextY + P1));
+                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(CounterNoX, NextY + CounterLineY));
                     }
                     if (ShowUserName == "True")
                     {
-                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(CashierX, NextY + P1));
+                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(CashierX, NextY + CounterLineY));
                     }
 
                     // When neither counter nor cashier is shown, the footer moves up 15 px into
                     // the empty line.
                     if (ShowCounterNo != "True" && ShowUserName != "True")
                     {
-                        P2 = P2 - 15;
+                        FooterY = FooterY - 15;
                     }
 
                     // The footer is stored per financial year and uses the same wrapping as the
@@ -951,47 +951,47 @@ namespace HotelAndBar_V1
                         LineCount = lines.Length;
                         string[] tempdata = new string[LineCount];
 
-                        System.IO.StringReader Headersr = new System.IO.StringReader(BillFooter);
-                        int No = 0;
+                        System.IO.StringReader Footersr = new System.IO.StringReader(BillFooter);
+                        int FooterStartX = 0;
                         for (int j = 0; j < LineCount; j++)
                         {
-                            tempdata[j] = Headersr.ReadLine();
+                            tempdata[j] = Footersr.ReadLine();
                             BillFooter = tempdata[j];
                             // A wrapped footer line draws its remainder one line down, split again
-                            // while still too long. P2 is then advanced for each chunk and once more
+                            // while still too long. FooterY is then advanced for each chunk and once more
                             // after the line.
                             if (BillFooter.Length > ColWidth)
                             {
-                                int HeadLen = BillFooter.Length;
-                                while (HeadLen > ColWidth)
+                                int FootLen = BillFooter.Length;
+                                while (FootLen > ColWidth)
                                 {
-                                    string w1 = BillFooter.Substring(0, ColWidth - 1).ToString();
-                                    string w2 = BillFooter.Substring(ColWidth - 1).ToString();
-                                    e.Graphics.DrawString(w1, font10R, Brushes.Black, new Point(No, NextY + P2));
-                                    if (w2.Length <= ColWidth) e.Graphics.DrawString(w2, font10R, Brushes.Black, new Point(No, NextY + P2 + 15));
-                                    BillFooter = w2;
-                                    HeadLen = BillFooter.Length;
-                                    P2 = P2 + 15;
+                                    string FooterPart1 = BillFooter.Substring(0, ColWidth - 1).ToString();
+                                    string FooterPart2 = BillFooter.Substring(ColWidth - 1).ToString();
+                                    e.Graphics.DrawString(FooterPart1, font10R, Brushes.Black, new Point(FooterStartX, NextY + FooterY));
+                                    if (FooterPart2.Length <= ColWidth) e.Graphics.DrawString(FooterPart2, font10R, Brushes.Black, new Point(FooterStartX, NextY + FooterY + 15));
+                                    BillFooter = FooterPart2;
+                                    FootLen = BillFooter.Length;
+                                    FooterY = FooterY + 15;
                                 }
                             }
                             else
                             {
-                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(No, NextY + P2));
+                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(FooterStartX, NextY + FooterY));
                             }
-                            P2 = P2 + 15;
+                            FooterY = FooterY + 15;
                         }
 
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + P2));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + FooterY));
                         }
                     }
                     else
                     {
-                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point(FooterX, NextY + P2));
+                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point(FooterX, NextY + FooterY));
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + P2 + 20));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point(FooterX, NextY + FooterY + 20));
                         }
                     }
 

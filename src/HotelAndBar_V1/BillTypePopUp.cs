@@ -34,7 +34,7 @@ namespace HotelAndBar_V1
                 {
                     // Stored on a static, so the caller can read the choice after Close;
                     // YesNoCancel says whether to use it.
-                    DataAccessClass.BillType = Convert.ToString(cbBillType.Text);
+                    DataAccessClass.BillType = cbBillType.Text;
                     YesNoCancel = true;
                     this.Close();
                 }
@@ -90,7 +90,7 @@ namespace HotelAndBar_V1
                 PaymentTypeGst = "0";
                 // Doubling single quotes keeps a name inside the SQL literal, so Chef's becomes
                 // Chef''s.
-                string qry = "Select gst from PaymentType where Status='Enable' and gst>0 and PaymentType='" + Convert.ToString(cbBillType.Text).Replace("'", "''") + "'";
+                string qry = "Select gst from PaymentType where Status='Enable' and gst>0 and PaymentType='" + cbBillType.Text.Replace("'", "''") + "'";
                 string value= clsUti.getvalue(qry);
                 if (!string.IsNullOrEmpty(value))
                 {
