@@ -200,8 +200,6 @@ namespace HotelAndBar_V1
                 for (int counter = 0; counter < dgvSplitTable.Rows.Count; counter++)
                 {
                     dgvRemQty.Rows.Add(Convert.ToString(dgvSplitTable.Rows[counter].Cells["RemQty"].Value));
-                    double total = 0;
-                    double total1 = 0;
 
                     if (dgvSplitTable.Rows[counter].Cells["REASON"].Value.ToString() == "A")
                     {
@@ -473,7 +471,6 @@ namespace HotelAndBar_V1
             DataTable dtItems = objdal.GetDataTable(str);
             if (dtItems.Rows.Count > 0)
             {
-                int i = 1;
                 itemsDataGridView.Rows.Clear();
                 itemsDataGridView.Refresh();
 
@@ -485,7 +482,6 @@ namespace HotelAndBar_V1
                         itemsDataGridView.Rows.Add(itemCode, row["ITEMNAME"].ToString(), row["UOM"].ToString(), row["uomDESC"].ToString(),
                             row["QTY"].ToString(), row["RATE"].ToString(), row["AMOUNT"].ToString(),
                             row["Billid"].ToString(), row["CatagoryName"].ToString(), row["tableno"].ToString(), row["NEW QTY"].ToString());
-                        i = i + 1;
                     }
                 }
 
@@ -620,18 +616,13 @@ namespace HotelAndBar_V1
             int l = 70;
             int m = 80;
 
-            int mplus20 = m + 2;//y point for items
+            int itemsYAxis = m + 2;//y point for items
 
             int FromLPoint = 5;//x-axis for serilize value
-            int itemsYAxi = mplus20;
             int itemsLPoint = 15;
-            int FromQtyPoint = mplus20;
 
             int FromRatePoint = 140;
-            int FromAmountpoint = mplus20;
             int FromTotalRatePoint = 170;
-            int FromTotalAmnt = mplus20;
-            int netAmtpoint = 210;
             string subInvNo = "";
             if (txtTableNo.Text.Length > 1)
             {
@@ -683,28 +674,27 @@ namespace HotelAndBar_V1
                     Font itemFont = new Font("Times New Roman", 8, FontStyle.Bold);
                     string printQty = PrintAllFlg ? Convert.ToString(dgvSplitTable.Rows[rowIndex].Cells["Qty"].Value) : kotQty;
                     int itemNameLength = 16;
-                    e.Graphics.DrawString("\n" + serialNo.ToString() + ".", font8, brushBlack, FromLPoint, itemsYAxi + itemYOffset);
+                    e.Graphics.DrawString("\n" + serialNo.ToString() + ".", font8, brushBlack, FromLPoint, itemsYAxis + itemYOffset);
                     if (item.Length > itemNameLength)
                     {
                         string nameLine1 = item.Substring(0, itemNameLength - 1) + "-";
                         string nameLine2 = item.Substring(itemNameLength - 1);
-                        e.Graphics.DrawString("\n" + nameLine1 + "\n" + nameLine2, itemFont, brushBlack, itemsLPoint, mplus20 + itemYOffset);
-                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + itemYOffset);
-                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + nameLine1 + "\n" + nameLine2, itemFont, brushBlack, itemsLPoint, itemsYAxis + itemYOffset);
+                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, itemsYAxis + itemYOffset);
+                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, itemsYAxis + itemYOffset);
                         itemYOffset += 30;
                     }
                     else
                     {
-                        e.Graphics.DrawString("\n" + item + "\n", itemFont, brushBlack, itemsLPoint, mplus20 + itemYOffset);
-                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, mplus20 + itemYOffset);
-                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, mplus20 + itemYOffset);
+                        e.Graphics.DrawString("\n" + item + "\n", itemFont, brushBlack, itemsLPoint, itemsYAxis + itemYOffset);
+                        e.Graphics.DrawString("\n" + printQty + "\n", itemFont, brushBlack, FromRatePoint, itemsYAxis + itemYOffset);
+                        e.Graphics.DrawString("\n" + uomText + "\n", itemFont, brushBlack, FromTotalRatePoint, itemsYAxis + itemYOffset);
                         itemYOffset += 15;
                     }
                     serialNo++;
                 }
                 rowIndex++;
             }
-            itemYOffset += mplus20;
 
 
 
@@ -953,7 +943,7 @@ namespace HotelAndBar_V1
             {
                 double Yaxis = e.MarginBounds.Top;
                 int BillYaxis = 0, DateYaxis = 0, Line2Yaxis = 0, ColumnYaxis = 0, ColumnLineYaxis = 0, itemsYAxis = 0, LinesYaxis = 0;
-                int FromSLPoint = 0, itemsLPoint = 0, FromRatePoint = 0, FromAmountpoint = 0, FromTotalRatePoint = 0;
+                int FromSLPoint = 0, itemsLPoint = 0, FromRatePoint = 0, FromQtyPoint = 0, FromTotalRatePoint = 0;
                 int itemLength = 0, itemposition = 0, topItemLength = 0, PaperWidth = 0, RestNameLength = 0;
                 int NameXaxis = 0, NameYaxis = 0, Name2Xaxis = 0, Name2Yaxis = 0, AddressYaxis = 0, HeaderXaxis = 0, HeaderYaxis = 0;
                 int ParcelXaxis = 0, TableXaxis = 0, IdXaxis = 0, BillNoXaxis = 0, DateXaxis = 0, TimeXaxis = 0;
@@ -967,7 +957,7 @@ namespace HotelAndBar_V1
                     FromSLPoint = 2;
                     itemsLPoint = 18;
                     FromRatePoint = 90;
-                    FromAmountpoint = 130;
+                    FromQtyPoint = 130;
                     FromTotalRatePoint = 207;
 
                     if (flagPrint == "true")
@@ -1050,7 +1040,7 @@ namespace HotelAndBar_V1
                     FromSLPoint = 2;
                     itemsLPoint = 23;
                     FromRatePoint = 150;
-                    FromAmountpoint = 205;
+                    FromQtyPoint = 205;
                     FromTotalRatePoint = 235;
 
                     if (flagPrint == "true")
@@ -1216,8 +1206,7 @@ namespace HotelAndBar_V1
                     if (BillHeader != string.Empty)
                     {
                         int AddressLine = 0;
-                        string strLine = BillHeader;
-                        string[] spearator = strLine.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] spearator = BillHeader.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                         AddressLine = spearator.Length;
                         string[] strlist = new string[AddressLine];
 
@@ -1262,8 +1251,8 @@ namespace HotelAndBar_V1
                         }
                         else
                         {
-                            int TADD = (PaperWidth - Caddress.Length * 8) / 2;
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(TADD, AddressYaxis));
+                            int addressCenterX = (PaperWidth - Caddress.Length * 8) / 2;
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(addressCenterX, AddressYaxis));
                         }
                         if (Contactno.Length > RestNameLength)
                         {
@@ -1271,8 +1260,8 @@ namespace HotelAndBar_V1
                         }
                         else
                         {
-                            int TCON = (PaperWidth - Contactno.Length * 8) / 2;
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(TCON, AddressYaxis + 13));
+                            int contactCenterX = (PaperWidth - Contactno.Length * 8) / 2;
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(contactCenterX, AddressYaxis + 13));
                         }
                     }
 
@@ -1321,11 +1310,11 @@ namespace HotelAndBar_V1
 
                     if (PrinterForBill == "POS 58")
                     {
-                        e.Graphics.DrawString("Amt/" + first, font10B, Brushes.Black, new Point(FromAmountpoint - 3, ColumnYaxis));
+                        e.Graphics.DrawString("Amt/" + first, font10B, Brushes.Black, new Point(FromQtyPoint - 3, ColumnYaxis));
                     }
                     else
                     {
-                        e.Graphics.DrawString(first, font10B, Brushes.Black, new Point(FromAmountpoint - 3, ColumnYaxis));
+                        e.Graphics.DrawString(first, font10B, Brushes.Black, new Point(FromQtyPoint - 3, ColumnYaxis));
                         e.Graphics.DrawString("Amt     ", font10B, Brushes.Black, new Point(FromTotalRatePoint, ColumnYaxis));
                     }
 
@@ -1393,42 +1382,42 @@ namespace HotelAndBar_V1
                     }
 
                     flagPrint = "true";
-                    int Compspace3 = FromRatePoint;
-                    int Compspace1 = FromAmountpoint;
-                    int Compspace2 = FromTotalRatePoint;
+                    int rateX = FromRatePoint;
+                    int qtyX = FromQtyPoint;
+                    int amountX = FromTotalRatePoint;
 
                     //for Rate 
                     strRate = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Price"]);
                     strRate = string.Format("{0:N}", Convert.ToDouble(strRate));
                     int rateLengthGap = maxRateLength - strRate.Length;
 
-                    if (rateLengthGap == 1) { Compspace3 = FromRatePoint + 5; }
-                    else if (rateLengthGap == 2) { Compspace3 = FromRatePoint + 10; }
-                    else if (rateLengthGap == 3) { Compspace3 = FromRatePoint + 15; }
-                    else if (rateLengthGap == 4) { Compspace3 = FromRatePoint + 19; }
-                    else if (rateLengthGap == 5) { Compspace3 = FromRatePoint + 23; }
-                    else if (rateLengthGap == 0) { Compspace3 = FromRatePoint; }
+                    if (rateLengthGap == 1) { rateX = FromRatePoint + 5; }
+                    else if (rateLengthGap == 2) { rateX = FromRatePoint + 10; }
+                    else if (rateLengthGap == 3) { rateX = FromRatePoint + 15; }
+                    else if (rateLengthGap == 4) { rateX = FromRatePoint + 19; }
+                    else if (rateLengthGap == 5) { rateX = FromRatePoint + 23; }
+                    else if (rateLengthGap == 0) { rateX = FromRatePoint; }
 
                     //for Qty
                     strQty = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Qty"]);
                     int qtyLengthGap = maxQtyLength - strQty.Length;
 
-                    if (qtyLengthGap == 1) { Compspace1 = FromAmountpoint + 5; }
-                    else if (qtyLengthGap == 2) { Compspace1 = FromAmountpoint + 10; }
-                    else if (qtyLengthGap == 3) { Compspace1 = FromAmountpoint + 15; }
-                    else if (qtyLengthGap == 0) { Compspace1 = FromAmountpoint; }
+                    if (qtyLengthGap == 1) { qtyX = FromQtyPoint + 5; }
+                    else if (qtyLengthGap == 2) { qtyX = FromQtyPoint + 10; }
+                    else if (qtyLengthGap == 3) { qtyX = FromQtyPoint + 15; }
+                    else if (qtyLengthGap == 0) { qtyX = FromQtyPoint; }
 
                     //for Amount
                     strValue = Convert.ToString(dtPrintSplitBill.Rows[_Line]["Total"]);
                     strValue = string.Format("{0:N}", Convert.ToDouble(strValue));
                     int amountLengthGap = maxAmountLength - strValue.Length;
 
-                    if (amountLengthGap == 1) { Compspace2 = FromTotalRatePoint + 5; }
-                    else if (amountLengthGap == 2) { Compspace2 = FromTotalRatePoint + 10; }
-                    else if (amountLengthGap == 3) { Compspace2 = FromTotalRatePoint + 15; }
-                    else if (amountLengthGap == 4) { Compspace2 = FromTotalRatePoint + 19; }
-                    else if (amountLengthGap == 5) { Compspace2 = FromTotalRatePoint + 23; }
-                    else if (amountLengthGap == 0) { Compspace2 = FromTotalRatePoint; }
+                    if (amountLengthGap == 1) { amountX = FromTotalRatePoint + 5; }
+                    else if (amountLengthGap == 2) { amountX = FromTotalRatePoint + 10; }
+                    else if (amountLengthGap == 3) { amountX = FromTotalRatePoint + 15; }
+                    else if (amountLengthGap == 4) { amountX = FromTotalRatePoint + 19; }
+                    else if (amountLengthGap == 5) { amountX = FromTotalRatePoint + 23; }
+                    else if (amountLengthGap == 0) { amountX = FromTotalRatePoint; }
 
                     string firstValue = "", secondValue = "";
                     if (ExchangeColumnOnPrint == "Qty")
@@ -1450,30 +1439,30 @@ namespace HotelAndBar_V1
                         string nameLine1 = flavourName.Substring(0, itemLength - 1) + "-";
                         string nameLine2 = flavourName.Substring(itemLength - 1);
                         e.Graphics.DrawString("\n" + nameLine1 + "\n" + nameLine2, font, brushBlack, itemsLPoint, itemsYAxis + YAxis2);
-                        e.Graphics.DrawString("\n" + firstValue + "\n", font, brushBlack, Compspace3, itemsYAxis + YAxis2);
+                        e.Graphics.DrawString("\n" + firstValue + "\n", font, brushBlack, rateX, itemsYAxis + YAxis2);
                         if (PrinterForBill == "POS 58")
                         {
-                            e.Graphics.DrawString("\n" + strValue + "/" + secondValue + "\n", font, brushBlack, Compspace1, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + strValue + "/" + secondValue + "\n", font, brushBlack, qtyX, itemsYAxis + YAxis2);
                         }
                         else
                         {
-                            e.Graphics.DrawString("\n" + secondValue + "\n", font, brushBlack, Compspace1, itemsYAxis + YAxis2);
-                            e.Graphics.DrawString("\n" + strValue + "\n", font, brushBlack, Compspace2, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + secondValue + "\n", font, brushBlack, qtyX, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + strValue + "\n", font, brushBlack, amountX, itemsYAxis + YAxis2);
                         }
                         YAxis2 = YAxis2 + itemposition;
                     }
                     else
                     {
                         e.Graphics.DrawString("\n" + Convert.ToString(dtPrintSplitBill.Rows[_Line]["ItemName"]), font, brushBlack, itemsLPoint, itemsYAxis + YAxis2);
-                        e.Graphics.DrawString("\n" + firstValue + "\n", font, brushBlack, Compspace3, itemsYAxis + YAxis2);
+                        e.Graphics.DrawString("\n" + firstValue + "\n", font, brushBlack, rateX, itemsYAxis + YAxis2);
                         if (PrinterForBill == "POS 58")
                         {
-                            e.Graphics.DrawString("\n" + strValue + "/" + secondValue + "\n", font, brushBlack, Compspace1, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + strValue + "/" + secondValue + "\n", font, brushBlack, qtyX, itemsYAxis + YAxis2);
                         }
                         else
                         {
-                            e.Graphics.DrawString("\n" + secondValue + "\n", font, brushBlack, Compspace1, itemsYAxis + YAxis2);
-                            e.Graphics.DrawString("\n" + strValue + "\n", font, brushBlack, Compspace2, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + secondValue + "\n", font, brushBlack, qtyX, itemsYAxis + YAxis2);
+                            e.Graphics.DrawString("\n" + strValue + "\n", font, brushBlack, amountX, itemsYAxis + YAxis2);
                         }
                         YAxis2 = YAxis2 + topItemLength;
                     }
@@ -1561,8 +1550,7 @@ namespace HotelAndBar_V1
                 {
                     int AddressLine = 0;
                     int ImagePicXaxis = 0;
-                    string strLine = BillFooter;
-                    string[] spearator = strLine.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                    string[] spearator = BillFooter.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                     AddressLine = spearator.Length;
                     string[] strlist = new string[AddressLine];
                     StringReader reader = new StringReader(BillFooter);
@@ -1625,8 +1613,7 @@ namespace HotelAndBar_V1
         {
             try
             {
-                string ReasonFlag = "", str = "", ItemNm = "", TotalQty = "", RejectedQty = "";
-                bool chkflag = false;
+                string ReasonFlag = "", ItemNm = "", TotalQty = "", RejectedQty = "";
                 ReasonFlag = dgvSplitTable.Rows[e.RowIndex].Cells["Reason"].Value.ToString();
 
 
@@ -1672,7 +1659,6 @@ namespace HotelAndBar_V1
                         cell.ReadOnly = true;
                         return;
                     }
-                    chkflag = false;
                 }
 
             }
