@@ -94,8 +94,6 @@ namespace HotelAndBar_V1
                  }
 
 
-                 double Bar = 0;
-                 double Restaurant = 0;
                  double BarAmount = 0;
                  double RestaurantAmount = 0;
 
@@ -104,18 +102,14 @@ namespace HotelAndBar_V1
                  {
                      if (dt.Rows[i]["CATEGORY NAME"].ToString() == "Bar")
                      {
-                         Bar = Bar + 1;
                          BarAmount = BarAmount + double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
                      }
                      if (dt.Rows[i]["CATEGORY NAME"].ToString() == "Restaurant")
                      {
-                         Restaurant = Restaurant + 1;
                          RestaurantAmount = RestaurantAmount + double.Parse(dt.Rows[i]["TOTAL AMOUNT"].ToString());
                      }
                  }
 
-                 double GrandAmount = 0;
-                 double Count = 0;
                  double LineCount = 0;
 
                  // XPos advances 14.3 per printed row. It is compared against the bottom margin,
@@ -127,9 +121,8 @@ namespace HotelAndBar_V1
                  int FCoulmn = 2;
                  int SColumn = 10;
                  int TColumn = 150;
-                 int F4Col = 170;
-                 int S5Col = 230;
-                 int Six6Col = 190;
+                 int TotalColumn = 230;
+                 int SoldColumn = 190;
 
 
               
@@ -142,20 +135,20 @@ namespace HotelAndBar_V1
 
                  if (LenName > 40)
                  {
-                     string CName_1 = CName.Substring(0, 40).ToString();
-                     string CName_2 = CName.Substring(40).ToString();
-                     if (CName_2.Length > 40)
+                     string nameLine1 = CName.Substring(0, 40).ToString();
+                     string nameLine2 = CName.Substring(40).ToString();
+                     if (nameLine2.Length > 40)
                      {
-                         CName_2 = CName_2.Substring(0, 40).ToString();
+                         nameLine2 = nameLine2.Substring(0, 40).ToString();
                      }
                      else
                      {
                          // This centres text on a 304-wide line, assuming 8 units per character. A
                          // 20-character name starts at (304 - 160) / 2 = 72.
-                         StartName2 = ((304 - (CName_2.Length * 8)) / 2);
+                         StartName2 = ((304 - (nameLine2.Length * 8)) / 2);
                      }
-                     e.Graphics.DrawString(CName_1, font10B, brushBlack, new Point(StartName1, 25));
-                     e.Graphics.DrawString(CName_2, font10B, brushBlack, new Point(StartName2, 40));
+                     e.Graphics.DrawString(nameLine1, font10B, brushBlack, new Point(StartName1, 25));
+                     e.Graphics.DrawString(nameLine2, font10B, brushBlack, new Point(StartName2, 40));
                  }
                  else
                  {
@@ -189,11 +182,11 @@ namespace HotelAndBar_V1
                  e.Graphics.DrawString("Date : " + DateTime.Now.ToString("dd/MMM/yyyy") + "                    TIME: " + DateTime.Now.ToString("hh:mm tt"), font10R, brushBlack, new Point(10, 110));
                  e.Graphics.DrawString("--------------------------------------------------------------", font10R, brushBlack, new Point(0, 115));
 
-                 e.Graphics.DrawString("Sr ", font10B, brushBlack, new PointF(2, Ht));
+                 e.Graphics.DrawString("Sr ", font10B, brushBlack, new PointF(FCoulmn, Ht));
                  e.Graphics.DrawString("ItemName", font10B, brushBlack, new PointF(SColumn + 8, Ht));
                  e.Graphics.DrawString("Qty", font10B, brushBlack, new PointF(TColumn, Ht));
-                 e.Graphics.DrawString("ML/P\n" + "Bot/P", font10B, brushBlack, new PointF(Six6Col, Ht));
-                 e.Graphics.DrawString("Total\n" + "Price", font10B, brushBlack, new PointF(S5Col, Ht));
+                 e.Graphics.DrawString("ML/P\n" + "Bot/P", font10B, brushBlack, new PointF(SoldColumn, Ht));
+                 e.Graphics.DrawString("Total\n" + "Price", font10B, brushBlack, new PointF(TotalColumn, Ht));
 
                  e.Graphics.DrawString("--------------------------------------------------------------", font10R, brushBlack, new Point(0, linespace));
 
@@ -201,15 +194,10 @@ namespace HotelAndBar_V1
 
                  int rowCount = dt.Rows.Count;
 
-                 double GrandTotalAMount = 0;
-                 double GrandTotalQty = 0;
                  double MaxQty = 0;
                  double MaxAmount = 0;
                  int MaxQtyLength = 0;
                  int MaxAmountLength = 0;
-
-                 int TotalAmountPostion = 0;
-                 int ML_Plate = 0;
 
                  string TotalPrice = "";
 
@@ -255,33 +243,31 @@ namespace HotelAndBar_V1
                      }
 
                      flagSummaryPrint = "true";
-                     int L1 = 0;
-                     int L2 = 0;
-                     int L3 = 0;
-                     int posfile = TColumn;
-                     int posqty = F4Col;
-                     int postot = S5Col;
+                     int qtyDiff = 0;
+                     int totalDiff = 0;
+                     int posqty = TColumn;
+                     int postot = TotalColumn;
 
                      string qtyText = System.Convert.ToString(dt.Rows[_Line]["QTY"]);
-                     // L1 is how many characters this quantity is shorter than the widest one, and
-                     // each step shifts it right. If the widest is "120" and this row is "5", L1 =
-                     // 2 and the text starts at 165. A gap above 3 leaves it at TColumn.
-                     L1 = MaxQtyLength - qtyText.ToString().Length;
-                     if (L1 == 1)
+                     // qtyDiff is how many characters this quantity is shorter than the widest one,
+                     // and each step shifts it right. If the widest is "120" and this row is "5",
+                     // qtyDiff = 2 and the text starts at 165. A gap above 3 leaves it at TColumn.
+                     qtyDiff = MaxQtyLength - qtyText.ToString().Length;
+                     if (qtyDiff == 1)
                      {
-                         posfile = TColumn + 5;
+                         posqty = TColumn + 5;
                      }
-                     if (L1 == 2)
+                     if (qtyDiff == 2)
                      {
-                         posfile = TColumn + 15;
+                         posqty = TColumn + 15;
                      }
-                     if (L1 == 3)
+                     if (qtyDiff == 3)
                      {
-                         posfile = TColumn + 19;
+                         posqty = TColumn + 19;
                      }
-                     if (L1 == 0)
+                     if (qtyDiff == 0)
                      {
-                         posfile = TColumn;
+                         posqty = TColumn;
                      }
 
                      TotalPrice = System.Convert.ToString(dt.Rows[_Line]["Total Amount"]);
@@ -292,39 +278,39 @@ namespace HotelAndBar_V1
 
                      TotalPrice = string.Format("{0:N}", System.Convert.ToDouble(TotalPrice));
                      // This uses the same right-alignment as quantity, applied to the formatted
-                     // amount. A gap above 7 leaves it at 230.
-                     L3 = MaxAmountLength - TotalPrice.ToString().Length;
-                     if (L3 == 1)
+                     // amount. A gap above 7 leaves it at TotalColumn.
+                     totalDiff = MaxAmountLength - TotalPrice.ToString().Length;
+                     if (totalDiff == 1)
                      {
-                         postot = 230 + 5;
+                         postot = TotalColumn + 5;
                      }
-                     if (L3 == 2)
+                     if (totalDiff == 2)
                      {
-                         postot = 230 + 10;
+                         postot = TotalColumn + 10;
                      }
-                     if (L3 == 3)
+                     if (totalDiff == 3)
                      {
-                         postot = 230 + 15;
+                         postot = TotalColumn + 15;
                      }
-                     if (L3 == 4)
+                     if (totalDiff == 4)
                      {
-                         postot = 230 + 19;
+                         postot = TotalColumn + 19;
                      }
-                     if (L3 == 5)
+                     if (totalDiff == 5)
                      {
-                         postot = 230 + 30;
+                         postot = TotalColumn + 30;
                      }
-                     if (L3 == 6)
+                     if (totalDiff == 6)
                      {
-                         postot = 230 + 27;
+                         postot = TotalColumn + 27;
                      }
-                     if (L3 == 7)
+                     if (totalDiff == 7)
                      {
-                         postot = 230 + 31;
+                         postot = TotalColumn + 31;
                      }
-                     if (L3 == 0)
+                     if (totalDiff == 0)
                      {
-                         postot = 230;
+                         postot = TotalColumn;
                      }
 
 
@@ -347,17 +333,17 @@ namespace HotelAndBar_V1
                          string namePart2 = ItemName.Substring(18).ToString();
                          e.Graphics.DrawString(namePart1 + '\n' + namePart2, new Font("Times New Roman", 8), brushBlack, SColumn, Frow + XPosition);
 
-                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posqty, Frow + XPosition);
                          e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
 
 
                          if (RowCategory == "Bar")
                          {
-                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, Six6Col, Frow + XPosition);
+                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, SoldColumn, Frow + XPosition);
                          }
                          else
                          {
-                             e.Graphics.DrawString(SoldML, font8, brushBlack, Six6Col, Frow + XPosition);
+                             e.Graphics.DrawString(SoldML, font8, brushBlack, SoldColumn, Frow + XPosition);
                          }
                          XPosition = XPosition + 30;
                          LineCount++;
@@ -367,19 +353,19 @@ namespace HotelAndBar_V1
                          e.Graphics.DrawString("   " + System.Convert.ToString(dt.Rows[_Line]["ITEM NAME"]), font8, brushBlack, SColumn, Frow + XPosition);
 
 
-                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posfile, Frow + XPosition);
+                         e.Graphics.DrawString((qtyText.ToString()), font8, brushBlack, posqty, Frow + XPosition);
                          e.Graphics.DrawString(TotalPrice, font8, brushBlack, postot, Frow + XPosition);
                          // Bar rows print both millilitres and bottles on two lines, so they also
                          // take 30 units and count as an extra line.
                          if (RowCategory == "Bar")
                          {
-                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, Six6Col, Frow + XPosition);
+                             e.Graphics.DrawString(SoldML + "\n" + SoldBottle, new Font("Times New Roman", 8), brushBlack, SoldColumn, Frow + XPosition);
                              XPosition = XPosition + 30;
                              LineCount++;
                          }
                          else
                          {
-                             e.Graphics.DrawString(SoldML, font8, brushBlack, Six6Col, Frow + XPosition);
+                             e.Graphics.DrawString(SoldML, font8, brushBlack, SoldColumn, Frow + XPosition);
                              XPosition = XPosition + 15;
                          }
 

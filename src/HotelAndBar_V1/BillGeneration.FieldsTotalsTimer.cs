@@ -460,12 +460,12 @@ namespace HotelAndBar_V1
         {
             try
             {
-                double SumQty = 0, SumTaxableamt = 0, SumAmount = 0, Qty, mrp, Taxableamt, finalCalSubTotal;
+                double SumQty = 0, SumAmount = 0, Qty, mrp, Taxableamt;
                 // Quantity and amount come from the Qty and Taxableamt cells. A cell that is blank
                 // or will not parse counts as 0 through TryParse.
                 for (int i = 0; i < dgvKot.Rows.Count; i++)
                 {
-                    Qty = 0; Taxableamt = 0; mrp = 0; finalCalSubTotal= 0;
+                    Qty = 0; Taxableamt = 0; mrp = 0;
                     double.TryParse(Convert.ToString(dgvKot.Rows[i].Cells["Qty"].Value), out Qty);
                     SumQty += Qty;
                     lblTotQty.Text = SumQty.ToString();
@@ -488,7 +488,7 @@ namespace HotelAndBar_V1
         {
             try
             {
-                double SumQty = 0, SumTaxableamt = 0, SumAmount = 0, Qty, mrp, Taxableamt;
+                double SumQty = 0, SumAmount = 0, Qty, mrp, Taxableamt;
                 // The subtotal here is the sum of the Taxableamt cells, not of Qty times mrp. For
                 // example, rows with Taxableamt 120.5 and 79.5 give 200.
                 for (int i = 0; i < dgvKot.Rows.Count; i++)
@@ -581,10 +581,10 @@ namespace HotelAndBar_V1
                 // This produces the names "PARCEL 1" to "PARCEL 5", all with a GstRate of 0.
                 for (int i = 1; i <= 5; i++)
                 {
-                    string qr1 = "Insert into tableDtls (tableno,GstRate) values('PARCEL " + i.ToString() + "',0)";
+                    string insertQr = "Insert into tableDtls (tableno,GstRate) values('PARCEL " + i.ToString() + "',0)";
                     // dtTransaction holds one SQL statement per row. All five inserts go to
                     // InsertUpdateDeleteData together.
-                    dtTransaction.Rows.Add(qr1);
+                    dtTransaction.Rows.Add(insertQr);
                 }
                 int res = 0;
                 res = objdal.InsertUpdateDeleteData(dtTransaction);

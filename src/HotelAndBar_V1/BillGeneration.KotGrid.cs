@@ -346,21 +346,21 @@ namespace HotelAndBar_V1
         private string DefaultUomOnExistingBill(string StrItemName)
         {
             string ret = "";
-            double maxQty = 0;
+            double maxUom = 0;
             foreach (DataGridViewRow saveRow in dgvbilldtls.Rows)
             {
                 if (saveRow.IsNewRow) { continue; }
 
                 if (StrItemName == DataAccessLayer.BillingSafe.CellText(saveRow, "dgvbilldtlsItemName", "")){
-                    double temp = 0;
-                    double.TryParse(DataAccessLayer.BillingSafe.CellText(saveRow, "dgvbilldtlsUom", ""), out temp);
-                    if (maxQty < temp) { maxQty = temp; }
+                    double rowUom = 0;
+                    double.TryParse(DataAccessLayer.BillingSafe.CellText(saveRow, "dgvbilldtlsUom", ""), out rowUom);
+                    if (maxUom < rowUom) { maxUom = rowUom; }
                 }
             }
 
-            if (maxQty > 0)
+            if (maxUom > 0)
             {
-                ret=Convert.ToString(maxQty);
+                ret=Convert.ToString(maxUom);
             }
             return ret;          
         }
@@ -373,12 +373,10 @@ namespace HotelAndBar_V1
                 string itemName = "";
                 string catname = "";
                 string isactAsBar = "";
-                string IsWineItem = "";
 
                 if (!(dgvKot != null &&e.RowIndex >= 0 &&e.ColumnIndex >= 0 &&e.RowIndex < dgvKot.Rows.Count &&e.ColumnIndex < dgvKot.Columns.Count) || dgvKot.CurrentCell == null){return;}
                 var cell = dgvKot[e.ColumnIndex, e.RowIndex];
 
-                int itemRate;
                 DataTable dtRate = null;
                 EditableAmtFlag = "False";
 
@@ -563,9 +561,9 @@ namespace HotelAndBar_V1
                     {
                         if (EditableFinalAmount == "True")
                         {
-                            string ItemId = Convert.ToString(dgvKot["ItemName", e.RowIndex].Value);
+                            string rowItemName = Convert.ToString(dgvKot["ItemName", e.RowIndex].Value);
 
-                            if (ItemId != string.Empty && ItemId != "")
+                            if (rowItemName != string.Empty && rowItemName != "")
                             {                              
                                 double Amt = Convert.ToDouble(dgvKot.CurrentCell.EditedFormattedValue);
                                 EditableAmtFlag = "True";
@@ -616,8 +614,8 @@ namespace HotelAndBar_V1
             try
             {
                 DataTable dtCatgMasterName = objdal.GetDataTable("Select " + param + " from ProductDtls where Flag='A'");
-                DataTable dtCatgMasterName1 = objdal.GetDataTable("Select ShortName as itemname from ProductDtls where Flag='A'");
-                dtCatgMasterName.Merge(dtCatgMasterName1);
+                DataTable dtShortNames = objdal.GetDataTable("Select ShortName as itemname from ProductDtls where Flag='A'");
+                dtCatgMasterName.Merge(dtShortNames);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
                     if (!(dr["itemname"] is DBNull)) col.Add((String)dr["itemname"]);
 
@@ -640,9 +638,9 @@ namespace HotelAndBar_V1
             try
             {
                 DataTable dtCatgMasterName = objdal.GetDataTable("Select " + param + " from ProductDtls where Flag='A'");
-                DataTable dtCatgMasterName1 = objdal.GetDataTable("Select Barcode as ItemCode from ProductDtls where Flag='A'");
+                DataTable dtBarcodes = objdal.GetDataTable("Select Barcode as ItemCode from ProductDtls where Flag='A'");
 
-                dtCatgMasterName.Merge(dtCatgMasterName1);
+                dtCatgMasterName.Merge(dtBarcodes);
                 foreach (DataRow dr in dtCatgMasterName.Rows)
                     if (!(dr["ItemCode"] is DBNull)) col.Add((String)dr["ItemCode"]);
 

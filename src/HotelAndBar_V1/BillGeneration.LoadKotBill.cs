@@ -505,9 +505,9 @@ namespace HotelAndBar_V1
                 string keepTable = _kotTableNo;
                 foreach (var g in t.AsEnumerable().GroupBy(r => Convert.ToString(r["tableno"]) + "|" + Convert.ToString(r["Billid"]) + "|" + Convert.ToString(r["Reason"])))
                 {
-                    DataRow f = g.First();
-                    _kotTableNo = Convert.ToString(f["tableno"]);
-                    headkot = Convert.ToString(f["Reason"]) == "R" ? "CANCEL KOT" : "KOT";
+                    DataRow firstRow = g.First();
+                    _kotTableNo = Convert.ToString(firstRow["tableno"]);
+                    headkot = Convert.ToString(firstRow["Reason"]) == "R" ? "CANCEL KOT" : "KOT";
                     _kotLines = g.Select(r => new[] { Convert.ToString(r["Itemname"]), Convert.ToString(r["qty"]), Convert.ToString(r["UOM"]) + Convert.ToString(r["uomDesc"]), Convert.ToString(r["Comments"]), "" }).ToList();
                     DVPrintKot.PrintController = new StandardPrintController();
                     DVPrintKot.Print();

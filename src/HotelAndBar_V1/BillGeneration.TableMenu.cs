@@ -22,11 +22,9 @@ namespace HotelAndBar_V1
                 int ContWidth = FormWidth - 200;
                 int ContHeight = 200;
 
-                int ContX;
                 int ContPanelLocationX;
 
                 ContPanelLocationX = FormWidth / 2 - ContWidth / 2;
-                ContX = 0;
                 pnlGUI_Table.AutoScroll = true;
                 pnlGUI_Table.BackColor = Color.WhiteSmoke;
 
@@ -44,8 +42,6 @@ namespace HotelAndBar_V1
                 rdNormalBilling.Click += new EventHandler(ButtonClickRadioButton);
                 pnlGUI_Table.Controls.Add(rdNormalBilling);
 
-                ContX++;
-
                 tabIndex++;
                 rdTableMerge = new RadioButton();
                 rdTableMerge.Name = "rd0000merge";
@@ -57,14 +53,10 @@ namespace HotelAndBar_V1
                 rdTableMerge.Checked = true;
                 pnlGUI_Table.Controls.Add(rdTableMerge);
 
-                ContX++;
-
                 Label lblTableNo = new Label();
                 lblTableNo.Text = "TABLE NO";
                 lblTableNo.Location = new Point((ContPanelLocationX + 350), 7);
                 pnlGUI_Table.Controls.Add(lblTableNo);
-
-                ContX++;
 
 
                 tabIndex++;
@@ -74,8 +66,6 @@ namespace HotelAndBar_V1
                 txtTableNoMain.Location = new System.Drawing.Point((ContPanelLocationX + 470), 7);
                 txtTableNoMain.CharacterCasing = CharacterCasing.Upper;
                 pnlGUI_Table.Controls.Add(txtTableNoMain);
-
-                ContX++;
 
                 objdal.AutoComplete(txtTableNoMain, "tableNo", "TableDtls");
 
@@ -94,8 +84,6 @@ namespace HotelAndBar_V1
                 btnMergeMultiTable.Click += new EventHandler(ButtonClickMergeTables);
                 pnlGUI_Table.Controls.Add(btnMergeMultiTable);
 
-                ContX++;
-
 
                 tabIndex++;
                 btnCleanData = new Button();
@@ -112,8 +100,6 @@ namespace HotelAndBar_V1
                 btnCleanData.Click += new EventHandler(ButtonClickClean);
                 pnlGUI_Table.Controls.Add(btnCleanData);
 
-                ContX++;
-
                 str = "Select * from SectionDtls";
                 MainMnudt = objdal.GetDataTable(str);
 
@@ -126,7 +112,6 @@ namespace HotelAndBar_V1
                     gbMainMenu.Size = new System.Drawing.Size(ContWidth, ContHeight);
                     gbMainMenu.Location = new System.Drawing.Point(ContPanelLocationX, gbLocationY);
                     gbMainMenu.BackColor = Color.Transparent;
-                    ContX++;
 
                     pnlGUI_Table.Controls.Add(gbMainMenu);
 
@@ -167,7 +152,6 @@ namespace HotelAndBar_V1
                 gvMergeMultiTable.Columns["RATE"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 gvMergeMultiTable.Columns["AMOUNT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 pnlGUI_Table.Controls.Add(gvMergeMultiTable);
-                ContX++;
 
                 for (int i = 0; i < gvMergeMultiTable.Columns.Count; i++)
                 {
@@ -215,11 +199,6 @@ namespace HotelAndBar_V1
                 int ContWidth = mnu.Width / 6 - 100;
                 int ContHeight = 50;
                 ContHeight = HeightFromContLayout;
-                int ContHeight2 = 0;
-                if (HeightFromContLayout > 50)
-                {
-                    ContHeight2 = HeightFromContLayout - 50;
-                }
                 int ContX = 0;
                 int ContY = 20;
                 int ContX1 = 50;
