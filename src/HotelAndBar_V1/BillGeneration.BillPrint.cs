@@ -37,15 +37,15 @@ namespace HotelAndBar_V1
             {
                 if (_Line == 0) { qty = 0; subTot = 0; }
                 pageY = e.MarginBounds.Top;
-                tableRowY = (0); dateRowY = (0); headerLineY = (0); columnHeaderY = (0); columnLineY = (0); itemStartY = (0); headerSeparatorY = (0);
-                customerNameY = (0); customerPhoneY = (0); wrappedItemHeight = (0); itemLineHeight = (0); paperWidth = (0); companyNameOffset = (0); maxItemNameLength = (0);
-                gstPercentX = (0); cgstX = (0); sgstX = (0); gstAmtX = (0); srNoX = (0); itemNameX = (0); rateColumnX = (0); qtyColumnX = (0);
-                amountColumnX = (0); companyNameLength = (CName.Length); nameLeftX = (0); companyLine2Y = (0); companyLine1Y = (0); companyLine2X = (0); addressY = (0);
-                maxHeaderChars = (0); billHeaderX = (0); billHeaderY = (0); categoryNameX = (0); categoryTotalX = (0); subTotalX = (0);
-                footerCreditX = (0); roundOffX = (0); leftInfoX = (0); rightInfoX = (0); customerAddressX = (0); parcelX = (0); tableNoX = (0);
-                billNoX = (0); dateX = (0); billIdX = (0); leftBarY = (0); rightBarY = (0); topRuleY = (0); bottomRuleY = (0);
-                leftBarX = (0); rightBarX = (0); topRuleX = (0); bottomRuleX = (0); netTotalX = (0); counterNoX = (0); cashierX = (0);
-                footerWrapLength = (0); headerWrapLength = (0); timeX = (0);
+                tableRowY = 0; dateRowY = 0; headerLineY = 0; columnHeaderY = 0; columnLineY = 0; itemStartY = 0; headerSeparatorY = 0;
+                customerNameY = 0; customerPhoneY = 0; wrappedItemHeight = 0; itemLineHeight = 0; paperWidth = 0; companyNameOffset = 0; maxItemNameLength = 0;
+                gstPercentX = 0; cgstX = 0; sgstX = 0; gstAmtX = 0; srNoX = 0; itemNameX = 0; rateColumnX = 0; qtyColumnX = 0;
+                amountColumnX = 0; companyNameLength = CName.Length; nameLeftX = 0; companyLine2Y = 0; companyLine1Y = 0; companyLine2X = 0; addressY = 0;
+                maxHeaderChars = 0; billHeaderX = 0; billHeaderY = 0; categoryNameX = 0; categoryTotalX = 0; subTotalX = 0;
+                footerCreditX = 0; roundOffX = 0; leftInfoX = 0; rightInfoX = 0; customerAddressX = 0; parcelX = 0; tableNoX = 0;
+                billNoX = 0; dateX = 0; billIdX = 0; leftBarY = 0; rightBarY = 0; topRuleY = 0; bottomRuleY = 0;
+                leftBarX = 0; rightBarX = 0; topRuleX = 0; bottomRuleX = 0; netTotalX = 0; counterNoX = 0; cashierX = 0;
+                footerWrapLength = 0; headerWrapLength = 0; timeX = 0;
 
                 // POS 58 selects the narrow-paper layout: width 200 and a 19-character header
                 // limit. Any other printer name gets the wider layout: width 304 and a
@@ -166,7 +166,7 @@ namespace HotelAndBar_V1
                         if (BillHeader == string.Empty)
                         {
                             tableRowY = 105; dateRowY = 120; headerLineY = 130; columnHeaderY = 140; columnLineY = 150; itemStartY = 152;
-                            headerSeparatorY = 95 + 0; customerNameY = 105 + 0; customerPhoneY = 120 + 0;
+                            headerSeparatorY = 95; customerNameY = 105; customerPhoneY = 120;
                         }
                     }
                     else
@@ -176,7 +176,7 @@ namespace HotelAndBar_V1
                         if (BillHeader == string.Empty)
                         {
                             tableRowY = 75; dateRowY = 90; headerLineY = 100; columnHeaderY = 110; columnLineY = 120; itemStartY = 122;
-                            headerSeparatorY = 65 + 0; customerNameY = 75 + 0; customerPhoneY = 90 + 0;
+                            headerSeparatorY = 65; customerNameY = 75; customerPhoneY = 90;
                         }
                     }
                     // A name longer than the header limit is split over two lines and the second
@@ -203,7 +203,7 @@ namespace HotelAndBar_V1
                         {
 
                             addressY = 83;
-                            headerSeparatorY = 101 + 0; customerNameY = 112 + 0; customerPhoneY = 125 + 0;
+                            headerSeparatorY = 101; customerNameY = 112; customerPhoneY = 125;
                             tableRowY = 120;
 
                         }
@@ -211,9 +211,9 @@ namespace HotelAndBar_V1
                         {
                             addressY = 53;
 
-                            headerSeparatorY = 71 + 0; customerNameY = 82 + 0; customerPhoneY = 95 + 0;
-                            tableRowY = 82 + 0;
-                            dateRowY = 95 + 0;
+                            headerSeparatorY = 71; customerNameY = 82; customerPhoneY = 95;
+                            tableRowY = 82;
+                            dateRowY = 95;
                         }
 
                     }
@@ -263,7 +263,7 @@ namespace HotelAndBar_V1
                                 int remaining = BillHeader.Length;
                                 while (remaining > headerWrapLength)
                                 {
-                                    string headerPart1 = BillHeader.Substring((0), (headerWrapLength - 1)).ToString();
+                                    string headerPart1 = BillHeader.Substring(0, headerWrapLength - 1).ToString();
                                     string headerPart2 = BillHeader.Substring((headerWrapLength - 1)).ToString();
                                     e.Graphics.DrawString(headerPart1, font10R, Brushes.Black, new Point(billHeaderX, billHeaderY));
                                     // A rest still too long is split again on the next pass.
@@ -291,7 +291,7 @@ namespace HotelAndBar_V1
                     {
                         if (Caddress.Length > maxHeaderChars)
                         {
-                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point((0), addressY));
+                            e.Graphics.DrawString(Caddress, font10R, brushBlack, new Point(0, addressY));
                         }
                         else
                         {
@@ -310,10 +310,10 @@ namespace HotelAndBar_V1
                         {
                             int contactX;
                             contactX = ((paperWidth) - (Contactno.Length * 8)) / 2;
-                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(contactX, (0) + addressY + 13));
+                            e.Graphics.DrawString(Contactno, font10R, brushBlack, new Point(contactX, addressY + 13));
                         }
                     }
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerSeparatorY));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, headerSeparatorY));
 
                     // Customer details print only when enabled and a name is entered. The table,
                     // date and column rows then move down to make room.
@@ -399,7 +399,7 @@ namespace HotelAndBar_V1
                         e.Graphics.DrawString(BillType, font10R, Brushes.Black, new Point(80, billTypeY));
                     }
 
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), headerLineY + 15));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, headerLineY + 15));
                     int headerOffset;
                     headerOffset = 15;
                     if (HideSrNo != "True")
@@ -454,7 +454,7 @@ namespace HotelAndBar_V1
                         }
                         e.Graphics.DrawString("Amt     ", font10B, Brushes.Black, new Point(amountColumnX, columnHeaderY + headerOffset));
                     }
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), columnLineY + headerOffset));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, columnLineY + headerOffset));
                     // Items start one heading offset lower to clear the headings and rule drawn
                     // with the same offset.
                     itemStartY = itemStartY + headerOffset;
@@ -508,13 +508,13 @@ namespace HotelAndBar_V1
                     }
                 }
 
-                int lineOffset = (0);
-                double maxSubTotal = (0);
-                double maxRate = (0);
-                double maxQty = (0);
-                int rateWidth = (0);
-                int qtyWidth = (0);
-                int totalWidth = (0);
+                int lineOffset = 0;
+                double maxSubTotal = 0;
+                double maxRate = 0;
+                double maxQty = 0;
+                int rateWidth = 0;
+                int qtyWidth = 0;
+                int totalWidth = 0;
 
                 // This finds the widest formatted rate and amount, and the widest raw quantity,
                 // across printed rows. Those widths drive right-alignment below. Rate and amount
@@ -585,13 +585,13 @@ namespace HotelAndBar_V1
                     else if (rateDiff == 3) { rateX = rateColumnX + 15; }
                     else if (rateDiff == 4) { rateX = rateColumnX + 19; }
                     else if (rateDiff == 5) { rateX = rateColumnX + 23; }
-                    else if (rateDiff == 0) { rateX = rateColumnX + 0; }
+                    else if (rateDiff == 0) { rateX = rateColumnX; }
                     string strqty = System.Convert.ToString(dgvbilldtls.Rows[_Line].Cells["dgvbilldtlsQty"].Value);
                     qtyDiff = qtyWidth - strqty.ToString().Length;
                     if (qtyDiff == 1) { qtyX = qtyColumnX + 5; }
                     else if (qtyDiff == 2) { qtyX = qtyColumnX + 10; }
                     else if (qtyDiff == 3) { qtyX = qtyColumnX + 15; }
-                    else if (qtyDiff == 0) { qtyX = qtyColumnX + 0; }
+                    else if (qtyDiff == 0) { qtyX = qtyColumnX; }
                     string strtotal = System.Convert.ToString(dgvbilldtls.Rows[_Line].Cells["dgvbilldtlsSubTotal"].Value);
                     totalDiff = totalWidth - strtotal.ToString().Length;
                     if (totalDiff == 1) { totalX = amountColumnX + 5; }
@@ -599,7 +599,7 @@ namespace HotelAndBar_V1
                     else if (totalDiff == 3) { totalX = amountColumnX + 15; }
                     else if (totalDiff == 4) { totalX = amountColumnX + 19; }
                     else if (totalDiff == 5) { totalX = amountColumnX + 23; }
-                    else if (totalDiff == 0) { totalX = amountColumnX + 0; }
+                    else if (totalDiff == 0) { totalX = amountColumnX; }
                     // Matches the 5-unit shift applied to the Amt heading when a unit column is
                     // shown, so amounts stay under their heading.
                     if (UOMWithQty == "True")
@@ -637,7 +637,7 @@ namespace HotelAndBar_V1
                     // instead of itemLineHeight.
                     if (itemName.Length > maxItemNameLength)
                     {
-                        string namePart1 = itemName.Substring((0), (maxItemNameLength - 1)).ToString() + "-";
+                        string namePart1 = itemName.Substring(0, maxItemNameLength - 1).ToString() + "-";
                         string namePart2 = itemName.Substring((maxItemNameLength - 1)).ToString();
                         e.Graphics.DrawString("\n" + namePart1 + "\n" + namePart2, font, brushBlack, itemNameX, itemStartY + lineOffset);
                         // A POS 58 printer has no separate amount column. Amount and quantity
@@ -825,14 +825,14 @@ namespace HotelAndBar_V1
                                 // so on a multi-page bill they carry the rows of earlier pages.
                                 if (dt.Rows[catIndex]["ItemCount"].ToString() == "0" && dt.Rows[catIndex]["CatagoryName"].ToString() == catname)
                                 {
-                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + itemStartY + 9));
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, lineOffset + itemStartY + 9));
                                     e.Graphics.DrawString(catname, font10B, Brushes.Black, new Point((categoryNameX), lineOffset + itemStartY + 20));
                                     e.Graphics.DrawString("Qty : " + qty.ToString(), font10B, Brushes.Black, new Point(qtyX - 125, lineOffset + itemStartY + 20));
                                     e.Graphics.DrawString("    Total : " + subTot.ToString(), font10B, Brushes.Black, new Point((categoryTotalX), lineOffset + itemStartY + 20));
                                     // The subtotal block takes 30 units: a rule at +9, text at
                                     // +20, then the closing rule at the new offset.
                                     lineOffset = lineOffset + 30;
-                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), lineOffset + itemStartY));
+                                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, lineOffset + itemStartY));
                                     // Both accumulators reset after each subtotal so the next
                                     // category starts from zero.
                                     qty = 0;
@@ -869,12 +869,12 @@ namespace HotelAndBar_V1
 
                 if (BillPrintFormat == "DEFAULT")
                 {
-                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point((0), (0) + lineOffset + 5));
+                    e.Graphics.DrawString(Hline, font10R, Brushes.Black, new Point(0, lineOffset + 5));
                 }
 
                 if (ShowQtyOnBill == "True")
                 {
-                    e.Graphics.DrawString("Total Qty: " + lblQty.Text, font10R, Brushes.Black, new Point(dateX, (0) + lineOffset + 15));
+                    e.Graphics.DrawString("Total Qty: " + lblQty.Text, font10R, Brushes.Black, new Point(dateX, lineOffset + 15));
                 }
                 else { lineOffset = lineOffset - 5; }
                 // F9 marks a bill printed while awaiting payment. It gets only the boxed net
@@ -885,11 +885,11 @@ namespace HotelAndBar_V1
                     // The box around the net total is drawn with two underscore rules and two "|"
                     // glyphs. In this branch every piece sits 35 units higher than in the normal
                     // branch, because the discount and tax lines are absent.
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, (0) + lineOffset + topRuleY - 35));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, (0) + lineOffset + leftBarY - 35));
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, (0) + lineOffset + bottomRuleY - 35));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, (0) + lineOffset + rightBarY - 35));
-                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, (0) + lineOffset + 30));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, lineOffset + topRuleY - 35));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, lineOffset + leftBarY - 35));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, lineOffset + bottomRuleY - 35));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, lineOffset + rightBarY - 35));
+                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, lineOffset + 30));
                     // The flag is cleared so the next print of this bill prints as a normal paid
                     // bill.
                     F9Pressed = "";
@@ -910,11 +910,11 @@ namespace HotelAndBar_V1
                     discountY = 45; netTotalY = 60; footerY = 100; counterY = 80; gstHeaderY = 45; gstValueY = 60;
                     if (ShowRoundoff == "True")
                     {
-                        e.Graphics.DrawString(lblRoundOff.Text + StrRoundOffVal, font10R, Brushes.Black, new Point(roundOffX, (0) + lineOffset + 15));
+                        e.Graphics.DrawString(lblRoundOff.Text + StrRoundOffVal, font10R, Brushes.Black, new Point(roundOffX, lineOffset + 15));
                     }
                     if (ShowSubTotal == "True")
                     {
-                        e.Graphics.DrawString("Sub Total Amt:" + StrSubTotalVal, font10R, Brushes.Black, new Point(subTotalX, (0) + lineOffset + 30));
+                        e.Graphics.DrawString("Sub Total Amt:" + StrSubTotalVal, font10R, Brushes.Black, new Point(subTotalX, lineOffset + 30));
                     }
                     else
                     {
@@ -932,8 +932,8 @@ namespace HotelAndBar_V1
                         netTotalY = 75;
                         counterY = counterY + 25;
                         footerY = footerY + 25;
-                        e.Graphics.DrawString("Dis % : " + StrDispVal, font10R, Brushes.Black, new Point(leftInfoX, (0) + lineOffset + discountY));
-                        e.Graphics.DrawString("Dis Amt : " + StrCashDisVal, font10R, Brushes.Black, new Point(rightInfoX, (0) + lineOffset + discountY));
+                        e.Graphics.DrawString("Dis % : " + StrDispVal, font10R, Brushes.Black, new Point(leftInfoX, lineOffset + discountY));
+                        e.Graphics.DrawString("Dis Amt : " + StrCashDisVal, font10R, Brushes.Black, new Point(rightInfoX, lineOffset + discountY));
                     }
                     else
                         lineOffset = lineOffset - 10;
@@ -974,39 +974,39 @@ namespace HotelAndBar_V1
                         // shown.
                         if (GstTableOrProductWise == "TableWise")
                         {
-                            e.Graphics.DrawString("GST% ", font8, Brushes.Black, new Point(gstPercentX, (0) + lineOffset + gstHeaderY));
+                            e.Graphics.DrawString("GST% ", font8, Brushes.Black, new Point(gstPercentX, lineOffset + gstHeaderY));
                         }
-                        e.Graphics.DrawString("CGST Amt ", font8, Brushes.Black, new Point(cgstX, (0) + lineOffset + gstHeaderY));
-                        e.Graphics.DrawString("SGST Amt ", font8, Brushes.Black, new Point(sgstX, (0) + lineOffset + gstHeaderY));
-                        e.Graphics.DrawString("GST Amt ", font8, Brushes.Black, new Point(gstAmtX, (0) + lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("CGST Amt ", font8, Brushes.Black, new Point(cgstX, lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("SGST Amt ", font8, Brushes.Black, new Point(sgstX, lineOffset + gstHeaderY));
+                        e.Graphics.DrawString("GST Amt ", font8, Brushes.Black, new Point(gstAmtX, lineOffset + gstHeaderY));
                         string StroverallGSTPer = string.Format("{0:N}", (Convert.ToDouble(cbGstSlab.Text)));
                         string StrCgstAmtVal = string.Format("{0:N}", (cgstAmt));
                         string StrSgstAmtVal = string.Format("{0:N}", (sgstAmt));
                         string StrGstAmtVal = string.Format("{0:N}", (Convert.ToDouble(lblGstAmt.Text)));
                         if (GstTableOrProductWise == "TableWise")
                         {
-                            e.Graphics.DrawString(StroverallGSTPer, font8B, Brushes.Black, new Point(gstPercentX, (0) + lineOffset + gstValueY));
+                            e.Graphics.DrawString(StroverallGSTPer, font8B, Brushes.Black, new Point(gstPercentX, lineOffset + gstValueY));
                         }
-                        e.Graphics.DrawString(StrCgstAmtVal, font8B, Brushes.Black, new Point(cgstX, (0) + lineOffset + gstValueY));
-                        e.Graphics.DrawString(StrSgstAmtVal, font8B, Brushes.Black, new Point(sgstX, (0) + lineOffset + gstValueY));
-                        e.Graphics.DrawString(StrGstAmtVal, font8B, Brushes.Black, new Point(gstAmtX, (0) + lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrCgstAmtVal, font8B, Brushes.Black, new Point(cgstX, lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrSgstAmtVal, font8B, Brushes.Black, new Point(sgstX, lineOffset + gstValueY));
+                        e.Graphics.DrawString(StrGstAmtVal, font8B, Brushes.Black, new Point(gstAmtX, lineOffset + gstValueY));
                     }
 
 
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, (0) + lineOffset + topRuleY));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, (0) + lineOffset + leftBarY));
-                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, (0) + lineOffset + bottomRuleY));
-                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, (0) + lineOffset + rightBarY));
-                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, (0) + lineOffset + netTotalY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(topRuleX, lineOffset + topRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(leftBarX, lineOffset + leftBarY));
+                    e.Graphics.DrawString("____________________", font18B, Brushes.Black, new Point(bottomRuleX, lineOffset + bottomRuleY));
+                    e.Graphics.DrawString("|", font17B, Brushes.Black, new Point(rightBarX, lineOffset + rightBarY));
+                    e.Graphics.DrawString("Net Bill Total: " + StrFinalTotalVal, font13B, Brushes.Black, new Point(netTotalX, lineOffset + netTotalY));
 
                     if (ShowCounterNo == "True")
                     {
 
-                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(counterNoX, (0) + lineOffset + counterY));
+                        e.Graphics.DrawString("Counter No. : " + counterno, font10R, Brushes.Black, new Point(counterNoX, lineOffset + counterY));
                     }
                     if (ShowUserName == "True")
                     {
-                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(cashierX, (0) + lineOffset + counterY));
+                        e.Graphics.DrawString("Cashier : " + UserName, font10R, Brushes.Black, new Point(cashierX, lineOffset + counterY));
                     }
                     // With neither counter nor cashier line, the footer moves up 15 into that
                     // line's space.
@@ -1039,11 +1039,11 @@ namespace HotelAndBar_V1
                                 int remaining = BillFooter.Length;
                                 while (remaining > footerWrapLength)
                                 {
-                                    string footerPart1 = BillFooter.Substring((0), (footerWrapLength - 1)).ToString();
+                                    string footerPart1 = BillFooter.Substring(0, footerWrapLength - 1).ToString();
                                     string footerPart2 = BillFooter.Substring((footerWrapLength - 1)).ToString();
-                                    e.Graphics.DrawString(footerPart1, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY));
+                                    e.Graphics.DrawString(footerPart1, font10R, Brushes.Black, new Point(footerX, lineOffset + footerY));
                                     // A rest still too long is split again on the next pass.
-                                    if (footerPart2.Length <= footerWrapLength) { e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY + 15)); }
+                                    if (footerPart2.Length <= footerWrapLength) { e.Graphics.DrawString(footerPart2, font10R, Brushes.Black, new Point(footerX, lineOffset + footerY + 15)); }
                                     BillFooter = footerPart2;
                                     remaining = BillFooter.Length;
                                     footerY = footerY + 15;
@@ -1051,23 +1051,23 @@ namespace HotelAndBar_V1
                             }
                             else
                             {
-                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(footerX, (0) + lineOffset + footerY));
+                                e.Graphics.DrawString(BillFooter, font10R, Brushes.Black, new Point(footerX, lineOffset + footerY));
                             }
                             // Each footer line advances 15 units, plus 15 for every wrap above.
                             footerY = footerY + 15;
                         }
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), lineOffset + footerY));
                         }
                     }
                     else
                     {
                         // With no configured footer, a fixed thank-you line prints instead.
-                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY));
+                        e.Graphics.DrawString("      --- Thank You Visit Again ---", font10R, Brushes.Black, new Point((footerCreditX), lineOffset + footerY));
                         if (HideSWCompanyName == "False")
                         {
-                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), (0) + lineOffset + footerY + 20));
+                            e.Graphics.DrawString("      RenroDor Dev.Pvt.Ltd (http://www.renrodor.example)", font7, Brushes.Black, new Point((footerCreditX), lineOffset + footerY + 20));
                         }
                     }
                 }
