@@ -138,7 +138,6 @@ namespace HotelAndBar_V1
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             int width = pnlBottleArea.Width;
-            int height = pnlBottleArea.Height;
 
             // Definition of the bottle shape (rectangular body with neck)
             int bodyWidth = 60;

@@ -186,7 +186,6 @@ namespace HotelAndBar_V1
             string destinationDB_Mdf = @"\" + DbName + ".mdf";
             string destinationDB_Ldf = @"\" + DbName + "_log.ldf";
             String runningFullPath = GetExecutingDirectoryName();
-            String filefullname = runningFullPath;
             String Software = GetExecutingSoftwareName();
             int pos = runningFullPath.LastIndexOf("/");
             runningFullPath = runningFullPath.Remove(pos);
@@ -211,7 +210,6 @@ namespace HotelAndBar_V1
                 dirDbFolder.SetAccessControl(sec);
                 ConnectionString = @"Data Source=(LocalDB)" + BackSlash + "v11.0" + ";AttachDbFileName=" + destinationFileMdf + ";Initial Catalog=" + DbName + ".mdf" + ";" + @"Integrated Security=True;Connect Timeout=30;Encrypt=False;TrustServerCertificate=True;";
                 updateConfigFile(ConnectionString);
-                SqlConnection cnn = new SqlConnection();
                 ConfigurationManager.RefreshSection("connectionStrings");
                 CommonUtility.decryptconstring(EncriptedConString);
             }
@@ -226,7 +224,6 @@ namespace HotelAndBar_V1
                 {
                     ConnectionString = @"Data Source=(LocalDB)" + BackSlash + "v11.0" + ";AttachDbFileName=" + destinationFileMdf + ";Initial Catalog=" + DbName + ".mdf" + ";" + @"Integrated Security=True;Connect Timeout=30;Encrypt=False;TrustServerCertificate=True;";
                     updateConfigFile(ConnectionString);
-                    SqlConnection cnn = new SqlConnection();
                     ConfigurationManager.RefreshSection("connectionStrings");
                     CommonUtility.decryptconstring(EncriptedConString);
                 }

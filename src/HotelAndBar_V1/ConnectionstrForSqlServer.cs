@@ -153,9 +153,6 @@ namespace HotelAndBar_V1
 
         private void SetConnectionString()
         {
-            string Uid = "sa";
-            string pass = "<password>";
-
             try
             {
                 /*Storing Connection String in Stringbuilder object*/
@@ -170,7 +167,6 @@ namespace HotelAndBar_V1
                 string conn = sbb.ToString();
 
                 updateConfigFile(conn);
-                SqlConnection sqlCon = new SqlConnection();
                 ConfigurationManager.RefreshSection("connectionStrings");
                 CommonUtility.decryptconstring(EncriptedConString);
             }
@@ -208,7 +204,7 @@ namespace HotelAndBar_V1
             strPath += "renroDor";
             strPath += "\\DB";
             string scrptfileName = "";
-            string scrptfileName1 = "";
+            string schemaFileName = "";
             string filenameMdf = "\\" + DbName + ".mdf";
             string filenameLdf = "\\" + DbName + "_log.ldf";
             string dbset = "USE " + DbName + " \nGO";
@@ -282,17 +278,17 @@ namespace HotelAndBar_V1
                     tw.Write(frmscrpt.richTextBox1.Text);
                     tw.Close();
 
-                    scrptfileName1 = strPath + "\\Script.sql";
-                    TextWriter tw1 = new StreamWriter(scrptfileName1);
-                    tw1.Write(dbset + frmscrpt.richTextBox2.Text);
-                    tw1.Close();
+                    schemaFileName = strPath + "\\Script.sql";
+                    TextWriter schemaWriter = new StreamWriter(schemaFileName);
+                    schemaWriter.Write(dbset + frmscrpt.richTextBox2.Text);
+                    schemaWriter.Close();
 
                     dtTransaction.Clear();
                     dtTransaction.Rows.Add(scrptfileName);
-                    dtTransaction.Rows.Add(scrptfileName1);
+                    dtTransaction.Rows.Add(schemaFileName);
 
                     isAffected = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
-                    File.Delete(scrptfileName1);
+                    File.Delete(schemaFileName);
                     File.Delete(scrptfileName);
                 }
                 else
@@ -331,7 +327,7 @@ namespace HotelAndBar_V1
                         CreateDatabase(DBSt);
                     }
                     string tbl = "USE " + DbName + " SELECT count( table_name) FROM information_schema.tables WHERE table_type = 'base table'";
-                    int isAffected1 = 0;
+                    int isAffected = 0;
                       
                     int tableCount = Convert.ToInt32(getvalue(tbl));
                     if (tableCount <= 0)
@@ -342,24 +338,24 @@ namespace HotelAndBar_V1
                         tw.Write(frmscrpt.richTextBox1.Text);
                         tw.Close();
 
-                        scrptfileName1 = strPath + "\\Script.sql";
-                        TextWriter tw1 = new StreamWriter(scrptfileName1);
-                        tw1.Write(dbset + frmscrpt.richTextBox2.Text);
-                        tw1.Close();
+                        schemaFileName = strPath + "\\Script.sql";
+                        TextWriter schemaWriter = new StreamWriter(schemaFileName);
+                        schemaWriter.Write(dbset + frmscrpt.richTextBox2.Text);
+                        schemaWriter.Close();
 
                         dtTransaction.Clear();
                         dtTransaction.Rows.Add(scrptfileName);
-                        dtTransaction.Rows.Add(scrptfileName1);
+                        dtTransaction.Rows.Add(schemaFileName);
 
-                        isAffected1 = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
-                        File.Delete(scrptfileName1);
+                        isAffected = InsertUpdateDeleteDataToRunScriptFiles(dtTransaction, ConnectionString);
+                        File.Delete(schemaFileName);
                         File.Delete(scrptfileName);
                     }
                     else
                     {
-                        isAffected1 = 1;
+                        isAffected = 1;
                     }
-                    if (isAffected1 > 0)
+                    if (isAffected > 0)
                     {
                         SetConnectionString();
                     }

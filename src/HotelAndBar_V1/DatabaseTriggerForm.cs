@@ -639,17 +639,17 @@ namespace HotelAndBar_V1
                     return;
                 }
 
-                int count2 = 0;
+                int recheckCount = 0;
                 for (int i = 0; i < dgvAlterColumns.Rows.Count; i++)
                 {
                     string col_Name = dgvAlterColumns.Rows[i].Cells["COLUMN_NAME"].Value.ToString().ToLower();
                     if (col_Name == txtColumnName.Text.Trim().ToLower())
                     {
-                        count2++;
+                        recheckCount++;
                     }
                 }
 
-                if (count2 > 0)
+                if (recheckCount > 0)
                 {
                     MessageBox.Show("Column name " + txtColumnName.Text + "  already exists.");
                     return;

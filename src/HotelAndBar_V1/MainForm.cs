@@ -483,13 +483,6 @@ namespace HotelAndBar_V1
                     {
                         
                         MnuStripItem = new ToolStripMenuItem(dr["ManuName"].ToString());
-
-                        ToolStripMenuItem item = new ToolStripMenuItem();
-                        item = new ToolStripMenuItem
-                        (
-                            dr["ManuName"].ToString(), null,
-                            new EventHandler(ChildClick)
-                        );
                     }
                     SubMenu(MnuStripItem, dr["Menuid"].ToString());
                     MnuStrip.Items.Add(MnuStripItem);
@@ -609,7 +602,6 @@ namespace HotelAndBar_V1
             {
 
                 if (mnu == null) return;
-                string str = mnu.ToString();
                 // During mainmenu's loop, MnuStripItem is the top-level item being filled, so this
                 // sets its font.
                 if (MnuStripItem != null) MnuStripItem.Font = new Font(FontFamily.GenericSansSerif, 10);
@@ -617,8 +609,7 @@ namespace HotelAndBar_V1
                 DataTable SubMenudt = objdal.GetDataTable(sb);
                 foreach (DataRow DR in SubMenudt.Rows)
                 {
-                    ToolStripMenuItem subMenu = new ToolStripMenuItem();
-                    subMenu = new ToolStripMenuItem(DR["manuname"].ToString(),
+                    ToolStripMenuItem subMenu = new ToolStripMenuItem(DR["manuname"].ToString(),
   null, new EventHandler(ChildClick));
                     mnu.DropDownItems.Add(subMenu);
                     subMenu.Font = new Font(FontFamily.GenericSansSerif, 9);

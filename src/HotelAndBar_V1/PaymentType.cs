@@ -172,7 +172,6 @@ namespace HotelAndBar_V1
             {
                 if (e.KeyCode == Keys.Return) { dgvPaymetType.Rows.Add(); }
                 int rindex = dgvPaymetType.CurrentCell.RowIndex;
-                int cindex = dgvPaymetType.CurrentCell.RowIndex;
                 for (int i = 0; i < dgvPaymetType.Rows.Count; i++)
                 {
                     if (dgvPaymetType.Rows[i].Cells[0].Value == null)

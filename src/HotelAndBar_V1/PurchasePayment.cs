@@ -937,21 +937,21 @@ Description   : Calculate the all pending amount from the pending amount and the
                                             txtPaymentNow.Focus();
                                             return;
                                         }
-                                        double temp = 0;
+                                        double billPayment = 0;
                                         
                                         if (Convert.ToDouble(txtpending.Text) > 0)
                                         {
                                             if (currentPayment > Convert.ToDouble(txtpending.Text))
                                             {
-                                                temp = Convert.ToDouble(txtpending.Text);
+                                                billPayment = Convert.ToDouble(txtpending.Text);
                                             }
                                             else
                                             {
-                                                temp = currentPayment;
+                                                billPayment = currentPayment;
                                             }
-                                            purrec = "update PurchaseProduct set PurPaid=  '" + (Convert.ToDouble(txtBillPaid.Text.Trim()) + Convert.ToDouble(temp)).ToString() + "',PurDue='" + txtCurrPending.Text.Trim() + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPid=" + Convert.ToInt32(txtBillId.Text) + " ";
+                                            purrec = "update PurchaseProduct set PurPaid=  '" + (Convert.ToDouble(txtBillPaid.Text.Trim()) + billPayment).ToString() + "',PurDue='" + txtCurrPending.Text.Trim() + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPid=" + Convert.ToInt32(txtBillId.Text) + " ";
                                             objdal.dtTransaction.Rows.Add(purrec);
-                                            purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + Convert.ToInt32(txtBillId.Text) + "','" + StoreId + "','" + temp.ToString() + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
+                                            purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + Convert.ToInt32(txtBillId.Text) + "','" + StoreId + "','" + billPayment.ToString() + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
                                             objdal.dtTransaction.Rows.Add(purrec);
                                         }
                                         else
@@ -968,7 +968,7 @@ Description   : Calculate the all pending amount from the pending amount and the
                                         DataTable dtDue = objdal.GetDataTable("select * from PurchaseProduct where StoreId='" + StoreId + "' and PurDue>0 and flag='A' and FYearId='" + FYearId + "'");
                                         foreach (DataRow dc in dtDue.Rows)
                                         {
-                                            double temp = 0;
+                                            double remainingDue = 0;
 
 
                                             if (currentPayment > 0)
@@ -983,8 +983,8 @@ Description   : Calculate the all pending amount from the pending amount and the
                                                 }
                                                 else
                                                 {
-                                                    temp = Convert.ToDouble(dc["PurDue"]) - currentPayment;
-                                                    purrec = "update PurchaseProduct set PurPaid=PurPaid+" + currentPayment + ",PurDue='" + temp + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPId=" + dc["PPId"] + " ";
+                                                    remainingDue = Convert.ToDouble(dc["PurDue"]) - currentPayment;
+                                                    purrec = "update PurchaseProduct set PurPaid=PurPaid+" + currentPayment + ",PurDue='" + remainingDue + "' "+DataAccessLayer.DataAccessClass.UpdateUserIdDtTime+" where PPId=" + dc["PPId"] + " ";
                                                     objdal.dtTransaction.Rows.Add(purrec);
                                                     purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + dc["PPid"] + "','" + StoreId + "','" + currentPayment + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
                                                     objdal.dtTransaction.Rows.Add(purrec);
@@ -1043,8 +1043,8 @@ Description   : Calculate the all pending amount from the pending amount and the
                             purrec = "Insert into PurReceiptDtls(PurRecId,PPId,StoreId,PurPaid,Receptdate,PaymentMode,BankDtls,ChequeDtls,FYearId,UserId) values('" + PurId + "','" + 0.ToString() + "','" + StoreId + "','-" + txtPaymentNow.Text.Trim() + "',Convert(date,'" + dtpPaymentDate.Text + "',103),'" + cbBillType.Text + "','" + bankDtls + "','" + chequeDtls + "','" + FYearId + "','" + UserId + "')";
                             objdal.dtTransaction.Rows.Add(purrec);
                         }
-                        string result = "";
-                        string key = "";
+                        string tableName = "";
+                        string query = "";
                         if (objdal.dtTransaction.Rows.Count > 0)
                         {
                             if (objdal.InsertUpdateDeleteData(objdal.dtTransaction) > 0)
@@ -1059,15 +1059,15 @@ Description   : Calculate the all pending amount from the pending amount and the
                                 {
                                     ADVR = "1-1 AS ADVRETURN";
                                 }
-                                    result = "CompanyDtls";
-                                    key = "SELECT * FROM CompanyDtls";
-                                    objdal.dtTransactionForDataSet.Rows.Add(result, key);
-                                    result = "SupplierMaster";
-                                    key = "SELECT * FROM SupplierMaster WHERE Storeid=" + StoreId;
-                                    objdal.dtTransactionForDataSet.Rows.Add(result, key);
-                                    result = "PurReceiptDtls";
-                                    key = "SELECT PurRecId,Receptdate, PaymentMode,BankDtls, ChequeDtls,SUM(PurPaid) AS PurPaid," + ADVR + " FROM PurReceiptDtls WHERE PurRecId='" + PurId + "' GROUP BY PurRecId,Receptdate, PaymentMode,BankDtls, ChequeDtls";
-                                    objdal.dtTransactionForDataSet.Rows.Add(result, key);
+                                    tableName = "CompanyDtls";
+                                    query = "SELECT * FROM CompanyDtls";
+                                    objdal.dtTransactionForDataSet.Rows.Add(tableName, query);
+                                    tableName = "SupplierMaster";
+                                    query = "SELECT * FROM SupplierMaster WHERE Storeid=" + StoreId;
+                                    objdal.dtTransactionForDataSet.Rows.Add(tableName, query);
+                                    tableName = "PurReceiptDtls";
+                                    query = "SELECT PurRecId,Receptdate, PaymentMode,BankDtls, ChequeDtls,SUM(PurPaid) AS PurPaid," + ADVR + " FROM PurReceiptDtls WHERE PurRecId='" + PurId + "' GROUP BY PurRecId,Receptdate, PaymentMode,BankDtls, ChequeDtls";
+                                    objdal.dtTransactionForDataSet.Rows.Add(tableName, query);
                                     DataSet ds = objdal.GetDataSet(objdal.dtTransactionForDataSet);
                                     if (cbReportType.SelectedIndex == 0)
                                     {
