@@ -204,7 +204,7 @@ namespace BarcodeBilling_V1
                 if (itemsDataGridView.Rows.Count > 0)
                 {
                     bool flag = false; string str; string ItemCode, UnitCode, BarCd;
-                    double Rate1, Stk;
+                    double Rate, Stk;
                     int count = 0; string DuplicateItemNames = "";
                     if (cbUpload.Text == "UPLOAD PRODUCT")
                     {
@@ -286,7 +286,7 @@ namespace BarcodeBilling_V1
                                     }
                                 }
 
-                                if (dgr.Cells["Rate"].Value != null) Rate1 = Convert.ToDouble(dgr.Cells["Rate"].Value); else Rate1 = 0;
+                                if (dgr.Cells["Rate"].Value != null) Rate = Convert.ToDouble(dgr.Cells["Rate"].Value); else Rate = 0;
                                 // UnitCode holds the sheet's UOM text, which is stored as UnitDesc
                                 // and UomDesc. The UnitMaster key is UnitId below.
                                 if (dgr.Cells["UOM"].Value != null) UnitCode = (dgr.Cells["UOM"].Value.ToString()); else UnitCode = "";
@@ -353,7 +353,7 @@ namespace BarcodeBilling_V1
                                         // GoodsCode and ItemCode both take the sheet's ITEM CODE,
                                         // and the sheet's RATE is stored as CounterRate.
                                         str = "Insert into ProductDtls(GoodsCode,ItemCode,ShortName,Itemname,CatagoryName,ItemType,UnitCode,UomDesc,CounterRate,FyearId,UserId,Barcode,Stock)" +
-                                       "values(N'" + SqlText(ItemCode) + "',N'" + SqlText(ItemCode) + "',N'" + SqlText(ShortName) + "',N'" + SqlText(Item_Name) + "',N'" + SqlText(CategoryName) + "',N'" + SqlText(ItemType) + "','" + UnitId + "','" + SqlText(UnitCode) + "',N'" + Rate1 + "','" + objdal.FYearId + "','" + objdal.UserId + "','" + SqlText(BarCd) + "','" + Stk + "') ";
+                                       "values(N'" + SqlText(ItemCode) + "',N'" + SqlText(ItemCode) + "',N'" + SqlText(ShortName) + "',N'" + SqlText(Item_Name) + "',N'" + SqlText(CategoryName) + "',N'" + SqlText(ItemType) + "','" + UnitId + "','" + SqlText(UnitCode) + "',N'" + Rate + "','" + objdal.FYearId + "','" + objdal.UserId + "','" + SqlText(BarCd) + "','" + Stk + "') ";
                                         objdal.dtTransaction.Rows.Add(new object[] { str });
                                     }
                                     else
@@ -373,7 +373,7 @@ namespace BarcodeBilling_V1
                                         // The rate row is keyed by the product's existing
                                         // GoodsCode and the unit resolved above, with DefaultUom
                                         // 0.
-                                        str = " Insert into RateMaster(GoodsCode,Rate,UnitCode,DefaultUom,FyearId,UserId)values(N'" + SqlText(ItemCode) + "',N'" + Rate1 + "','" + UnitId + "',0,'" + objdal.FYearId + "','" + objdal.UserId + "')";
+                                        str = " Insert into RateMaster(GoodsCode,Rate,UnitCode,DefaultUom,FyearId,UserId)values(N'" + SqlText(ItemCode) + "',N'" + Rate + "','" + UnitId + "',0,'" + objdal.FYearId + "','" + objdal.UserId + "')";
                                         objdal.dtTransaction.Rows.Add(new object[] { str });
                                     }
                                 }
@@ -735,7 +735,6 @@ namespace BarcodeBilling_V1
                 {
                     String itemName = "";
                     itemName = Convert.ToString(dr.Cells["Product Name"].Value);
-                    int count = 0;
 
                     DataTable dtPdts = new DataTable();
                     dtPdts = objdal.GetDataTable("SELECT * FROM ProductDtls WHERE ItemName=N'" + SqlText(itemName) + "'");

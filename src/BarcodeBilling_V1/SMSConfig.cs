@@ -351,7 +351,7 @@ namespace BarcodeBilling_V1
                 }
                 if (txtApiKey.Text != string.Empty && txtSenderId.Text != string.Empty)
                 {
-                    int Self = 0, chbCustomer = 0;
+                    int Self = 0, sendOnCustomer = 0;
                     if (chbSendOnSelfCont.Checked)
                     {
                         Self = 1;
@@ -368,11 +368,11 @@ namespace BarcodeBilling_V1
 
                     if (chbOnCustomer.Checked)
                     {
-                        chbCustomer = 1;
+                        sendOnCustomer = 1;
                     }
                     else
                     {
-                        chbCustomer = 0;
+                        sendOnCustomer = 0;
                     }
                     string alerttext = "";
                     // SUBMIT inserts only when no row has this FormName. The update path relies on
@@ -444,7 +444,7 @@ namespace BarcodeBilling_V1
                     oArrayValue[14] = Self;
 
                     oArrayText[15] = "@SendOnCustomer";
-                    oArrayValue[15] = chbCustomer;
+                    oArrayValue[15] = sendOnCustomer;
 
                     oArrayText[16] = "@SmsInterval";
                     oArrayValue[16] = cbSmsInterval.Text;

@@ -22,8 +22,6 @@ namespace DAL
 
             //  get all services               
             ServiceController[] scServices = ServiceController.GetServices();
-            int i = 0;
-            int count = scServices.Count();
             // Only services already in the Stopped state are touched; running, pending or paused
             // ones are left alone.
             foreach (ServiceController scTemp in scServices)
@@ -41,7 +39,6 @@ namespace DAL
                             try
                             {
                                 scTemp.Start();
-                                i++;
                             }
                             catch (Exception exp)
                             {
